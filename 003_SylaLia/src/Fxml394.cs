@@ -1,0 +1,1373 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace SylaLia
+{
+    /// <summary>
+    /// Builds the XDP data package for the D394 PDF form from a DataSet that holds the declaration
+    /// tables, writing the XML by hand, line by line.
+    /// </summary>
+    public class Fxml394
+    {
+        /// <summary>
+        /// ds394 must contain a "declaratie394" table with at least one row, because its first row
+        /// is read for sistemTVA. fisXML is read only to work out how op11 rows are linked to op1
+        /// rows. fisXDP is the output path, and the ".XDP" in it is replaced by specA + ".PDF" to
+        /// form the PDF reference. The method returns false after showing a message box when the
+        /// check or any later step fails.
+        /// </summary>
+        public static bool MkXMLexportSoftA(DataSet ds394, string fisXDP, string fisXML, string specA)
+        {
+            // The writer opens, and so truncates, fisXDP before any checks run. A failed export
+            // therefore still leaves an empty or partly written file behind. Encoding.Default is
+            // the ANSI code page, yet the header at 382 declares UTF-8, so any non-ASCII text is
+            // written in a different encoding from the one declared.
+            using (StreamWriter streamWriter = new StreamWriter(fisXDP, false, Encoding.Default))
+            {
+                // Only the top-level table is required. Every other table is optional: a missing
+                // one stays empty, and its section is written with no rows.
+                if (!ds394.Tables.Contains("declaratie394"))
+                {
+                    mbx.Afirm("Continutul fisierului XML este necorespunzator !");
+                    return false;
+                }
+                try
+                {
+                    // These typed tables fix which columns are exported and their types. Input
+                    // columns with other names are dropped at 309. Values that cannot convert to
+                    // the column type throw, and the catch at 1264 reports them.
+                    DataSet dataSet2 = new DataSet();
+
+                    DataTable dTablaDec = dataSet2.Tables.Add("declaratie394");
+                    dTablaDec.Columns.Add("declaratie394_Id", typeof(int));
+                    dTablaDec.Columns.Add("luna", typeof(int));
+                    dTablaDec.Columns.Add("an", typeof(int));
+                    dTablaDec.Columns.Add("tip_D394", typeof(string));
+                    dTablaDec.Columns.Add("sistemTVA", typeof(int));
+                    dTablaDec.Columns.Add("op_efectuate", typeof(int));
+                    dTablaDec.Columns.Add("prsAfiliat", typeof(int));
+                    dTablaDec.Columns.Add("cui", typeof(string));
+                    dTablaDec.Columns.Add("caen", typeof(string));
+                    dTablaDec.Columns.Add("den", typeof(string));
+                    dTablaDec.Columns.Add("adresa", typeof(string));
+                    dTablaDec.Columns.Add("telefon", typeof(string));
+                    dTablaDec.Columns.Add("fax", typeof(string));
+                    dTablaDec.Columns.Add("mail", typeof(string));
+                    dTablaDec.Columns.Add("totalPlata_A", typeof(int));
+                    dTablaDec.Columns.Add("cifR", typeof(string));
+                    dTablaDec.Columns.Add("denR", typeof(string));
+                    dTablaDec.Columns.Add("functie_reprez", typeof(string));
+                    dTablaDec.Columns.Add("adresaR", typeof(string));
+                    dTablaDec.Columns.Add("telefonR", typeof(string));
+                    dTablaDec.Columns.Add("faxR", typeof(string));
+                    dTablaDec.Columns.Add("mailR", typeof(string));
+                    dTablaDec.Columns.Add("tip_intocmit", typeof(int));
+                    dTablaDec.Columns.Add("den_intocmit", typeof(string));
+                    dTablaDec.Columns.Add("cif_intocmit", typeof(string));
+                    dTablaDec.Columns.Add("calitate_intocmit", typeof(string));
+                    dTablaDec.Columns.Add("functie_intocmit", typeof(string));
+                    dTablaDec.Columns.Add("optiune", typeof(int));
+                    dTablaDec.Columns.Add("schimb_optiune", typeof(int));
+
+                    DataTable dTablaRez1 = dataSet2.Tables.Add("rezumat1");
+                    dTablaRez1.Columns.Add("tip_partener", typeof(int));
+                    dTablaRez1.Columns.Add("cota", typeof(int));
+                    dTablaRez1.Columns.Add("facturiL", typeof(int));
+                    dTablaRez1.Columns.Add("bazaL", typeof(int));
+                    dTablaRez1.Columns.Add("tvaL", typeof(int));
+                    dTablaRez1.Columns.Add("facturiLS", typeof(int));
+                    dTablaRez1.Columns.Add("bazaLS", typeof(int));
+                    dTablaRez1.Columns.Add("facturiA", typeof(int));
+                    dTablaRez1.Columns.Add("bazaA", typeof(int));
+                    dTablaRez1.Columns.Add("tvaA", typeof(int));
+                    dTablaRez1.Columns.Add("facturiAI", typeof(int));
+                    dTablaRez1.Columns.Add("bazaAI", typeof(int));
+                    dTablaRez1.Columns.Add("tvaAI", typeof(int));
+                    dTablaRez1.Columns.Add("facturiAS", typeof(string));
+                    dTablaRez1.Columns.Add("bazaAS", typeof(int));
+                    dTablaRez1.Columns.Add("facturiV", typeof(int));
+                    dTablaRez1.Columns.Add("bazaV", typeof(int));
+                    dTablaRez1.Columns.Add("facturiC", typeof(int));
+                    dTablaRez1.Columns.Add("bazaC", typeof(int));
+                    dTablaRez1.Columns.Add("tvaC", typeof(int));
+                    dTablaRez1.Columns.Add("facturiN", typeof(int));
+                    dTablaRez1.Columns.Add("document_N", typeof(int));
+                    dTablaRez1.Columns.Add("bazaN", typeof(int));
+
+                    // The detaliu table is filled but never written to the output.
+                    DataTable dTablaDet = dataSet2.Tables.Add("detaliu");
+                    dTablaDet.Columns.Add("bun", typeof(int));
+                    dTablaDet.Columns.Add("nrLivV", typeof(int));
+                    dTablaDet.Columns.Add("bazaLivV", typeof(int));
+                    dTablaDet.Columns.Add("nrAchizC", typeof(int));
+                    dTablaDet.Columns.Add("bazaAchizC", typeof(int));
+                    dTablaDet.Columns.Add("tvaAchizC", typeof(int));
+                    dTablaDet.Columns.Add("nrN", typeof(int));
+                    dTablaDet.Columns.Add("valN", typeof(int));
+
+                    DataTable dTablaRez2 = dataSet2.Tables.Add("rezumat2");
+                    dTablaRez2.Columns.Add("cota", typeof(int));
+                    dTablaRez2.Columns.Add("bazaFSLcod", typeof(int));
+                    dTablaRez2.Columns.Add("TVAFSLcod", typeof(int));
+                    dTablaRez2.Columns.Add("bazaFSL", typeof(int));
+                    dTablaRez2.Columns.Add("TVAFSL", typeof(int));
+                    dTablaRez2.Columns.Add("bazaFSA", typeof(int));
+                    dTablaRez2.Columns.Add("TVAFSA", typeof(int));
+                    dTablaRez2.Columns.Add("bazaFSAI", typeof(int));
+                    dTablaRez2.Columns.Add("TVAFSAI", typeof(int));
+                    dTablaRez2.Columns.Add("bazaBFAI", typeof(int));
+                    dTablaRez2.Columns.Add("TVABFAI", typeof(int));
+                    dTablaRez2.Columns.Add("nrFacturiL", typeof(int));
+                    dTablaRez2.Columns.Add("bazaL", typeof(int));
+                    dTablaRez2.Columns.Add("tvaL", typeof(int));
+                    dTablaRez2.Columns.Add("nrFacturiA", typeof(int));
+                    dTablaRez2.Columns.Add("bazaA", typeof(int));
+                    dTablaRez2.Columns.Add("tvaA", typeof(int));
+                    dTablaRez2.Columns.Add("nrFacturiAI", typeof(int));
+                    dTablaRez2.Columns.Add("bazaAI", typeof(int));
+                    dTablaRez2.Columns.Add("tvaAI", typeof(int));
+                    dTablaRez2.Columns.Add("baza_incasari_i1", typeof(int));
+                    dTablaRez2.Columns.Add("tva_incasari_i1", typeof(int));
+                    dTablaRez2.Columns.Add("baza_incasari_i2", typeof(int));
+                    dTablaRez2.Columns.Add("tva_incasari_i2", typeof(int));
+                    dTablaRez2.Columns.Add("bazaL_PF", typeof(int));
+                    dTablaRez2.Columns.Add("tvaL_PF", typeof(int));
+
+                    DataTable dTablaPlaja = dataSet2.Tables.Add("serieFacturi");
+                    dTablaPlaja.Columns.Add("tip", typeof(int));
+                    dTablaPlaja.Columns.Add("serieI", typeof(string));
+                    dTablaPlaja.Columns.Add("nrI", typeof(string));
+                    dTablaPlaja.Columns.Add("nrF", typeof(string));
+                    dTablaPlaja.Columns.Add("den", typeof(string));
+                    dTablaPlaja.Columns.Add("cui", typeof(string));
+
+                    DataTable dTablaInfo = dataSet2.Tables.Add("informatii");
+                    dTablaInfo.Columns.Add("nrCui1", typeof(int));
+                    dTablaInfo.Columns.Add("nrCui2", typeof(int));
+                    dTablaInfo.Columns.Add("nrCui3", typeof(int));
+                    dTablaInfo.Columns.Add("nrCui4", typeof(int));
+                    dTablaInfo.Columns.Add("nr_BF_i1", typeof(int));
+                    dTablaInfo.Columns.Add("incasari_i1", typeof(int));
+                    dTablaInfo.Columns.Add("incasari_i2", typeof(int));
+                    dTablaInfo.Columns.Add("nrFacturi_terti", typeof(int));
+                    dTablaInfo.Columns.Add("nrFacturi_benef", typeof(int));
+                    dTablaInfo.Columns.Add("nrFacturi", typeof(int));
+                    dTablaInfo.Columns.Add("nrFacturiL_PF", typeof(int));
+                    dTablaInfo.Columns.Add("nrFacturiLS_PF", typeof(int));
+                    dTablaInfo.Columns.Add("val_LS_PF", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDed24", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDed21", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDed11", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDed19", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDed20", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDed9", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDed5", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDedAI24", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDedAI21", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDedAI11", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDedAI19", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDedAI20", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDedAI9", typeof(int));
+                    dTablaInfo.Columns.Add("tvaDedAI5", typeof(int));
+                    dTablaInfo.Columns.Add("tvaCol24", typeof(int));
+                    dTablaInfo.Columns.Add("tvaCol21", typeof(int));
+                    dTablaInfo.Columns.Add("tvaCol11", typeof(int));
+                    dTablaInfo.Columns.Add("tvaCol19", typeof(int));
+                    dTablaInfo.Columns.Add("tvaCol20", typeof(int));
+                    dTablaInfo.Columns.Add("tvaCol9", typeof(int));
+                    dTablaInfo.Columns.Add("tvaCol5", typeof(int));
+                    dTablaInfo.Columns.Add("incasari_ag", typeof(int));
+                    dTablaInfo.Columns.Add("costuri_ag", typeof(int));
+                    dTablaInfo.Columns.Add("marja_ag", typeof(int));
+                    dTablaInfo.Columns.Add("tva_ag", typeof(int));
+                    dTablaInfo.Columns.Add("pret_vanzare", typeof(int));
+                    dTablaInfo.Columns.Add("pret_cumparare", typeof(int));
+                    dTablaInfo.Columns.Add("marja_antic", typeof(int));
+                    dTablaInfo.Columns.Add("tva_antic", typeof(int));
+                    dTablaInfo.Columns.Add("solicit", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiPE", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiCR", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiCB", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiCI", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiA", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiB24", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiB20", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiB19", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiB9", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiB5", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiS24", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiS20", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiS21", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiS11", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiS19", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiS9", typeof(int));
+                    dTablaInfo.Columns.Add("achizitiiS5", typeof(int));
+                    dTablaInfo.Columns.Add("importB", typeof(int));
+                    dTablaInfo.Columns.Add("acINecorp", typeof(int));
+                    dTablaInfo.Columns.Add("livrariBI", typeof(int));
+                    dTablaInfo.Columns.Add("BUN24", typeof(int));
+                    dTablaInfo.Columns.Add("BUN20", typeof(int));
+                    dTablaInfo.Columns.Add("BUN21", typeof(int));
+                    dTablaInfo.Columns.Add("BUN11", typeof(int));
+                    dTablaInfo.Columns.Add("BUN19", typeof(int));
+                    dTablaInfo.Columns.Add("BUN9", typeof(int));
+                    dTablaInfo.Columns.Add("BUN5", typeof(int));
+                    dTablaInfo.Columns.Add("valoareScutit", typeof(int));
+                    dTablaInfo.Columns.Add("BunTI", typeof(int));
+                    dTablaInfo.Columns.Add("Prest24", typeof(int));
+                    dTablaInfo.Columns.Add("Prest20", typeof(int));
+                    dTablaInfo.Columns.Add("Prest21", typeof(int));
+                    dTablaInfo.Columns.Add("Prest11", typeof(int));
+                    dTablaInfo.Columns.Add("Prest19", typeof(int));
+                    dTablaInfo.Columns.Add("Prest9", typeof(int));
+                    dTablaInfo.Columns.Add("Prest5", typeof(int));
+                    dTablaInfo.Columns.Add("PrestScutit", typeof(int));
+                    dTablaInfo.Columns.Add("LIntra", typeof(int));
+                    dTablaInfo.Columns.Add("PrestIntra", typeof(int));
+                    dTablaInfo.Columns.Add("Export", typeof(int));
+                    dTablaInfo.Columns.Add("livINecorp", typeof(int));
+                    dTablaInfo.Columns.Add("efectuat", typeof(int));
+
+                    DataTable dTablaLista = dataSet2.Tables.Add("lista");
+                    dTablaLista.Columns.Add("operat", typeof(int));
+                    dTablaLista.Columns.Add("valoare", typeof(int));
+                    dTablaLista.Columns.Add("caen", typeof(int));
+                    dTablaLista.Columns.Add("cota", typeof(int));
+                    dTablaLista.Columns.Add("tva", typeof(int));
+                    dTablaLista.Columns.Add("deduc5", typeof(int));
+                    dTablaLista.Columns.Add("deduc9", typeof(int));
+                    dTablaLista.Columns.Add("deduc20", typeof(int));
+                    dTablaLista.Columns.Add("deduc24", typeof(int));
+                    dTablaLista.Columns.Add("deduc21", typeof(int));
+                    dTablaLista.Columns.Add("deduc11", typeof(int));
+                    dTablaLista.Columns.Add("deduc19", typeof(int));
+
+                    DataTable dTFactP = dataSet2.Tables.Add("facturi");
+                    dTFactP.Columns.Add("tip_factura", typeof(int));
+                    dTFactP.Columns.Add("serie", typeof(string));
+                    dTFactP.Columns.Add("nr", typeof(string));
+                    dTFactP.Columns.Add("baza24", typeof(int));
+                    dTFactP.Columns.Add("tva24", typeof(int));
+                    dTFactP.Columns.Add("baza20", typeof(int));
+                    dTFactP.Columns.Add("tva20", typeof(int));
+                    dTFactP.Columns.Add("baza21", typeof(int));
+                    dTFactP.Columns.Add("tva21", typeof(int));
+                    dTFactP.Columns.Add("baza11", typeof(int));
+                    dTFactP.Columns.Add("tva11", typeof(int));
+                    dTFactP.Columns.Add("baza19", typeof(int));
+                    dTFactP.Columns.Add("tva19", typeof(int));
+                    dTFactP.Columns.Add("baza9", typeof(int));
+                    dTFactP.Columns.Add("tva9", typeof(int));
+                    dTFactP.Columns.Add("baza5", typeof(int));
+                    dTFactP.Columns.Add("tva5", typeof(int));
+
+                    // op1_Id has no source in the XML and is assigned by line position at 335.
+                    DataTable dTablaOp1 = dataSet2.Tables.Add("op1");
+                    dTablaOp1.Columns.Add("op1_Id", typeof(int));
+                    dTablaOp1.Columns.Add("tip", typeof(string));
+                    dTablaOp1.Columns.Add("tip_partener", typeof(int));
+                    dTablaOp1.Columns.Add("cota", typeof(int));
+                    dTablaOp1.Columns.Add("cuiP", typeof(string));
+                    dTablaOp1.Columns.Add("denP", typeof(string));
+                    dTablaOp1.Columns.Add("taraP", typeof(string));
+                    dTablaOp1.Columns.Add("locP", typeof(string));
+                    dTablaOp1.Columns.Add("judP", typeof(string));
+                    dTablaOp1.Columns.Add("strP", typeof(string));
+                    dTablaOp1.Columns.Add("nrP", typeof(string));
+                    dTablaOp1.Columns.Add("blP", typeof(string));
+                    dTablaOp1.Columns.Add("apP", typeof(string));
+                    dTablaOp1.Columns.Add("detP", typeof(string));
+                    dTablaOp1.Columns.Add("tip_document", typeof(int));
+                    dTablaOp1.Columns.Add("nrFact", typeof(int));
+                    dTablaOp1.Columns.Add("baza", typeof(int));
+                    dTablaOp1.Columns.Add("tva", typeof(int));
+
+                    DataTable dTablaOp11 = dataSet2.Tables.Add("op11");
+                    dTablaOp11.Columns.Add("codPR", typeof(string));
+                    dTablaOp11.Columns.Add("nrFactPR", typeof(int));
+                    dTablaOp11.Columns.Add("bazaPR", typeof(int));
+                    dTablaOp11.Columns.Add("tvaPR", typeof(int));
+                    dTablaOp11.Columns.Add("op1_Id", typeof(int));
+
+                    DataTable dTablaOp2 = dataSet2.Tables.Add("op2");
+                    dTablaOp2.Columns.Add("tip_op2", typeof(string));
+                    dTablaOp2.Columns.Add("luna", typeof(int));
+                    dTablaOp2.Columns.Add("nrAMEF", typeof(int));
+                    dTablaOp2.Columns.Add("nrBF", typeof(int));
+                    dTablaOp2.Columns.Add("total", typeof(int));
+                    dTablaOp2.Columns.Add("baza20", typeof(int));
+                    dTablaOp2.Columns.Add("TVA20", typeof(int));
+                    dTablaOp2.Columns.Add("baza9", typeof(int));
+                    dTablaOp2.Columns.Add("TVA9", typeof(int));
+                    dTablaOp2.Columns.Add("baza5", typeof(int));
+                    dTablaOp2.Columns.Add("TVA5", typeof(int));
+                    dTablaOp2.Columns.Add("baza21", typeof(int));
+                    dTablaOp2.Columns.Add("TVA21", typeof(int));
+                    dTablaOp2.Columns.Add("baza11", typeof(int));
+                    dTablaOp2.Columns.Add("TVA11", typeof(int));
+                    dTablaOp2.Columns.Add("baza19", typeof(int));
+                    dTablaOp2.Columns.Add("TVA19", typeof(int));
+
+                    // Copies matching rows from ds394 into each typed table, then replaces every
+                    // DBNull with "" for string columns or 0 for int columns. After this, later
+                    // code can format the values without null checks, apart from the column that
+                    // the loop at 366 fills in.
+                    foreach (DataTable dataTable2 in dataSet2.Tables)
+                    {
+                        string tableName2 = dataTable2.TableName;
+                        string[] array2 = dataTable2.Columns.Cast<DataColumn>().Select((DataColumn dcol) => dcol.ColumnName).ToArray();
+                        if (ds394.Tables.Contains(tableName2))
+                        {
+                            foreach (DataRow dataRow2 in ds394.Tables[tableName2].Rows)
+                            {
+                                DataRow dataRow3 = dataTable2.NewRow();
+                                foreach (DataColumn dataColumn2 in ds394.Tables[tableName2].Columns)
+                                {
+                                    // Only columns present in both tables are copied. Extra input
+                                    // columns are ignored, and missing ones stay DBNull until the
+                                    // pass at 317.
+                                    if (array2.Contains(dataColumn2.ColumnName))
+                                    {
+                                        dataRow3[dataColumn2.ColumnName] = dataRow2[dataColumn2.ColumnName];
+                                    }
+                                }
+                                dataTable2.Rows.Add(dataRow3);
+                            }
+                        }
+                        foreach (DataRow dataRow4 in dataTable2.Rows)
+                        {
+                            foreach (DataColumn dataColumn3 in dataTable2.Columns)
+                            {
+                                if (dataRow4[dataColumn3.ColumnName] == DBNull.Value)
+                                {
+                                    if (dataColumn3.DataType == typeof(string))
+                                    {
+                                        dataRow4[dataColumn3.ColumnName] = "";
+                                    }
+                                    if (dataColumn3.DataType == typeof(int) || dataColumn3.DataType == typeof(decimal))
+                                    {
+                                        dataRow4[dataColumn3.ColumnName] = 0;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    // Links op11 rows to their op1 parent by scanning the raw XML file. Each line
+                    // with "<op1" and "denP" is a new op1 element, and each "<op11" line belongs
+                    // to the last op1 seen before it. This depends on each element being on its
+                    // own line and on the file rows being in the same order as the DataTable rows.
+                    // For example, the lines op1, op11, op11, op1 give op1_Id values 1 and 2, and
+                    // op11 parents 1 and 1. An op11 that appears before any op1 gets parent 0.
+                    int num = 0;
+                    int num2 = 0;
+                    foreach (string text2 in File.ReadLines(fisXML))
+                    {
+                        if (text2.Contains("<op1"))
+                        {
+                            if (text2.Contains("denP"))
+                            {
+                                num++;
+                                // Rows[num - 1] throws if the file holds more op1 lines than the
+                                // table has rows.
+                                dTablaOp1.Rows[num - 1]["op1_Id"] = num;
+                            }
+                            if (text2.Contains("<op11"))
+                            {
+                                num2++;
+                                dTablaOp11.Rows[num2 - 1]["op1_Id"] = num;
+                            }
+                        }
+                    }
+                    // Renames columns to the tag names the form expects. This must happen after
+                    // the copy at 298, which matches on the input names, and before the writes
+                    // below, which use the new names.
+                    dTablaOp11.Columns["nrFactPR"].ColumnName =
+                        "nrFacturi";
+                    dTablaOp11.Columns["bazaPR"].ColumnName =
+                        "baza";
+                    dTablaOp11.Columns["tvaPR"].ColumnName =
+                        "tva";
+                    dTablaLista.Columns["operat"].ColumnName =
+                        "tip_operatiune";
+                    dTablaLista.Columns["caen"].ColumnName =
+                        "activitate";
+                    dTablaLista.Columns["valoare"].ColumnName =
+                        "livrari";
+
+                    // Puts each row's tva into the deducN column for its rate. For example, cota 9
+                    // sets deduc9 = tva. A cota with no matching deducN column, such as 0, throws
+                    // here. This runs after the null pass, so the other deduc columns stay 0.
+                    foreach (DataRow dataRow5 in dTablaLista.Rows)
+                    {
+                        string text4 = dataRow5["cota"].ToString().Trim();
+                        dataRow5["deduc" + text4] = dataRow5["tva"];
+                    }
+                    // Uses the incasari1/costuri1/... names that the date_marja section selects at
+                    // 1034.
+                    dTablaInfo.Columns["incasari_ag"].ColumnName = "incasari1";
+                    dTablaInfo.Columns["costuri_ag"].ColumnName = "costuri1";
+                    dTablaInfo.Columns["marja_ag"].ColumnName = "marja1";
+                    dTablaInfo.Columns["tva_ag"].ColumnName = "tva1";
+                    dTablaInfo.Columns["pret_vanzare"].ColumnName = "incasari2";
+                    dTablaInfo.Columns["pret_cumparare"].ColumnName ="costuri2";
+                    dTablaInfo.Columns["marja_antic"].ColumnName = "marja2";
+                    dTablaInfo.Columns["tva_antic"].ColumnName = "tva2";
+
+                    dTFactP.Columns["tip_factura"].ColumnName = "tip_fact";
+                    // Accepts the edited rows so that later DataView copies see them as unchanged.
+                    dataSet2.AcceptChanges();
+                    // Everything from here on is written as raw text, so the order of the
+                    // WriteLine calls defines the structure of the document. Opening and closing
+                    // tags must stay paired.
+                    streamWriter.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
+                    streamWriter.WriteLine("<?xfa generator=\"AdobeDesigner_V7.0\" APIVersion=\"2.2.4333.0\"?>");
+                    streamWriter.WriteLine("<xdp:xdp xmlns:xdp=\"http://ns.adobe.com/xdp/\">");
+                    streamWriter.WriteLine("<xfa:datasets xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\">");
+                    streamWriter.WriteLine("<xfa:data>");
+                    streamWriter.WriteLine("<form1>");
+                    streamWriter.WriteLine("<universalCode>D394_A5.0.0</universalCode>");
+                    streamWriter.WriteLine("<body1>");
+                    streamWriter.WriteLine("<HEADER xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
+                    streamWriter.WriteLine("<sub_per>");
+                    // Every section built from dTablaDec writes one block per row. The input is
+                    // expected to hold exactly one declaration row.
+                    DataTable dataTable3 = new DataView(dTablaDec).ToTable("Selected", false, new string[]
+                    {
+                        "luna",
+                        "an",
+                        "tip_D394",
+                        "sistemTVA",
+                        "op_efectuate",
+                        "prsAfiliat"
+                    });
+                    dataTable3.Columns["luna"].ColumnName =
+                        "luna_r";
+                    dataTable3.Columns["an"].ColumnName =
+                        "an_r";
+                    dataTable3.Columns["tip_D394"].ColumnName =
+                        "TIP_D394";
+                    dataTable3.Columns["sistemTVA"].ColumnName =
+                        "sistem";
+                    dataTable3.Columns["op_efectuate"].ColumnName =
+                        "operatiuni";
+                    foreach (DataRow dataRow6 in dataTable3.Rows)
+                    {
+                        foreach (DataColumn dataColumn4 in dataTable3.Columns)
+                        {
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn4.ColumnName, dataRow6[dataColumn4.ColumnName], dataColumn4.ColumnName));
+                        }
+                    }
+                    streamWriter.WriteLine("</sub_per>");
+                    streamWriter.WriteLine("<sub_dateDeIdentificare>");
+                    DataTable dataTable4 = new DataView(dTablaDec).ToTable("Selected", false, new string[]
+                    {
+                        "cui",
+                        "den",
+                        "adresa",
+                        "telefon",
+                        "fax",
+                        "mail",
+                        "caen"
+                    });
+                    dataTable4.Columns["cui"].ColumnName = "cif";
+                    foreach (DataRow dataRow7 in dataTable4.Rows)
+                    {
+                        foreach (DataColumn dataColumn5 in dataTable4.Columns)
+                        {
+                            // Only '&' is escaped, and only in this identification block and in
+                            // denP. A '<' or '>' in any value, or an '&' in any other field,
+                            // produces XML that will not parse.
+                            if (dataRow7[dataColumn5.ColumnName].ToString().Contains("&"))
+                            {
+                                dataRow7[dataColumn5] = dataRow7[dataColumn5.ColumnName].ToString().Replace("&", "&amp;");
+                            }
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn5.ColumnName, dataRow7[dataColumn5.ColumnName], dataColumn5.ColumnName));
+                        }
+                    }
+                    streamWriter.WriteLine("</sub_dateDeIdentificare>");
+                    streamWriter.WriteLine("</body1>");
+                    streamWriter.WriteLine("<body11>");
+                    streamWriter.WriteLine("<sub_dateDeIdentificare>");
+                    DataTable dataTable5 = new DataView(dTablaDec).ToTable("Selected", false, new string[]
+                    {
+                        "cifR",
+                        "denR",
+                        "adresaR",
+                        "telefonR",
+                        "faxR",
+                        "mailR"
+                    });
+                    foreach (DataRow dataRow8 in dataTable5.Rows)
+                    {
+                        foreach (DataColumn dataColumn6 in dataTable5.Columns)
+                        {
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn6.ColumnName, dataRow8[dataColumn6.ColumnName], dataColumn6.ColumnName));
+                        }
+                    }
+                    streamWriter.WriteLine("</sub_dateDeIdentificare>");
+                    streamWriter.WriteLine("</body11>");
+                    streamWriter.WriteLine("<body10>");
+                    DataTable dataTable6 = new DataView(dTablaDec).ToTable("Selected", false, new string[]
+                    {
+                        "totalPlata_A"
+                    });
+                    foreach (DataRow dataRow9 in dataTable6.Rows)
+                    {
+                        foreach (DataColumn dataColumn7 in dataTable6.Columns)
+                        {
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn7.ColumnName, dataRow9[dataColumn7.ColumnName], dataColumn7.ColumnName));
+                        }
+                    }
+                    streamWriter.WriteLine("</body10>");
+                    streamWriter.WriteLine("<bodyC>");
+                    DataTable dataTable7 = new DataView(dTablaInfo).ToTable("Selected", false, new string[]
+                    {
+                        "nrCui1"
+                    });
+                    dataTable7.Columns["nrCui1"].ColumnName = "nrCUI";
+                    foreach (DataRow dataRow10 in dataTable7.Rows)
+                    {
+                        foreach (DataColumn dataColumn8 in dataTable7.Columns)
+                        {
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn8.ColumnName, dataRow10[dataColumn8.ColumnName], dataColumn8.ColumnName));
+                        }
+                    }
+                    // Section C lists only rows of rezumat1 with tip_partener 1. For each row, the
+                    // L/LS/A/AI/AS/V/C groups map their source columns onto the shared tags
+                    // facturi, baza and tva. Groups with two columns have no tva tag.
+                    streamWriter.WriteLine("<HeaderRow xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
+                    DataView dataView2 = new DataView(dTablaRez1);
+                    dataView2.RowFilter = "tip_partener=1";
+                    DataTable dataTable8 = dataView2.ToTable();
+                    streamWriter.WriteLine("<Crepet>");
+                    foreach (DataRow dataRow11 in dataTable8.Rows)
+                    {
+                        streamWriter.WriteLine(string.Format("<cota>{0}</cota>", dataRow11["cota"]));
+                        streamWriter.WriteLine("<tabel>");
+                        string[] array3 = new string[]
+                        {
+                            "facturi",
+                            "baza",
+                            "tva"
+                        };
+                        string[] array4 = new string[]
+                        {
+                            "facturiL",
+                            "bazaL",
+                            "tvaL"
+                        };
+                        streamWriter.WriteLine("<L>");
+                        // Tags are written in the table's column order, not the order of the
+                        // array, so the order of the rezumat1 columns controls the tag order.
+                        foreach (DataColumn dataColumn9 in dataTable8.Columns)
+                        {
+                            string columnName2 = dataColumn9.ColumnName;
+                            if (array4.Contains(columnName2))
+                            {
+                                int num5 = Array.IndexOf(array4, columnName2);
+                                streamWriter.WriteLine(
+                                    string.Format("<{0}>{1}</{2}>", array3[num5], dataRow11[columnName2],
+                                        array3[num5]));
+                            }
+                        }
+                        streamWriter.WriteLine("</L>");
+                        string[] array5 = new string[]
+                        {
+                            "facturiLS",
+                            "bazaLS"
+                        };
+                        streamWriter.WriteLine("<LS>");
+                        foreach (DataColumn dataColumn10 in dataTable8.Columns)
+                        {
+                            string columnName3 = dataColumn10.ColumnName;
+                            if (array5.Contains(columnName3))
+                            {
+                                int num6 = Array.IndexOf(array5, columnName3);
+                                streamWriter.WriteLine(
+                                    string.Format("<{0}>{1}</{2}>", array3[num6],
+                                        dataRow11[columnName3], array3[num6]));
+                            }
+                        }
+                        streamWriter.WriteLine("</LS>");
+                        string[] array6 = new string[]
+                        {
+                            "facturiA",
+                            "bazaA",
+                            "tvaA"
+                        };
+                        streamWriter.WriteLine("<A>");
+                        foreach (DataColumn dataColumn11 in dataTable8.Columns)
+                        {
+                            string columnName4 = dataColumn11.ColumnName;
+                            if (array6.Contains(columnName4))
+                            {
+                                int num7 = Array.IndexOf(array6, columnName4);
+                                streamWriter.WriteLine(
+                                    string.Format("<{0}>{1}</{2}>", array3[num7], dataRow11[columnName4],
+                                        array3[num7]));
+                            }
+                        }
+                        streamWriter.WriteLine("</A>");
+                        string[] array7 = new string[]
+                        {
+                            "facturiAI",
+                            "bazaAI",
+                            "tvaAI"
+                        };
+                        streamWriter.WriteLine("<AI>");
+                        foreach (DataColumn dataColumn12 in dataTable8.Columns)
+                        {
+                            string columnName5 = dataColumn12.ColumnName;
+                            if (array7.Contains(columnName5))
+                            {
+                                int num8 = Array.IndexOf(array7, columnName5);
+                                streamWriter.WriteLine(
+                                    string.Format("<{0}>{1}</{2}>", array3[num8], dataRow11[columnName5],
+                                        array3[num8]));
+                            }
+                        }
+                        streamWriter.WriteLine("</AI>");
+                        string[] array8 = new string[]
+                        {
+                            "facturiAS",
+                            "bazaAS"
+                        };
+                        streamWriter.WriteLine("<AS>");
+                        foreach (DataColumn dataColumn13 in dataTable8.Columns)
+                        {
+                            string columnName6 = dataColumn13.ColumnName;
+                            if (array8.Contains(columnName6))
+                            {
+                                int num9 = Array.IndexOf(array8, columnName6);
+                                streamWriter.WriteLine(
+                                    string.Format("<{0}>{1}</{2}>", array3[num9], dataRow11[columnName6],
+                                        array3[num9]));
+                            }
+                        }
+                        streamWriter.WriteLine("</AS>");
+                        string[] array9 = new string[]
+                        {
+                            "facturiV",
+                            "bazaV"
+                        };
+                        streamWriter.WriteLine("<V>");
+                        foreach (DataColumn dataColumn14 in dataTable8.Columns)
+                        {
+                            string columnName7 = dataColumn14.ColumnName;
+                            if (array9.Contains(columnName7))
+                            {
+                                int num10 = Array.IndexOf(array9, columnName7);
+                                streamWriter.WriteLine(
+                                    string.Format("<{0}>{1}</{2}>", array3[num10], dataRow11[columnName7],
+                                        array3[num10]));
+                            }
+                        }
+                        streamWriter.WriteLine("</V>");
+                        string[] array10 = new string[]
+                        {
+                            "facturiC",
+                            "bazaC",
+                            "tvaC"
+                        };
+                        streamWriter.WriteLine("<C>");
+                        foreach (DataColumn dataColumn15 in dataTable8.Columns)
+                        {
+                            string columnName8 = dataColumn15.ColumnName;
+                            if (array10.Contains(columnName8))
+                            {
+                                int num11 = Array.IndexOf(array10, columnName8);
+                                streamWriter.WriteLine(
+                                    string.Format("<{0}>{1}</{2}>", array3[num11], dataRow11[columnName8],
+                                        array3[num11]));
+                            }
+                        }
+                        streamWriter.WriteLine("</C>");
+                        streamWriter.WriteLine("</tabel>");
+                    }
+                    streamWriter.WriteLine("</Crepet>");
+                    streamWriter.WriteLine("</bodyC>");
+                    streamWriter.WriteLine("<bodyD>");
+                    streamWriter.WriteLine("</bodyD>");
+                    streamWriter.WriteLine("<bodyE>");
+                    streamWriter.WriteLine("</bodyE>");
+                    streamWriter.WriteLine("<bodyF>");
+                    streamWriter.WriteLine("</bodyF>");
+                    streamWriter.WriteLine("<bodyG>");
+                    DataTable dataTable9 = new DataView(dTablaInfo).ToTable("Selected", false, new string[]
+                    {
+                        "nr_BF_i1",
+                        "incasari_i1",
+                        "incasari_i2"
+                    });
+                    dataTable9.Columns["nr_BF_i1"].ColumnName =
+                        "totalbonuri";
+                    dataTable9.Columns["incasari_i1"].ColumnName =
+                        "incasari1";
+                    dataTable9.Columns["incasari_i2"].ColumnName =
+                        "incasari2";
+                    // Only the first informatii row is used here. With no rows the tags are
+                    // written empty rather than as 0, and the same happens for a null.
+                    bool flag = dataTable9.Rows.Count > 0;
+                    foreach (DataColumn dataColumn16 in dataTable9.Columns)
+                    {
+                        string value = null;
+                        if (flag && dataTable9.Rows[0][dataColumn16] != DBNull.Value)
+                        {
+                            value = dataTable9.Rows[0][dataColumn16].ToString();
+                        }
+                        streamWriter.WriteLine("<" + dataColumn16.ColumnName + ">" + value + "</" + dataColumn16.ColumnName + ">");
+                    }
+                    streamWriter.WriteLine("<incas>");
+                    streamWriter.WriteLine("<HeaderRow xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
+                    dataView2 = new DataView(dTablaOp2);
+                    // The op2 rows are sorted by type so that the I1 rows come before the I2 rows
+                    // in the amef list at 1199.
+                    dataView2.Sort = "tip_op2 ASC";
+                    DataTable table = dataView2.ToTable(false, new string[0]);
+                    table.Columns["tip_op2"].ColumnName =
+                        "tip";
+                    table.Columns["nrBF"].ColumnName =
+                        "nrbonuri";
+                    table.Columns["total"].ColumnName =
+                        "incasari";
+                    table.Columns["TVA20"].ColumnName =
+                        "tva20";
+                    table.Columns["TVA9"].ColumnName =
+                        "tva9";
+                    table.Columns["TVA5"].ColumnName =
+                        "tva5";
+                    table.Columns["TVA19"].ColumnName =
+                        "tva19";
+                    table.Columns["TVA21"].ColumnName =
+                        "tva21";
+                    table.Columns["TVA11"].ColumnName =
+                        "tva11";
+                    // Only the first I1 row and the first I2 row feed the totals. A missing type
+                    // writes 0 for every rate.
+                    DataRow dataRow12 =  table.Select("tip='I1'").FirstOrDefault<DataRow>();
+                    DataRow dataRow13 =  table.Select("tip='I2'").FirstOrDefault<DataRow>();
+                    string[] textArray12 = new string[]
+                    {
+                        "baza",
+                        "tva"
+                    };
+                    // These are the rates written for receipts and AMEF rows. There is no 24 here,
+                    // so any baza24/tva24 are left out of these sections.
+                    int[] array11 = new int[]
+                    {
+                        5,
+                        9,
+                        11,
+                        19,
+                        20,
+                        21
+                    };
+                    foreach (int gd in array11)
+                    {
+                        string[] gf = new string[]
+                        {
+                            $"baza{gd}", $"tva{gd}",
+                        };
+                        streamWriter.WriteLine(string.Format("<i1{0}>", gd));
+                        foreach(string gh in gf)
+                        {
+                            int gi = 0;
+                            if (dataRow12 != null && dataRow12[gh] != DBNull.Value)
+                            {
+                                gi = Convert.ToInt32(dataRow12[gh]);
+                            }
+                            int gj = Array.IndexOf(gf, gh);
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[gj], gi, textArray12[gj]));
+                        }
+                        streamWriter.WriteLine(string.Format("</i1{0}>", gd));
+                    }
+
+                    foreach (int go in array11)
+                    {
+                        string[] gdd = new string[]
+                        {
+                            $"baza{go}", $"tva{go}",
+                        };
+                        streamWriter.WriteLine(string.Format("<i2{0}>", go));
+                        foreach (string gf in gdd)
+                        {
+                            int gi = 0;
+                            if (dataRow13 != null && dataRow13[gf] != DBNull.Value)
+                            {
+                                gi = Convert.ToInt32(dataRow13[gf]);
+                            }
+                            int gj = Array.IndexOf(gdd, gf);
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[gj], gi, textArray12[gj]));
+                        }
+                        streamWriter.WriteLine(string.Format("</i2{0}>", go));
+                    }
+
+                    streamWriter.WriteLine("</incas>");
+                    streamWriter.WriteLine("</bodyG>");
+                    streamWriter.WriteLine("<bodyH>");
+                    streamWriter.WriteLine("</bodyH>");
+                    streamWriter.WriteLine("<rezI>");
+                    streamWriter.WriteLine("<I1>");
+                    // The I1 section is built from rezumat2 sorted by rate, highest first. It
+                    // writes five groups of rows, L, LI, A, AI and AB, each followed by the rate.
+                    // For example, rates 19 and 9 give L19, L9, LI19, LI9 and so on.
+                    DataTable dataTable10 = new DataTable();
+                    dataTable10.Columns.Add("tip", typeof(string));
+                    dataTable10.Columns.Add("baza", typeof(int));
+                    dataTable10.Columns.Add("tva", typeof(int));
+                    dataTable10.Columns.Add("ordine", typeof(int));
+                    dataView2 = new DataView(dTablaRez2);
+                    dataView2.Sort = "cota desc";
+                   DataTable dataTable11 = dataView2.ToTable(false, new string[]
+                    {
+                        "cota",
+                        "bazaFSLcod",
+                        "TVAFSLcod",
+                        "bazaFSL",
+                        "TVAFSL",
+                        "bazaFSA",
+                        "TVAFSA",
+                        "bazaFSAI",
+                        "TVAFSAI",
+                        "bazaBFAI",
+                        "TVABFAI"
+                    });
+                    foreach (DataRow dataRow14 in dataTable11.Rows)
+                    {
+                        string text5 = dataRow14["cota"].ToString();
+                        DataRow dataRow15 = dataTable10.Rows.Add(new object[0]);
+                        dataRow15["tip"] = "L" + text5;
+                        dataRow15["baza"] = dataRow14["bazaFSLcod"];
+                        dataRow15["tva"] = dataRow14["TVAFSLcod"];
+                    }
+                    foreach (DataRow dataRow16 in dataTable11.Rows)
+                    {
+                        string text6 = dataRow16["cota"].ToString();
+                        DataRow dataRow17 = dataTable10.Rows.Add(new object[0]);
+                        dataRow17["tip"] = "LI" + text6;
+                        dataRow17["baza"] = dataRow16["bazaFSL"];
+                        dataRow17["tva"] = dataRow16["TVAFSL"];
+                    }
+                    foreach (DataRow dataRow18 in dataTable11.Rows)
+                    {
+                        string text7 = dataRow18["cota"].ToString();
+                        DataRow dataRow19 = dataTable10.Rows.Add(new object[0]);
+                        dataRow19["tip"] = "A" + text7;
+                        dataRow19["baza"] = dataRow18["bazaFSA"];
+                        dataRow19["tva"] = dataRow18["TVAFSA"];
+                    }
+                    foreach (DataRow dataRow20 in dataTable11.Rows)
+                    {
+                        string text8 = dataRow20["cota"].ToString();
+                        DataRow dataRow21 = dataTable10.Rows.Add(new object[0]);
+                        dataRow21["tip"] = "AI" + text8;
+                        dataRow21["baza"] = dataRow20["bazaFSAI"];
+                        dataRow21["tva"] = dataRow20["TVAFSAI"];
+                    }
+                    foreach (DataRow dataRow22 in dataTable11.Rows)
+                    {
+                        string text9 = dataRow22["cota"].ToString();
+                        DataRow dataRow23 = dataTable10.Rows.Add(new object[0]);
+                        dataRow23["tip"] = "AB" + text9;
+                        dataRow23["baza"] = dataRow22["bazaBFAI"];
+                        dataRow23["tva"] = dataRow22["TVABFAI"];
+                    }
+                    foreach (DataRow dataRow24 in dataTable10.Rows)
+                    {
+                        streamWriter.WriteLine(string.Format("<{0}>", dataRow24["tip"]));
+                        streamWriter.WriteLine(string.Format("<baza>{0}</baza>", dataRow24["baza"]));
+                        streamWriter.WriteLine(string.Format("<tva>{0}</tva>", dataRow24["tva"]));
+                        streamWriter.WriteLine(string.Format("</{0}>", dataRow24["tip"]));
+                    }
+                    streamWriter.WriteLine("</I1>");
+                    streamWriter.WriteLine("<i2>");
+                    dataView2 = new DataView(dTablaPlaja);
+                    DataTable dataTable12 = dataView2.ToTable("Selected", false, new string[]
+                    {
+                        "tip",
+                        "serieI",
+                        "nrI",
+                        "nrF",
+                        "den",
+                        "cui"
+                    });
+                    dataTable12.Columns["serieI"].ColumnName = "serie_i";
+                    dataTable12.Columns["nrI"].ColumnName =
+                        "nr_i";
+                    dataTable12.Columns["nrF"].ColumnName =
+                        "nr_f";
+                    // Types 1 to 4 in serieFacturi pick the target block: plaja1, facturi2,
+                    // facturi3 and facturi4. The tip, den and cui fields are not written.
+                    DataRow[] array13 = dataTable12.Select("tip = 1");
+                    string[] array14 = new string[]
+                    {
+                        "tip",
+                        "den",
+                        "cui"
+                    };
+                    foreach (DataRow dataRow25 in array13)
+                    {
+                        streamWriter.WriteLine("<plaja1>");
+                        foreach (DataColumn dataColumn17 in dataTable12.Columns)
+                        {
+                            if (!array14.Contains(dataColumn17.ColumnName))
+                            {
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn17.ColumnName, dataRow25[dataColumn17.ColumnName], dataColumn17.ColumnName));
+                            }
+                        }
+                        streamWriter.WriteLine("</plaja1>");
+                    }
+                    DataRow[] array15 = dataTable12.Select("tip = 2");
+                    long num4 = 0L;
+                    foreach (DataRow dataRow26 in array15)
+                    {
+                        // The number of invoices issued is the sum of the inclusive range lengths.
+                        // For example, nr_i 101 and nr_f 150 count as 50. nr_i and nr_f are
+                        // strings, so a value that is not numeric throws a FormatException. An
+                        // empty string, which is what null becomes at 325, also throws.
+                        num4 += Convert.ToInt64(dataRow26["nr_f"]) - Convert.ToInt64(dataRow26["nr_i"]) + 1L;
+                    }
+                    streamWriter.WriteLine("<facturi2>");
+                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", num4));
+                    foreach (DataRow dataRow27 in array15)
+                    {
+                        streamWriter.WriteLine("<plaja>");
+                        foreach (DataColumn dataColumn18 in dataTable12.Columns)
+                        {
+                            if (!array14.Contains(dataColumn18.ColumnName))
+                            {
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn18.ColumnName, dataRow27[dataColumn18.ColumnName], dataColumn18.ColumnName));
+                            }
+                        }
+                        streamWriter.WriteLine("</plaja>");
+                    }
+                    // Every invoice detail row is written inside facturi2, whatever its tip_fact.
+                    foreach (DataRow dataRow28 in dTFactP.Rows)
+                    {
+                        streamWriter.WriteLine("<detaliu_fact>");
+                        streamWriter.WriteLine(string.Format("<tip_fact>{0}</tip_fact>", dataRow28["tip_fact"]));
+                        streamWriter.WriteLine(string.Format("<serie>{0}</serie>", dataRow28["serie"]));
+                        streamWriter.WriteLine(string.Format("<nr>{0}</nr>", dataRow28["nr"]));
+                        streamWriter.WriteLine("<autofacturare>");
+                        streamWriter.WriteLine(string.Format("<baza24>{0}</baza24>", dataRow28["baza24"]));
+                        streamWriter.WriteLine(string.Format("<tva24>{0}</tva24>", dataRow28["tva24"]));
+                        streamWriter.WriteLine(string.Format("<baza20>{0}</baza20>", dataRow28["baza20"]));
+                        streamWriter.WriteLine(string.Format("<tva20>{0}</tva20>", dataRow28["tva20"]));
+                        streamWriter.WriteLine(string.Format("<baza9>{0}</baza9>", dataRow28["baza9"]));
+                        streamWriter.WriteLine(string.Format("<tva9>{0}</tva9>", dataRow28["tva9"]));
+                        streamWriter.WriteLine(string.Format("<baza5>{0}</baza5>", dataRow28["baza5"]));
+                        streamWriter.WriteLine(string.Format("<tva5>{0}</tva5>", dataRow28["tva5"]));
+                        streamWriter.WriteLine(string.Format("<baza19>{0}</baza19>", dataRow28["baza19"]));
+                        streamWriter.WriteLine(string.Format("<tva19>{0}</tva19>", dataRow28["tva19"]));
+                        streamWriter.WriteLine(string.Format("<baza21>{0}</baza21>", dataRow28["baza21"]));
+                        streamWriter.WriteLine(string.Format("<tva21>{0}</tva21>", dataRow28["tva21"]));
+                        streamWriter.WriteLine(string.Format("<baza11>{0}</baza11>", dataRow28["baza11"]));
+                        streamWriter.WriteLine(string.Format("<tva11>{0}</tva11>", dataRow28["tva11"]));
+                        streamWriter.WriteLine("</autofacturare>");
+                        streamWriter.WriteLine("</detaliu_fact>");
+                    }
+                    streamWriter.WriteLine("</facturi2>");
+                    DataRow[] array16 = dataTable12.Select("tip = 3");
+                    long num15 = 0L;
+                    foreach (DataRow dataRow29 in array16)
+                    {
+                        num15 += Convert.ToInt64(dataRow29["nr_f"]) - Convert.ToInt64(dataRow29["nr_i"]) + 1L;
+                    }
+                    streamWriter.WriteLine("<facturi3>");
+                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", num15));
+                    foreach (DataRow dataRow30 in array16)
+                    {
+                        streamWriter.WriteLine("<plaja>");
+                        foreach (DataColumn dataColumn19 in dataTable12.Columns)
+                        {
+                            if (!array14.Contains(dataColumn19.ColumnName))
+                            {
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn19.ColumnName, dataRow30[dataColumn19.ColumnName], dataColumn19.ColumnName));
+                            }
+                        }
+                        streamWriter.WriteLine("</plaja>");
+                    }
+                    streamWriter.WriteLine("</facturi3>");
+                    DataRow[] array17 = dataTable12.Select("tip = 4");
+                    long num20 = 0L;
+                    foreach (DataRow dataRow31 in array17)
+                    {
+                        num20 += Convert.ToInt64(dataRow31["nr_f"]) - Convert.ToInt64(dataRow31["nr_i"]) + 1L;
+                    }
+                    streamWriter.WriteLine("<facturi4>");
+                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", num20));
+                    foreach (DataRow dataRow32 in array17)
+                    {
+                        streamWriter.WriteLine("<plaja>");
+                        foreach (DataColumn dataColumn20 in dataTable12.Columns)
+                        {
+                            if (!array14.Contains(dataColumn20.ColumnName))
+                            {
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn20.ColumnName, dataRow32[dataColumn20.ColumnName], dataColumn20.ColumnName));
+                            }
+                        }
+                        streamWriter.WriteLine("</plaja>");
+                    }
+                    streamWriter.WriteLine("</facturi4>");
+                    streamWriter.WriteLine("</i2>");
+                    streamWriter.WriteLine("</rezI>");
+                    streamWriter.WriteLine("<sold_neg>");
+                    streamWriter.WriteLine("</sold_neg>");
+                    streamWriter.WriteLine("<date_deduc_TVAi>");
+                    // The DBF path is the process's current directory. AdresaXML.TXT and tva45.dbf
+                    // are also resolved against it, so the export depends on the working
+                    // directory.
+                    string text10 = Directory.GetCurrentDirectory() + "\\";
+                    DataTable dataTable13 = new DataTable();
+                    dataTable13.Columns.Add("deduc24", typeof(int));
+                    dataTable13.Columns.Add("deduc20", typeof(int));
+                    dataTable13.Columns.Add("deduc19", typeof(int));
+                    dataTable13.Columns.Add("deduc9", typeof(int));
+                    dataTable13.Columns.Add("deduc5", typeof(int));
+                    dataTable13.Columns.Add("deduc21", typeof(int));
+                    dataTable13.Columns.Add("deduc11", typeof(int));
+                    DataTable dataTable14 = dataTable13.Clone();
+                    DataTable dataTable15 = dataTable13.Clone();
+                    DataTable dataTable16 = dataTable13.Clone();
+                    // Table 13 and table 16 are both filled from the tvadedai lines, so date_deduc
+                    // and date53 carry the same figures.
+                    DataRow dataRow33 = dataTable13.Rows.Add(new object[0]);
+                    // AdresaXML.TXT lines are "key;value". The rate suffix left after removing the
+                    // prefix chooses the deducN column. An unknown suffix, or a line with no ';',
+                    // throws. Values are parsed as int. Matching ignores case.
+                    foreach (string text11 in File.ReadLines("AdresaXML.TXT"))
+                    {
+                        if (text11.ToLower().Contains("tvadedai"))
+                        {   
+                            string[] textArray13 = text11.Split(new char[] { ';' });
+                            dataRow33["deduc" + textArray13[0].ToLower().Replace("tvadedai", "")] = textArray13[1];
+                        }
+                    }
+                    DataRow dataRow34 = dataTable14.Rows.Add(new object[0]);
+                    foreach (string text12 in File.ReadLines("AdresaXML.TXT"))
+                    {
+                        if (text12.ToLower().Contains("tvacol"))
+                        {
+                            string[] textArray14 = text12.Split(new char[] { ';' });
+                            dataRow34["deduc" + textArray14[0].ToLower().Replace("tvacol", "")] = textArray14[1];
+                        }
+                    }
+                    DataRow dataRow35 = dataTable15.Rows.Add(new object[0]);
+                    foreach (string text13 in File.ReadLines("AdresaXML.TXT"))
+                    {
+                        // This excludes any line containing "ai" anywhere, not only the tvadedai
+                        // keys. A tvaded line whose remaining text contains "ai" would be skipped.
+                        if (text13.ToLower().Contains("tvaded") && !text13.ToLower().Contains("ai"))
+                        {
+                            string[] textArray15 = text13.Split(new char[] { ';' });
+                            dataRow35["deduc" + textArray15[0].ToLower().Replace("tvaded", "")] = textArray15[1];
+                        }
+                    }
+                    DataRow dataRow36 = dataTable16.Rows.Add(new object[0]);
+                    foreach (string text14 in File.ReadLines("AdresaXML.TXT"))
+                    {
+                        if (text14.ToLower().Contains("tvadedai"))
+                        {
+                            string[] textArray16 = text14.Split(new char[] { ';' });
+                            dataRow36["deduc" + textArray16[0].ToLower().Replace("tvadedai", "")] = textArray16[1];
+                        }
+                    }
+                    // The deduction blocks are written only when tva45.dbf exists. sistemTVA 0
+                    // writes date_deduc, 1 writes date51, date52 and date53, and any other value
+                    // writes none of them. The imported table itself is not used.
+                    if (File.Exists("tva45.dbf"))
+                    {
+                        DataTable dataTable17 = ImportDBF.Import(text10, "Select * from tva45");
+                        int num12 = Convert.ToInt32(dTablaDec.Rows[0]["sistemTVA"]);
+                        if (num12 == 0)
+                        {
+                            streamWriter.WriteLine("<date_deduc>");
+                            foreach (DataColumn dataColumn21 in dataTable13.Columns)
+                            {
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn21.ColumnName, dataTable13.Rows[0][dataColumn21], dataColumn21.ColumnName));
+                            }
+                            streamWriter.WriteLine("</date_deduc>");
+                        }
+                        if (num12 == 1)
+                        {
+                            streamWriter.WriteLine("<date51>");
+                            foreach (DataColumn dataColumn22 in dataTable14.Columns)
+                            {
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn22.ColumnName, dataTable14.Rows[0][dataColumn22], dataColumn22.ColumnName));
+                            }
+                            streamWriter.WriteLine("</date51>");
+                            streamWriter.WriteLine("<date52>");
+                            foreach (DataColumn dataColumn23 in dataTable15.Columns)
+                            {
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn23.ColumnName, dataTable15.Rows[0][dataColumn23], dataColumn23.ColumnName));
+                            }
+                            streamWriter.WriteLine("</date52>");
+                            streamWriter.WriteLine("<date53>");
+                            foreach (DataColumn dataColumn24 in dataTable16.Columns)
+                            {
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn24.ColumnName, dataTable16.Rows[0][dataColumn24], dataColumn24.ColumnName));
+                            }
+                            streamWriter.WriteLine("</date53>");
+                        }
+                    }
+                    streamWriter.WriteLine("<date_marja>");
+                    dataView2 = new DataView(dTablaInfo);
+                    DataTable dataTable18 = dataView2.ToTable(false, new string[]
+                    {
+                        "incasari1",
+                        "costuri1",
+                        "marja1",
+                        "tva1",
+                        "incasari2",
+                        "costuri2",
+                        "marja2",
+                        "tva2"
+                    });
+                    // Nulls are written as empty tags. This cannot happen after the pass at 317.
+                    foreach (DataRow dataRow37 in dataTable18.Rows)
+                    {
+                        foreach (DataColumn dataColumn25 in dataTable18.Columns)
+                        {
+                            string value2 = "";
+                            if (dataRow37[dataColumn25] != DBNull.Value)
+                            {
+                                value2 = dataRow37[dataColumn25.ColumnName].ToString();
+                            }
+                            streamWriter.WriteLine("<" + dataColumn25.ColumnName + ">" + value2 + "</" + dataColumn25.ColumnName + ">");
+                        }
+                    }
+                    streamWriter.WriteLine("</date_marja>");
+                    streamWriter.WriteLine("<lista>");
+                    string[] array19 = new string[]
+                    {
+                        "cota",
+                        "tva"
+                    };
+                    // cota and tva feed the deducN columns at 366 and are not written themselves.
+                    foreach (DataRow dataRow38 in dTablaLista.Rows)
+                    {
+                        streamWriter.WriteLine("<detaliu_lista>");
+                        foreach (DataColumn dataColumn26 in dTablaLista.Columns)
+                        {
+                            if (array19.Contains(dataColumn26.ColumnName))
+                            {
+                                continue;
+                            }
+                            string value3 = "";
+                            if (dataRow38[dataColumn26] != DBNull.Value)
+                            {
+                                value3 = dataRow38[dataColumn26.ColumnName].ToString();
+                            }
+                            streamWriter.WriteLine("<" + dataColumn26.ColumnName + ">" + value3 + "</" + dataColumn26.ColumnName + ">");
+                        }
+                        streamWriter.WriteLine("</detaliu_lista>");
+                    }
+                    streamWriter.WriteLine("</lista>");
+                    streamWriter.WriteLine("</date_deduc_TVAi>");
+                    streamWriter.WriteLine("<intocmit>");
+                    DataTable dataTable19 = new DataView(dTablaDec).ToTable("Selected", false, new string[]
+                    {
+                        "denR",
+                        "functie_reprez",
+                        "tip_intocmit",
+                        "den_intocmit",
+                        "cif_intocmit",
+                        "functie_intocmit",
+                        "calitate_intocmit",
+                        "optiune",
+                        "schimb_optiune"
+                    });
+                    dataTable19.Columns["cif_intocmit"].ColumnName =
+                        "cui_intocmit";
+                    dataTable19.Columns["functie_intocmit"].ColumnName =
+                        "functie";
+                    dataTable19.Columns["schimb_optiune"].ColumnName =
+                        "schim_opt";
+                    dataTable19.Columns["denR"].ColumnName = "reprezentant";
+                    dataTable19.Columns["functie_reprez"].ColumnName =
+                        "tip_reprez";
+                    dataTable19.Columns["calitate_intocmit"].ColumnName =
+                        "calitate";
+                    foreach (DataRow dataRow39 in dataTable19.Rows)
+                    {
+                        foreach (DataColumn dataColumn27 in dataTable19.Columns)
+                        {
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn27.ColumnName, dataRow39[dataColumn27.ColumnName], dataColumn27.ColumnName));
+                        }
+                    }
+                    streamWriter.WriteLine("</intocmit>");
+                    streamWriter.WriteLine("<body12>");
+                    streamWriter.WriteLine("<sub_semnatura xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
+                    streamWriter.WriteLine("</body12>");
+                    // Op1 rows are grouped by distinct tip_partener, in ascending order, with one
+                    // tip1 block per group. seq2 restarts at 1 in every group.
+                    dataView2 = new DataView(dTablaOp1);
+                    dataView2.Sort = "tip_partener ASC";
+                   DataTable dataTable20 = dataView2.ToTable(true, new string[]
+                    {
+                        "tip_partener"
+                    });
+                    foreach (DataRow dataRow40 in dataTable20.Rows)
+                    {
+                        streamWriter.WriteLine("<tip1>");
+                        int num13 = Convert.ToInt32(dataRow40["tip_partener"]);
+                        DataTable dataTable21 = dTablaOp1.Select(string.Format("tip_partener={0}", num13)).CopyToDataTable<DataRow>();
+                        streamWriter.WriteLine(string.Format("<tip_partener>{0}</tip_partener>", dataRow40["tip_partener"]));
+                        int num14 = 0;
+                        foreach (DataRow dataRow41 in dataTable21.Rows)
+                        {
+                            num14++;
+                            int num16 = Convert.ToInt32(dataRow41["op1_Id"]);
+                            streamWriter.WriteLine("<sub1>");
+                            streamWriter.WriteLine("<sub2>");
+                            streamWriter.WriteLine("<ascunde_produs>0</ascunde_produs>");
+                            streamWriter.WriteLine(string.Format("<seq2>{0}</seq2>", num14));
+                            string text15 = dataRow41["denP"].ToString();
+                            if (text15.Contains("&"))
+                            {
+                                text15 = text15.Replace("&", "&amp;");
+                            }
+                            streamWriter.WriteLine("<denP>" + text15 + "</denP>");
+                            streamWriter.WriteLine("<Tip>" + dataRow41["tip"].ToString().Trim() + "</Tip>");
+                            streamWriter.WriteLine(string.Format("<cota>{0}</cota>", dataRow41["cota"]));
+                            streamWriter.WriteLine(string.Format("<cuiP>{0}</cuiP>", dataRow41["cuiP"]));
+                            streamWriter.WriteLine("<adresa>");
+                            streamWriter.WriteLine(string.Format("<tara>{0}</tara>", dataRow41["taraP"]));
+                            streamWriter.WriteLine(string.Format("<localitate>{0}</localitate>", dataRow41["locP"]));
+                            streamWriter.WriteLine(string.Format("<judet>{0}</judet>", dataRow41["judP"]));
+                            streamWriter.WriteLine(string.Format("<strada>{0}</strada>", dataRow41["strP"]));
+                            streamWriter.WriteLine(string.Format("<nr>{0}</nr>", dataRow41["nrP"]));
+                            streamWriter.WriteLine(string.Format("<bloc>{0}</bloc>", dataRow41["blP"]));
+                            streamWriter.WriteLine(string.Format("<apart>{0}</apart>", dataRow41["apP"]));
+                            streamWriter.WriteLine(string.Format("<alte_detalii>{0}</alte_detalii>", dataRow41["detP"]));
+                            streamWriter.WriteLine("</adresa>");
+                            streamWriter.WriteLine(string.Format("<nrfact>{0}</nrfact>", dataRow41["nrFact"]));
+                            streamWriter.WriteLine(string.Format("<baza>{0}</baza>", dataRow41["baza"]));
+                            streamWriter.WriteLine(string.Format("<tva>{0}</tva>", dataRow41["tva"]));
+                            // Only rows of type "N" carry a tip_document value. All other rows get
+                            // an empty element.
+                            if (dataRow41["tip"].ToString().Trim() == "N")
+                            {
+                                streamWriter.WriteLine(string.Format("<tip_document>{0}</tip_document>", dataRow41["tip_document"]));
+                            }
+                            else
+                            {
+                                streamWriter.WriteLine("<tip_document/>");
+                            }
+                            streamWriter.WriteLine("</sub2>");
+                            int num17 = 0;
+                            // The op11 rows are matched by the op1_Id set at 335. seq3 stays 0 for
+                            // every sub3.
+                            foreach (DataRow dataRow42 in dTablaOp11.Rows)
+                            {
+                                if (Convert.ToInt32(dataRow42["op1_Id"]) == num16)
+                                {
+                                    streamWriter.WriteLine("<sub3>");
+                                    foreach (DataColumn dataColumn28 in dTablaOp11.Columns)
+                                    {
+                                        streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn28.ColumnName, dataRow42[dataColumn28.ColumnName], dataColumn28.ColumnName));
+                                    }
+                                    streamWriter.WriteLine(string.Format("<seq3>{0}</seq3>", num17));
+                                    streamWriter.WriteLine("</sub3>");
+                                }
+                            }
+                            streamWriter.WriteLine("</sub1>");
+                            streamWriter.WriteLine("<box_submit>");
+                            streamWriter.WriteLine("</box_submit>");
+                            // box_sortare is written once per group, after the first entry.
+                            if (num14 == 1)
+                            {
+                                streamWriter.WriteLine("<box_sortare xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
+                            }
+                        }
+                        streamWriter.WriteLine("</tip1>");
+                    }
+                    streamWriter.WriteLine("<tip2>");
+                    streamWriter.WriteLine("<header>");
+                    streamWriter.WriteLine("<judet/>");
+                    streamWriter.WriteLine("</header>");
+                    foreach (DataRow dataRow43 in table.Rows)
+                    {
+                        streamWriter.WriteLine("<amef>");
+                        string[] array22 = new string[]
+                        {
+                            "tip",
+                            "luna",
+                            "nrAMEF",
+                            "nrbonuri",
+                            "incasari"
+                        };
+                        foreach (DataColumn dataColumn29 in table.Columns)
+                        {
+                            if (array22.Contains(dataColumn29.ColumnName))
+                            {
+                                // This test checks the array, not the column, so it is always
+                                // true. The "I" is stripped from every listed column, which turns
+                                // a tip of I1 into 1.
+                                if (array22.Contains("tip"))
+                                {
+                                    streamWriter.WriteLine("<" + dataColumn29.ColumnName + ">" + dataRow43[dataColumn29.ColumnName].ToString().Replace("I", "") + "</" + dataColumn29.ColumnName + ">");
+                                }
+                                else
+                                {
+                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn29.ColumnName, dataRow43[dataColumn29.ColumnName], dataColumn29.ColumnName));
+                                }
+                            }
+                        }
+                        foreach (int num18 in array11)
+                        {
+                            streamWriter.WriteLine("<detaliu_amef>");
+                            streamWriter.WriteLine(string.Format("<cota>{0}</cota>", num18));
+                            string[] array23 = new string[]
+                            {
+                                string.Format("baza{0}", num18),
+                                string.Format("tva{0}", num18)
+                            };
+                            foreach (DataColumn dataColumn30 in   table.Columns)
+                            {
+                                if (array23.Contains(dataColumn30.ColumnName))
+                                {
+                                    int num19 = Array.IndexOf(array23, dataColumn30.ColumnName);
+                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[num19], dataRow43[dataColumn30.ColumnName], textArray12[num19]));
+                                }
+                            }
+                            streamWriter.WriteLine("</detaliu_amef>");
+                        }
+                        streamWriter.WriteLine("</amef>");
+                    }
+                    streamWriter.WriteLine("</tip2>");
+                    streamWriter.WriteLine("<butoane>");
+                    streamWriter.WriteLine("<asteptati>Asteptati!</asteptati>");
+                    streamWriter.WriteLine("</butoane>");
+                    streamWriter.WriteLine("<nume_declar/>");
+                    streamWriter.WriteLine("<prenume_declar/>");
+                    streamWriter.WriteLine("<functie_declar/>");
+                    streamWriter.WriteLine("<numeFisier/>");
+                    streamWriter.WriteLine("<calculatedCui/>");
+                    streamWriter.WriteLine("<calculatedAnul/>");
+                    streamWriter.WriteLine("<calculatedluna/>");
+                    streamWriter.WriteLine("<nr_pagina/>");
+                    streamWriter.WriteLine("</form1>");
+                    streamWriter.WriteLine("</xfa:data>");
+                    streamWriter.WriteLine("</xfa:datasets>");
+                    // The PDF reference is built by replacing ".XDP" in fisXDP. The match is
+                    // case-sensitive, so a path ending in lowercase ".xdp" keeps its name
+                    // unchanged.
+                    streamWriter.WriteLine("<pdf xmlns=\"http://ns.adobe.com/xdp/pdf/\" href=\"" + fisXDP.Replace(".XDP", specA + ".PDF") + "\"/>");
+                    streamWriter.WriteLine("</xdp:xdp> ");
+                    return true;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                    return false;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Threading;
+using System.Globalization;
+
+
+namespace SylaLia {
+    public class fsys {
+        private static StringBuilder eroriSetariRegionale = new StringBuilder();
+
+        /// <summary>
+        /// Writes ro-RO values under HKCU International only when the check fails. The running
+        /// process keeps its old culture, so the second check fails again and the caller gets false
+        /// after the restart message.
+        /// </summary>
+        public static bool SetariRegionale() {
+            if (!TestSetari()) {
+
+                string LocaleNameC = "HKEY_CURRENT_USER\\Control Panel\\International";
+                Registry.SetValue(LocaleNameC, "LocaleName", "ro-RO");
+                Registry.SetValue(LocaleNameC, "sCountry", "Romania");
+                Registry.SetValue(LocaleNameC, "sShortDate", "dd.MM.yyyy");
+                Registry.SetValue(LocaleNameC, "sShortTime", "HH:mm");
+                // The dot as decimal and comma as group separator differ from stock ro-RO, and
+                // TestSetari requires exactly these.
+                Registry.SetValue(LocaleNameC, "sDecimal", ".");
+                Registry.SetValue(LocaleNameC, "sThousand", ",");
+                Registry.SetValue(LocaleNameC, "sList", ",");
+            }
+            while (!TestSetari()) {
+                mbx.Afirm("Programul repornește automat pt. setări regionale noi!");
+                return false;
+            }
+            return true;
+        }
+        private static bool TestSetari() {
+            string CurrentCulture = Thread.CurrentThread.CurrentCulture.ToString();
+            string ListSeparator = CultureInfo.CurrentCulture.TextInfo.ListSeparator;
+            string ShortDatePattern = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.ToString();
+            string ShortTimePattern = CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern.ToString();
+            string NumberDecimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString();
+            string NumberGroupSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator.ToString();
+            // The error list is rebuilt on each call, so it holds only the failures of the last
+            // check.
+            eroriSetariRegionale = new StringBuilder();
+            if (CurrentCulture != "ro-RO") {
+                eroriSetariRegionale.AppendLine("Trebuie setată 'Romania' !");
+            }
+
+            if (ShortDatePattern != "dd.MM.yyyy") {
+                eroriSetariRegionale.AppendLine("Format data = 'dd.MM.yyyy' !");
+            }
+
+            if (ShortTimePattern != "HH:mm") {
+                eroriSetariRegionale.AppendLine("Format ora = 'HH:mm' !");
+            }
+
+            if (NumberDecimalSeparator != ".") {
+                eroriSetariRegionale.AppendLine("Decimal separator = '.' (punctul)!");
+            }
+
+            if (NumberGroupSeparator != ",") {
+                eroriSetariRegionale.AppendLine("Grup separator = ',' (virgula)!");
+            }
+
+            if (ListSeparator != ",") {
+                eroriSetariRegionale.AppendLine("List separator = ',' (virgula)!");
+            }
+            
+            return eroriSetariRegionale.Length <= 0;
+        }
+
+    }
+}
