@@ -33,7 +33,7 @@ namespace TelviRo
             Refresh();
         }
 
-        public void UpdateProgres(int Valoare, int ValMax)
+        public void UpdateProgres(int Valoare, int ValMax = 100)
         {
             // Maximum is set first because Value is checked against it. For example, 3 of 10 shows
             // "3/10".
@@ -69,7 +69,7 @@ namespace TelviRo
             Thread.Sleep(500);
             Close();
         }
-        public Wprogres(string informatie, int step)
+        public Wprogres(string informatie, int step = 1)
         {
             InitializeComponent();
             txtInfo = informatie;
