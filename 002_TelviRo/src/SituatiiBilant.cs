@@ -547,8 +547,8 @@ namespace TelviRo
                 xf.WriteLine("<field name=\"Semnatura\"><value>Semnatura</value></field> ");
                 xf.WriteLine("<field name=\"subtitlu\"><value>in conformitate cu prevederile art.30 din Legea contabilitatii nr.82/1991</value></field> ");
                 xf.WriteLine("<field name=\"Titlu\"><value>DECLARATIE</value></field> ");
-                xf.WriteLine("<field name=\"date_identificare\"><value>$\"Entitate:" + VPB.numeFirma + Environment.NewLine + "Judetul: " + VPB.judetFirma + " " + Environment.NewLine + "Adresa: " + adpartFirma + ", " + telAdrFirma + Environment.NewLine + "Numar din registrul comertului: " + VPB.nrRegCom + Environment.NewLine + "Forma de proprietate: " + VPB.formaProp + " - " + VPB.denumireProp + Environment.NewLine + "Activitatea preponderenta (cod si denumire clasa CAEN): " + VPB.Caen + " - " + numeActivitate + " " + Environment.NewLine + "Cod de identificare fiscala: " + cui + "</value></field>");
-                xf.WriteLine("<fields>");
+                xf.WriteLine("<field name=\"date_identificare\"><value>Entitate: " + VPB.numeFirma + Environment.NewLine + "Judetul: " + VPB.judetFirma + " " + Environment.NewLine + "Adresa: " + adpartFirma + Environment.NewLine + "Numar din registrul comertului: " + VPB.nrRegCom + Environment.NewLine + "Forma de proprietate: " + VPB.formaProp + " - " + VPB.denumireProp + Environment.NewLine + "Activitatea preponderenta (cod si denumire clasa CAEN): " + VPB.Caen + " - " + numeActivitate + " " + Environment.NewLine + "Cod de identificare fiscala: " + cui + "</value></field>");
+                xf.WriteLine("</fields>");
                 xf.WriteLine("<ids original=\"C50A3885A0C8974A9DB307655AD5F184\" modified=\"E08B8382A109204CBA12080FBDB3074A\"/></xfdf>");
             }
             // The report gets its own copies of the statement texts. Changing wording in the XFDF
