@@ -220,7 +220,7 @@ namespace TelviRo
                 iPerNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (8)")[0]["sold_fin"]);
                 iProfNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (9)")[0]["sold_fin"]);
             }
-            string sProfPer = iProfNet > 0 ? "pierderea înregistrata de societate" : "profitul net înregistrat";
+            string sProfPer = iProfNet > 0 ? "pierderea înregistrata" : "profitul net înregistrat";
             string proPer = iProfNet > 0 ? "sa fie recuperata din profitul exercitiilor financiare viitoare." : "sa fie utilizat pentru acoperirea pierderii contabile, daca este cazul, diferenta ramând ca profit nerepartizat ce va fi repartizat la o data ulterioara.";
             // Same selection as in the proposal: a positive row 70 or row 9 figure is quoted as a
             // loss, otherwise the profit figure is used.
