@@ -36,7 +36,7 @@ namespace Microsoft.Reporting.WinForms
 
     public class ReportViewer : UserControl
     {
-        private readonly TextBox pagina = new TextBox { Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical, BackColor = System.Drawing.Color.White };
+        private readonly TextBox pagina = new TextBox { Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical, TabStop = false, BackColor = System.Drawing.Color.White };
 
         public ReportViewer() { Controls.Add(pagina); }
 
