@@ -24,7 +24,7 @@ namespace TelviRo
         /// </summary>
         public static string adresaVBcount = @"D:\vb\vbfirme\";
         public static string adresaContab = "";
-        public static string adresaCalleLio = "";     // SKELETON (issue 4): source folder, argument 3
+        public static string adresaCalleLio = "";     // source folder of the company (argument 3)
         public static string adresaPDF = @"D:\vb_decl\BILANT\";
         public static string adresaBaza = @"D:\vb\vbcount\telviro\";
         public static DataTable Firma = new DataTable();
