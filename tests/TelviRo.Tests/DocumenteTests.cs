@@ -333,7 +333,7 @@ public class DocumenteTests : IDisposable
     public void ShareholdersDocuments_UseTheResultOfF20(string handler, int entitate, string nume, string text)
     {
         var f = Fereastra(entitate);
-        VPB.adresaBaza = AppDomain.CurrentDomain.BaseDirectory + "TelviRo/";
+        VPB.adresaBaza = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TelviRo") + "/";
         if (entitate == 3)
             Rand(VPB.tbBilant20_micro, "9")["sold_fin"] = 700;
         else
