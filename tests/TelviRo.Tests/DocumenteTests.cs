@@ -31,6 +31,7 @@ public class DocumenteTests : IDisposable
         Directory.CreateDirectory(dir + "/src");
         Directory.CreateDirectory(dir + "/out");
         Directory.CreateDirectory(dir + "/baza");
+        Directory.CreateDirectory(dir + "/cwd");
         explorerLog = dir + "/explorer.log";
         string stubs = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory);
         while (!Directory.Exists(Path.Combine(stubs, "stubs", "explorer")))
@@ -52,7 +53,8 @@ public class DocumenteTests : IDisposable
 
     private SituatiiBilant Fereastra(int entitate)
     {
-        Directory.SetCurrentDirectory(dir);
+        // The constructor makes its base folder under the current one (cwd\TelviRo\).
+        Directory.SetCurrentDirectory(dir + "/cwd");
         var f = new SituatiiBilant("RO123456", "CAT", dir + "/src", dir + "/out/", "12", "2025", entitate.ToString(), "35");
         VPB.adresaBaza = dir + "/baza/";
         VPB.adresaPDF = dir + "/out/";
