@@ -82,6 +82,9 @@ namespace AdToken
             //Update the dataTable
             extendedDataGridView_Certificate.AutoGenerateColumns = false;
             extendedDataGridView_Certificate.DataSource = new BindingSource(dtCertificate, "");
+            // The last used certificate is the current row.
+            if (selected_row_no < extendedDataGridView_Certificate.Rows.Count)
+                extendedDataGridView_Certificate.CurrentCell = extendedDataGridView_Certificate.Rows[selected_row_no].Cells[0];
 
             //set control visibility and enablig/disablig options
             btn_SelectCertificate.Enabled = dtCertificate.Rows.Count > 0;
@@ -89,11 +92,17 @@ namespace AdToken
         #endregion
 
 
+        /// <summary>
+        /// The certificate of the current row, or null when the list shows no row.
+        /// </summary>
         public X509Certificate2Ex SelectedCertificate
         {
             get
             {
-                return null;
+                if (extendedDataGridView_Certificate.CurrentRow == null)
+                    return null;
+                string serial = ((DataRowView)extendedDataGridView_Certificate.CurrentRow.DataBoundItem)["serial_number"].ToString();
+                return _certificates.FirstOrDefault(c => c.SelectedCertificate.SerialNumber == serial);
             }
         }
 
@@ -118,13 +127,18 @@ namespace AdToken
 
                 //gets the first hardware certificate
                 cert = certificates.Where(c => c.IsHardwareDevice).FirstOrDefault();
+
+                // forceShowWindow lets the user choose in the window; Renunt gives null.
+                if (forceShowWindow)
+                    using (Form_GetCertificate form = new Form_GetCertificate(certificates))
+                        cert = form.ShowDialog() == DialogResult.OK ? form.SelectedCertificate : null;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "GetCertificate");
             }
 
-            // Null when nothing qualified or when an exception was caught above.
+            // Null when nothing qualified, the window was cancelled or an exception was caught above.
             return cert;
         }
 
@@ -309,6 +323,11 @@ namespace AdToken
 
         private void btn_SelectCertificate_Click(object sender, EventArgs e)
         {
+            X509Certificate2Ex cert = SelectedCertificate;
+            if (cert == null)
+                return;
+            CertificateSettings.LastUsedCertificate = cert.SelectedCertificate.SerialNumber;
+            DialogResult = DialogResult.OK;
         }
     }
 }
