@@ -93,16 +93,17 @@ namespace AdToken
 
 
         /// <summary>
-        /// The certificate of the current row, or null when the list shows no row.
+        /// The certificate of the current row, or null when no certificate row is current.
         /// </summary>
         public X509Certificate2Ex SelectedCertificate
         {
             get
             {
-                if (extendedDataGridView_Certificate.CurrentRow == null)
+                // The grid's empty new row has no DataRowView.
+                DataRowView row = extendedDataGridView_Certificate.CurrentRow?.DataBoundItem as DataRowView;
+                if (row == null)
                     return null;
-                string serial = ((DataRowView)extendedDataGridView_Certificate.CurrentRow.DataBoundItem)["serial_number"].ToString();
-                return _certificates.FirstOrDefault(c => c.SelectedCertificate.SerialNumber == serial);
+                return _certificates.FirstOrDefault(c => c.SelectedCertificate.SerialNumber == row["serial_number"].ToString());
             }
         }
 
