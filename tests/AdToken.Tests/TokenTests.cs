@@ -182,7 +182,7 @@ namespace AdToken.Tests
                 {
                     restarted.Show();
                     Assert.Equal(token, Find<TextBox>(restarted, "txtCurrentToken").Text);
-                    Assert.Equal("tok-old", OAuthConfig.oToken);
+                    Assert.Equal("tok-old", new XmlSettings("token_settings.xml", "settings").GetSetting("oToken", ""));
                 }
             }
         }
