@@ -101,9 +101,15 @@ namespace TelviRo
                             row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
                             row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
+                    }
+
+                    SumareRanduri(VPB.tbBilant20);
+                    foreach (DataRow row in VPB.tbBilant20.Rows)
+                    {
+                        colorRand = row["rand"].ToString().Trim();
                         // Rows 69 and 70 hold profit and loss. They are kept in memo_Profit and
                         // memo_Pierdere for CalculF30, so F20 must be computed before F30. The
-                        // value is read inside the loop, before SumareRanduri runs.
+                        // value is read after SumareRanduri has summed these total rows.
                         if (colorRand == "69")
                         {
                             // Convert.ToDecimal throws on DBNull, and the exception ends up in
@@ -115,8 +121,6 @@ namespace TelviRo
                             memo_Pierdere = Convert.ToDecimal(row["sold_fin"]);
                         }
                     }
-
-                    SumareRanduri(VPB.tbBilant20);
                     wprogres1.Close();
                 }
             }
@@ -155,6 +159,12 @@ namespace TelviRo
                             row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
                             row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
+                    }
+
+                    SumareRanduri(VPB.tbBilant20_micro);
+                    foreach (DataRow row in VPB.tbBilant20_micro.Rows)
+                    {
+                        colorRand = row["rand"].ToString().Trim();
                         if (colorRand == "8")
                         {
                             memo_Profit = Convert.ToDecimal(row["sold_fin"]);
@@ -164,8 +174,6 @@ namespace TelviRo
                             memo_Pierdere = Convert.ToDecimal(row["sold_fin"]);
                         }
                     }
-
-                    SumareRanduri(VPB.tbBilant20_micro);
                     wprogres1.Close();
                 }
             }
@@ -309,6 +317,17 @@ namespace TelviRo
                         }
                     }
 
+                    //formular 30_18* - venituri din activitati agricole
+                    foreach (DataRow row in VPB.tbBilant30_18.Rows)
+                    {
+                        colorExpresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        {
+                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                        }
+                    }
+
                     //formular 30_19* - Rezultatul exercitiului financiar
                     foreach (DataRow row in VPB.tbBilant30_19.Rows)
                     {
@@ -320,12 +339,13 @@ namespace TelviRo
                         }
                     }
 
-                    // Totals are recomputed only for 30_2, 30_6, 30_8, 30_12 and 30_19. Every
-                    // other F30 section keeps its values as written above.
+                    // Totals are recomputed only for 30_2, 30_6, 30_8, 30_12, 30_14 and 30_19.
+                    // Every other F30 section keeps its values as written above.
                     RanduriF30_2();
                     SumareRanduri(VPB.tbBilant30_6);
                     SumareRanduri(VPB.tbBilant30_8);
                     SumareRanduri(VPB.tbBilant30_12);
+                    SumareRanduri(VPB.tbBilant30_14);
                     SumareRanduri(VPB.tbBilant30_19);
                     wprogres1.Close();
                 }
@@ -604,15 +624,15 @@ namespace TelviRo
         }
 
         /// <summary>
-        /// Only edits to the opening or final columns trigger a new sum. Entity 3 sums the BS
-        /// table, and every other entity sums the BL table.
+        /// Only edits to the opening or final columns trigger a new sum. Entity 1 sums the BL
+        /// table, and every other entity sums the BS table.
         /// </summary>
         private void DgF10_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dataGridView = sender as DataGridView;
             if (dataGridView.Columns[e.ColumnIndex].Name == "soldini10" || dataGridView.Columns[e.ColumnIndex].Name == "soldfinal10")
             {
-                if (VPB.Entitate != 3)
+                if (VPB.Entitate == 1)
                 {
                     SumareRanduri(VPB.tbBilant10_BL);
                 }

@@ -449,6 +449,7 @@ namespace TelviRo
                     SumareRanduri(VPB.tbBilant30_6);
                     SumareRanduri(VPB.tbBilant30_8);
                     SumareRanduri(VPB.tbBilant30_12);
+                    SumareRanduri(VPB.tbBilant30_14);
                     SumareRanduri(VPB.tbBilant30_19);
                     wp.Close();
                 }
