@@ -1,0 +1,31 @@
+#!/usr/bin/python3
+# Makes the two trial balances of the calculation tests (python3-dbf): balanta_ultima.dbf (the
+# current year) and balanta_veche.dbf (the previous year), a few accounts each, in the layout
+# TipBalanta reads (see README, "002_TelviRo: calculation"). Run: /usr/bin/python3 make_balante.py
+import os
+import dbf
+
+CAMPURI = ('cont C(4); anl C(5); sold_I_d N(15,2); sold_I_c N(15,2); sume_AN_d N(15,2); '
+           'sume_AN_c N(15,2); sume_T_d N(15,2); sume_T_c N(15,2); sold_FIN_d N(15,2); sold_FIN_c N(15,2)')
+
+#        cont    anl      I_d   I_c   AN_d  AN_c  T_d   T_c   FIN_d FIN_c
+ULTIMA = [('1012', '',      0,  200,    0,    0,    0,  200,    0,  200),
+          ('2131', '',    800,    0,  200,  100, 1000,  100,  900,    0),
+          ('2813', '',      0,  100,    0,   50,    0,  150,    0,  150),
+          ('401',  '',      0,  200,  600,  700,  600,  900,    0,  300),
+          ('4428', '00001', 0,    0,    0,   40,    0,   40,    0,   40),
+          ('5121', '',   1000,    0, 2000, 1500, 3000, 1500, 1500,    0),
+          ('607',  '',      0,    0, 3000, 3000, 3000, 3000,    0,    0),
+          ('707',  '',      0,    0, 5000, 5000, 5000, 5000,    0,    0)]
+VECHE = [('1012', '',      0,  200,    0,    0,    0,  200,    0,  200),
+         ('5121', '',    400,    0, 5100, 4500, 5500, 4500, 1000,    0),
+         ('607',  '',      0,    0, 4500, 4500, 4500, 4500,    0,    0),
+         ('707',  '',      0,    0, 4000, 4000, 4000, 4000,    0,    0)]
+
+aici = os.path.dirname(os.path.abspath(__file__))
+for nume, randuri in (('balanta_ultima', ULTIMA), ('balanta_veche', VECHE)):
+    t = dbf.Table(os.path.join(aici, nume + '.dbf'), CAMPURI, dbf_type='db3')
+    t.open(dbf.READ_WRITE)
+    for r in randuri:
+        t.append(r)
+    t.close()
