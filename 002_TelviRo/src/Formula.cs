@@ -79,7 +79,7 @@ namespace TelviRo
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Formula";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Formula";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -625,7 +625,9 @@ namespace TelviRo
 
         /// <summary>
         /// Only edits to the opening or final columns trigger a new sum. Entity 1 sums the BL
-        /// table, and every other entity sums the BS table.
+        /// table, and every other entity sums the BS table. The sums of every CellValidated
+        /// handler run once the event is over (BeginInvoke): Mono raises CellValidated before the
+        /// grid writes the edited value into the row.
         /// </summary>
         private void DgF10_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
@@ -634,11 +636,11 @@ namespace TelviRo
             {
                 if (VPB.Entitate == 1)
                 {
-                    SumareRanduri(VPB.tbBilant10_BL);
+                    BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant10_BL)));
                 }
                 else
                 {
-                    SumareRanduri(VPB.tbBilant10_BS);
+                    BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant10_BS)));
                 }
 
             }
@@ -672,12 +674,12 @@ namespace TelviRo
 
         private void DgF20_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant20);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant20)));
         }
 
         private void DgF20_micro_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant20_micro);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant20_micro)));
         }
 
         private void DgF20_micro_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -707,7 +709,7 @@ namespace TelviRo
 
         private void DgF30_12_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant30_12);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant30_12)));
         }
 
         private void DgF30_12_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -747,7 +749,7 @@ namespace TelviRo
 
         private void DgF30_19_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant30_19);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant30_19)));
         }
 
         /// <summary>
@@ -775,7 +777,7 @@ namespace TelviRo
         /// </summary>
         private void DgF30_2_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            RanduriF30_2();
+            BeginInvoke((Action)RanduriF30_2);
         }
 
         private void DgF30_2_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -800,7 +802,7 @@ namespace TelviRo
 
         private void DgF30_6_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant30_6);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant30_6)));
         }
 
         private void DgF30_6_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -815,7 +817,7 @@ namespace TelviRo
 
         private void DgF30_8_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant30_8);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant30_8)));
         }
 
         private void DgF30_8_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -846,8 +848,7 @@ namespace TelviRo
         /// </summary>
         private void DgF40_1_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            ColoaneF40(); 
-            RanduriF40();
+            BeginInvoke((Action)(() => { ColoaneF40(); RanduriF40(); }));
         }
 
         private void DgF40_1_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -857,8 +858,7 @@ namespace TelviRo
 
         private void DgF40_2_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            ColoaneF40();
-            RanduriF40();
+            BeginInvoke((Action)(() => { ColoaneF40(); RanduriF40(); }));
         }
 
         private void DgF40_2_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -868,8 +868,7 @@ namespace TelviRo
 
         private void DgF40_3_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            ColoaneF40();
-            RanduriF40();
+            BeginInvoke((Action)(() => { ColoaneF40(); RanduriF40(); }));
         }
     }
 }

@@ -1,7 +1,8 @@
 #!/usr/bin/python3
-# Makes the two trial balances of the calculation tests (python3-dbf): balanta_ultima.dbf (the
-# current year) and balanta_veche.dbf (the previous year), a few accounts each, in the layout
-# TipBalanta reads (see README, "002_TelviRo: calculation"). Run: /usr/bin/python3 make_balante.py
+# Makes the source folder of the calculation tests (python3-dbf): the two trial balances,
+# balanta_ultima.dbf (the current year) and balanta_veche.dbf (the previous year), a few accounts
+# each, in the layout TipBalanta reads (see README, "002_TelviRo: calculation"), and the company
+# record firma.dbf that the window's Load reads. Run: /usr/bin/python3 make_balante.py
 import os
 import dbf
 
@@ -29,3 +30,12 @@ for nume, randuri in (('balanta_ultima', ULTIMA), ('balanta_veche', VECHE)):
     for r in randuri:
         t.append(r)
     t.close()
+
+t = dbf.Table(os.path.join(aici, 'firma.dbf'),
+              'denfir C(40); judet C(20); codjud C(2); loca C(30); strada C(30); nr C(6); bloc C(6); '
+              'sc C(4); et C(4); ap C(4); sector C(2); cp C(6); telefon C(15); nrregcom C(15); '
+              'caen C(4); denprop C(40); activitate C(60); capsoc N(12,0)', dbf_type='db3')
+t.open(dbf.READ_WRITE)
+t.append(('CALCUL TEST SRL', 'Cluj', '12', 'Cluj-Napoca', 'Lunga', '1', '', '', '', '', '', '400001',
+          '', 'J12/1/2020', '4791', 'societate privata', 'Comert', 200))
+t.close()
