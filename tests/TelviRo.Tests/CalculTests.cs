@@ -1,12 +1,236 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using TelviRo;
 using Xunit;
 
 namespace TelviRo.Tests
 {
-    public class CalculTests
+    /// <summary>
+    /// The calculation of SituatiiBilant (issue 5): the window opened on a source folder made from
+    /// Balante/ (company record and the two trial balances, see make_balante.py), then its own
+    /// handlers; and SumareRanduri's rules on small tables.
+    /// </summary>
+    [Collection("SituatiiBilant")]
+    public class CalculTests : IDisposable
     {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "telviro-calc-" + Guid.NewGuid().ToString("N"));
+        private readonly string cwd = Directory.GetCurrentDirectory();
+        private SituatiiBilant f;
+
+        public void Dispose()
+        {
+            f?.Dispose();
+            Directory.SetCurrentDirectory(cwd);
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        // The window of a company of the given type, loaded (Load runs on Show) from a source
+        // folder holding the company record, the current balance and, if asked, last year's.
+        private SituatiiBilant Fereastra(int entitate, bool veche = true)
+        {
+            string date = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(date, "tests", "TelviRo.Tests", "Balante")))
+                date = Path.GetDirectoryName(date);
+            date = Path.Combine(date, "tests", "TelviRo.Tests", "Balante");
+            Directory.CreateDirectory(dir + "/src");
+            Directory.CreateDirectory(dir + "/cwd");
+            VPB.tbBilant10_BL = VPB.tbBilant10_BS = null;
+            foreach (string tabel in veche ? new[] { "firma", "balanta_ultima", "balanta_veche" } : new[] { "firma", "balanta_ultima" })
+                File.Copy(Path.Combine(date, tabel + ".dbf"), dir + "/src/" + tabel + ".dbf");
+            // xunit runs a shadow copy of System.Data.SQLite.dll; Mono looks for its native library
+            // beside it.
+            string umbra = Path.GetDirectoryName(typeof(System.Data.SQLite.SQLiteConnection).Assembly.Location);
+            if (!File.Exists(Path.Combine(umbra, "libe_sqlite3.so")))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libe_sqlite3.so"), Path.Combine(umbra, "libe_sqlite3.so"));
+            // The constructor puts the SQLite folder under the current one (cwd\TelviRo\).
+            Directory.SetCurrentDirectory(dir + "/cwd");
+            f = new SituatiiBilant("12345678", "CAT", dir + "/src/", dir + "/pdf/", "12", "2025", entitate.ToString(), "35");
+            Assert.Empty(Dialoguri(() => { f.Show(); Application.DoEvents(); }));
+            return f;
+        }
+
+        // Runs the job while a timer answers the modal dialogs it opens: raspuns handles the ones
+        // it knows (true), the others are closed; returns the titles of those closed.
+        private static List<string> Dialoguri(Action job, Func<Form, bool> raspuns = null)
+        {
+            var titluri = new List<string>();
+            var ceas = new Timer { Interval = 100 };
+            ceas.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                {
+                    if (raspuns != null && raspuns(d)) continue;
+                    // Mono's MessageBox keeps its text in a private field.
+                    titluri.Add(d.Text + ": " + string.Join("|", d.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(d))));
+                    d.Close();
+                }
+            };
+            ceas.Start();
+            try { job(); Application.DoEvents(); }
+            finally { ceas.Stop(); ceas.Dispose(); }
+            return titluri;
+        }
+
+        private void Apas(string handler, params object[] args)
+        {
+            try
+            {
+                typeof(SituatiiBilant).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, args.Length == 0 ? new object[] { f, EventArgs.Empty } : args);
+            }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        private T Camp<T>(string nume) =>
+            (T)typeof(SituatiiBilant).GetField(nume, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        private static DataRow R(DataTable t, string rand) => t.Select("rand = '" + rand + "'")[0];
+
+        private static int[] Sume(DataTable t, string rand, params string[] coloane) =>
+            coloane.Select(c => Convert.ToInt32(R(t, rand)[c])).ToArray();
+
+        private static int[] Sold(DataTable t, string rand) => Sume(t, rand, "sold_ini", "sold_fin");
+
+        private static bool Zero(DataTable t) =>
+            t.Rows.Cast<DataRow>().All(r => Convert.ToInt32(r["sold_ini"]) == 0 && Convert.ToInt32(r["sold_fin"]) == 0);
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        [InlineData(3)]
+        public void CalculBilant_FillsTheFormsOfTheEntityType(int entitate)
+        {
+            Fereastra(entitate);
+            foreach (string rand in new[] { "159", "160", "161" })
+                R(VPB.tbBilant30_14, rand)["sold_fin"] = 2;
+            Assert.Empty(Dialoguri(() => Apas("BtCalculBilant_Click")));
+
+            if (entitate == 1)
+            {
+                // 5121 opening 1000, closing 1500; 2131 - 2813 gives row 9, totalled in 17 and 25
+                Assert.Equal(new[] { 1000, 1500 }, Sold(VPB.tbBilant10_BL, "40"));
+                Assert.Equal(new[] { 700, 750 }, Sold(VPB.tbBilant10_BL, "25"));
+                Assert.Null(VPB.tbBilant10_BS);
+            }
+            else
+            {
+                Assert.Equal(new[] { 1000, 1500 }, Sold(VPB.tbBilant10_BS, "8"));
+                Assert.Equal(new[] { 700, 750 }, Sold(VPB.tbBilant10_BS, "4"));
+                Assert.Null(VPB.tbBilant10_BL);
+            }
+            // 707 + 7017 - 607: last year 4000 - 4500, a loss of 500; this year 5600 - 3000, a profit of 2600
+            if (entitate == 3)
+            {
+                Assert.Equal(new[] { 0, 2600 }, Sold(VPB.tbBilant20_micro, "8"));
+                Assert.Equal(new[] { 500, 0 }, Sold(VPB.tbBilant20_micro, "9"));
+                Assert.True(Zero(VPB.tbBilant20));
+            }
+            else
+            {
+                Assert.Equal(new[] { 4000, 5600 }, Sold(VPB.tbBilant20, "1"));
+                Assert.Equal(new[] { 0, 2600 }, Sold(VPB.tbBilant20, "69"));
+                Assert.Equal(new[] { 500, 0 }, Sold(VPB.tbBilant20, "70"));
+                Assert.True(Zero(VPB.tbBilant20_micro));
+            }
+            // F30_1 takes this run's profit; F30_8 its own numbering per type (bank accounts
+            // total); F30_14 sums its totals; F30_18 reads 7017 (debit)
+            Assert.Equal(new[] { 1, 2600 }, Sume(VPB.tbBilant30_1, "1", "nr_unitati", "sume"));
+            Assert.Equal(new[] { 1000, 1500 }, Sold(VPB.tbBilant30_8, entitate == 3 ? "85" : "87"));
+            Assert.Equal(6, Sold(VPB.tbBilant30_14, "158")[1]);
+            Assert.Equal(new[] { 0, 600 }, Sold(VPB.tbBilant30_18, entitate == 3 ? "166" : "170"));
+            // F40: 2131 800 + 200 - 100; 2813 100 + 50
+            Assert.Equal(new[] { 800, 200, 100, 900 }, Sume(VPB.tbBilant40_1, "20", "sold_ini", "cresteri", "reduceri", "sold_fin"));
+            Assert.Equal(new[] { 100, 50, 0, 150 }, Sume(VPB.tbBilant40_2, "35", "sold_ini", "amort_curs_an", "amort_imob", "sold_fin"));
+        }
+
+        [Fact]
+        public void CalculBilant_WithoutLastYearsBalance_LeavesThePreviousYearColumn()
+        {
+            Fereastra(1, veche: false);
+            foreach (DataRow r in VPB.tbBilant20.Rows)
+                r["sold_ini"] = 7;
+            Assert.Empty(Dialoguri(() => Apas("BtCalculBilant_Click")));
+            Assert.All(VPB.tbBilant20.Rows.Cast<DataRow>(), r => Assert.Equal(7, Convert.ToInt32(r["sold_ini"])));
+            Assert.Equal(new[] { 1000, 1500 }, Sold(VPB.tbBilant10_BL, "40"));
+            Assert.Equal(900, Sume(VPB.tbBilant40_1, "20", "sold_fin")[0]);
+        }
+
+        [Fact]
+        public void Calcul_OnOneTab_SumsOnlyThatTab()
+        {
+            Fereastra(1);
+            R(VPB.tbBilant20, "20")["sold_fin"] = 1000;
+            R(VPB.tbBilant10_BL, "9")["sold_fin"] = 5;
+            TabControl tab = Camp<TabControl>("Tab");
+            tab.SelectedTab = tab.TabPages["Formular20"];
+            Assert.Empty(Dialoguri(() => Apas("BtCalcul_Click")));
+            Assert.Equal(1000, Sold(VPB.tbBilant20, "42")[1]);
+            Assert.Equal(0, Sold(VPB.tbBilant10_BL, "17")[1]);
+        }
+
+        [Theory]
+        // F10 of a small entity is F10_BS; row 8 is in total 9
+        [InlineData(2, "Formular10", "dgF10", "soldfinal10", "8", "9", 250)]
+        // F20: row 20 is in the operating expenses 42, which makes the loss 44
+        [InlineData(1, "Formular20", "dgF20", "soldfinal20", "20", "44", 250)]
+        public void EditingAnAmount_SumsTheTotalsAtOnce(int entitate, string pagina, string grila, string coloana, string rand, string total, int asteptat)
+        {
+            Fereastra(entitate);
+            TabControl tab = Camp<TabControl>("Tab");
+            tab.SelectedTab = tab.TabPages[pagina];
+            DataGridView dg = Camp<DataGridView>(grila);
+            DataTable t = (DataTable)dg.DataSource;
+            int i = t.Rows.IndexOf(R(t, rand));
+            Assert.Empty(Dialoguri(() =>
+            {
+                dg.CurrentCell = dg.Rows[i].Cells[coloana];
+                dg.BeginEdit(true);
+                dg.EditingControl.Text = "250";
+                dg.CurrentCell = dg.Rows[i + 1].Cells[coloana];
+                Application.DoEvents();
+            }));
+            Assert.Equal(asteptat, Sold(t, total)[1]);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void FormulaDialog_StoresTheFormulaAndRecalculates(bool ok)
+        {
+            Fereastra(1);
+            DataGridView dg = Camp<DataGridView>("dgF20");
+            int i = VPB.tbBilant20.Rows.IndexOf(R(VPB.tbBilant20, "3"));
+            string aratata = null;
+            Assert.Empty(Dialoguri(() => Apas("DgFormular_CellClick", dg, new DataGridViewCellEventArgs(dg.Columns["bt_formula20"].Index, i)),
+                d =>
+                {
+                    if (!(d is Formula formula)) return false;
+                    aratata = aratata ?? formula.FormCalc;
+                    formula.FormCalc = "(707, c) + (607, d)";
+                    formula.Controls.OfType<Button>().First(b => b.Text == (ok ? "OK" : "Renunt")).PerformClick();
+                    return true;
+                }));
+            Assert.Equal("(707, c)", aratata);
+            string stocata = Ftblite.MkDataTable("SELECT expresie_formula FROM F20 WHERE rand = '3'", VPB.ConexiuneLite).Rows[0][0].ToString();
+            if (ok)
+            {
+                Assert.Equal("(707, c) + (607, d)", stocata);
+                // recalculated: 707 credit + 607 debit of each year
+                Assert.Equal(new[] { 8500, 8000 }, Sold(VPB.tbBilant20, "3"));
+            }
+            else
+            {
+                Assert.Equal("(707, c)", stocata);
+                Assert.Equal(new[] { 0, 0 }, Sold(VPB.tbBilant20, "3"));
+            }
+        }
+
         // "rand:formula:value;..." -> a form table with the columns the F10/F20 builders give.
         private static DataTable Tabel(string randuri)
         {
