@@ -101,9 +101,15 @@ namespace TelviRo
                             row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
                             row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
+                    }
+
+                    SumareRanduri(VPB.tbBilant20);
+                    foreach (DataRow row in VPB.tbBilant20.Rows)
+                    {
+                        colorRand = row["rand"].ToString().Trim();
                         // Rows 69 and 70 hold profit and loss. They are kept in memo_Profit and
                         // memo_Pierdere for CalculF30, so F20 must be computed before F30. The
-                        // value is read inside the loop, before SumareRanduri runs.
+                        // value is read after SumareRanduri has summed these total rows.
                         if (colorRand == "69")
                         {
                             // Convert.ToDecimal throws on DBNull, and the exception ends up in
@@ -115,8 +121,6 @@ namespace TelviRo
                             memo_Pierdere = Convert.ToDecimal(row["sold_fin"]);
                         }
                     }
-
-                    SumareRanduri(VPB.tbBilant20);
                     wprogres1.Close();
                 }
             }
@@ -155,6 +159,12 @@ namespace TelviRo
                             row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
                             row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
+                    }
+
+                    SumareRanduri(VPB.tbBilant20_micro);
+                    foreach (DataRow row in VPB.tbBilant20_micro.Rows)
+                    {
+                        colorRand = row["rand"].ToString().Trim();
                         if (colorRand == "8")
                         {
                             memo_Profit = Convert.ToDecimal(row["sold_fin"]);
@@ -164,8 +174,6 @@ namespace TelviRo
                             memo_Pierdere = Convert.ToDecimal(row["sold_fin"]);
                         }
                     }
-
-                    SumareRanduri(VPB.tbBilant20_micro);
                     wprogres1.Close();
                 }
             }
@@ -309,6 +317,17 @@ namespace TelviRo
                         }
                     }
 
+                    //formular 30_18* - venituri din activitati agricole
+                    foreach (DataRow row in VPB.tbBilant30_18.Rows)
+                    {
+                        colorExpresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        {
+                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                        }
+                    }
+
                     //formular 30_19* - Rezultatul exercitiului financiar
                     foreach (DataRow row in VPB.tbBilant30_19.Rows)
                     {
@@ -320,12 +339,13 @@ namespace TelviRo
                         }
                     }
 
-                    // Totals are recomputed only for 30_2, 30_6, 30_8, 30_12 and 30_19. Every
-                    // other F30 section keeps its values as written above.
+                    // Totals are recomputed only for 30_2, 30_6, 30_8, 30_12, 30_14 and 30_19.
+                    // Every other F30 section keeps its values as written above.
                     RanduriF30_2();
                     SumareRanduri(VPB.tbBilant30_6);
                     SumareRanduri(VPB.tbBilant30_8);
                     SumareRanduri(VPB.tbBilant30_12);
+                    SumareRanduri(VPB.tbBilant30_14);
                     SumareRanduri(VPB.tbBilant30_19);
                     wprogres1.Close();
                 }
@@ -604,21 +624,23 @@ namespace TelviRo
         }
 
         /// <summary>
-        /// Only edits to the opening or final columns trigger a new sum. Entity 3 sums the BS
-        /// table, and every other entity sums the BL table.
+        /// Only edits to the opening or final columns trigger a new sum. Entity 1 sums the BL
+        /// table, and every other entity sums the BS table. The sums of every CellValidated
+        /// handler run once the event is over (BeginInvoke): Mono raises CellValidated before the
+        /// grid writes the edited value into the row.
         /// </summary>
         private void DgF10_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dataGridView = sender as DataGridView;
             if (dataGridView.Columns[e.ColumnIndex].Name == "soldini10" || dataGridView.Columns[e.ColumnIndex].Name == "soldfinal10")
             {
-                if (VPB.Entitate != 3)
+                if (VPB.Entitate == 1)
                 {
-                    SumareRanduri(VPB.tbBilant10_BL);
+                    BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant10_BL)));
                 }
                 else
                 {
-                    SumareRanduri(VPB.tbBilant10_BS);
+                    BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant10_BS)));
                 }
 
             }
@@ -652,12 +674,12 @@ namespace TelviRo
 
         private void DgF20_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant20);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant20)));
         }
 
         private void DgF20_micro_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant20_micro);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant20_micro)));
         }
 
         private void DgF20_micro_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -687,7 +709,7 @@ namespace TelviRo
 
         private void DgF30_12_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant30_12);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant30_12)));
         }
 
         private void DgF30_12_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -727,7 +749,7 @@ namespace TelviRo
 
         private void DgF30_19_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant30_19);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant30_19)));
         }
 
         /// <summary>
@@ -755,7 +777,7 @@ namespace TelviRo
         /// </summary>
         private void DgF30_2_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            RanduriF30_2();
+            BeginInvoke((Action)RanduriF30_2);
         }
 
         private void DgF30_2_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -780,7 +802,7 @@ namespace TelviRo
 
         private void DgF30_6_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant30_6);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant30_6)));
         }
 
         private void DgF30_6_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -795,7 +817,7 @@ namespace TelviRo
 
         private void DgF30_8_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            SumareRanduri(VPB.tbBilant30_8);
+            BeginInvoke((Action)(() => SumareRanduri(VPB.tbBilant30_8)));
         }
 
         private void DgF30_8_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -826,8 +848,7 @@ namespace TelviRo
         /// </summary>
         private void DgF40_1_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            ColoaneF40(); 
-            RanduriF40();
+            BeginInvoke((Action)(() => { ColoaneF40(); RanduriF40(); }));
         }
 
         private void DgF40_1_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -837,8 +858,7 @@ namespace TelviRo
 
         private void DgF40_2_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            ColoaneF40();
-            RanduriF40();
+            BeginInvoke((Action)(() => { ColoaneF40(); RanduriF40(); }));
         }
 
         private void DgF40_2_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -848,8 +868,7 @@ namespace TelviRo
 
         private void DgF40_3_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            ColoaneF40();
-            RanduriF40();
+            BeginInvoke((Action)(() => { ColoaneF40(); RanduriF40(); }));
         }
     }
 }
