@@ -33,7 +33,7 @@ namespace SylaLia
                 // one stays empty, and its section is written with no rows.
                 if (!ds394.Tables.Contains("declaratie394"))
                 {
-                    mbx.Afirm("Continutul fisierului XML este necorespunzator !");
+                    MessageBoxHelper.Afirm("Continutul fisierului XML este necorespunzator !");
                     return false;
                 }
                 try

@@ -119,24 +119,24 @@ namespace SylaLia
         /// </summary>
         static void TratezEroare(string ExEroare)
         {
-            string sCodEroare = StringFunctions.BucataSir(ExEroare, "(", "):").Trim();
+            string sCodEroare = fsir.BucataSir(ExEroare, "(", "):").Trim();
             string sFisDbf;
             switch (sCodEroare)
             {
                 case "0x80004005":
                     // This compares against literal English message text. Any other 0x80004005
                     // text is reported as a null-value error and then shown in full.
-                    if (StringFunctions.BucataSir(ExEroare, "):", ".").Trim() == "File is in use by another user")
+                    if (fsir.BucataSir(ExEroare, "):", ".").Trim() == "File is in use by another user")
                         MessageBoxHelper.Afirm("Fisierul este folosit de alt utilizator!");
                     else
                     {
-                        string sCamp = StringFunctions.BucataSir(ExEroare, "Field ", " does not accept null values");
+                        string sCamp = fsir.BucataSir(ExEroare, "Field ", " does not accept null values");
                         MessageBoxHelper.Afirm("Campul " + "[" + sCamp + "] nu accepta valori nule!");
                         MessageBox.Show(ExEroare);
                     }
                     break;
                 case "0x80040E37":
-                    sFisDbf = StringFunctions.BucataSir(ExEroare, "Cannot open file ", "dbf.");
+                    sFisDbf = fsir.BucataSir(ExEroare, "Cannot open file ", "dbf.");
                     MessageBoxHelper.Afirm("Nu se poate scrie in fisierul " + "[" + sFisDbf + "dbf]!");
                     break;
 

@@ -71,9 +71,9 @@ namespace SylaLia
 
         private bool CheckAeroEnabled()
         {
-            // dwmapi.dll exists only from Windows major version 6 onward, so calling it on older
-            // systems would fail to load.
-            if (Environment.OSVersion.Version.Major >= 6)
+            // dwmapi.dll exists only on Windows from major version 6 onward, so calling it on older
+            // or other systems would fail to load.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
             {
                 int enabled = 0; DwmIsCompositionEnabled(ref enabled);
                 return (enabled == 1);

@@ -30,7 +30,7 @@ namespace SylaLia
 
         private void Principal_Load(object sender, EventArgs e)
         {
-            if (!SystemSettings.SetariRegionale())
+            if (!fsys.SetariRegionale())
             {
                 // The return keeps the rest of Load from running while the application restarts.
                 Application.Restart();
@@ -198,7 +198,7 @@ namespace SylaLia
                             return false;
                         }
                         int AnLuna100 = Convert.ToInt32(AnLuna);
-                        if (!Form100XmlExporter.mkXMLexportSoftA(dsXML, fisExport, Penum))
+                        if (!fxml100.mkXMLexportSoftA(dsXML, fisExport, Penum))
                             return false;
 
                         string numelePdf100 = "D100_710_XML_0124_170724.pdf";
@@ -227,7 +227,7 @@ namespace SylaLia
 
                         int CuPerioada = Convert.ToInt32(AnLuna);
 
-                        if (!Form112XmlExporter.mkXMLexportSoftA(dsXML, fisExport, Penum, CuPerioada))
+                        if (!fxml112.mkXMLexportSoftA(dsXML, fisExport, Penum, CuPerioada))
                             return false;
 
                         // Thresholds run from newest to oldest and each match overrides the
@@ -340,7 +340,7 @@ namespace SylaLia
                         }
                         if (CuPerioada < 201806)
                         {
-                            numelePdf112 = "D112_081117.pdf.pdf";
+                            numelePdf112 = "D112_081117.pdf";
                         }
                         urlDescarca += numelePdf112;
 
@@ -364,7 +364,7 @@ namespace SylaLia
                         }
                         int AnLuna394 = Convert.ToInt32(AnLuna);
 
-                        if (!Form394XmlExporter.MkXMLexportSoftA(dsXML, fisExport, FisierXML, Penum))
+                        if (!Fxml394.MkXMLexportSoftA(dsXML, fisExport, FisierXML, Penum))
                             return false;
 
                         string numelePdf394 = "D394_15092025.pdf";

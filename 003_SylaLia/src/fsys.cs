@@ -30,7 +30,7 @@ namespace SylaLia {
                 Registry.SetValue(LocaleNameC, "sList", ",");
             }
             while (!TestSetari()) {
-                mbx.Afirm("Programul repornește automat pt. setări regionale noi!");
+                MessageBoxHelper.Afirm("Programul repornește automat pt. setări regionale noi!");
                 return false;
             }
             return true;

@@ -20,7 +20,7 @@ namespace SylaLia {
                 // not match the UTF-8 declared in the header written below.
                 using (System.IO.StreamWriter fs100 = new System.IO.StreamWriter(fisXDP, false, System.Text.Encoding.Default)) {
                     if (!ds100.Tables.Contains("declaratie100")) {
-                        mbx.Afirm("Continutul fisierului XML este necorespunzator !");
+                        MessageBoxHelper.Afirm("Continutul fisierului XML este necorespunzator !");
                         return false;
                     }
                     string basedir = System.IO.Directory.GetCurrentDirectory() + "\\";
@@ -77,9 +77,8 @@ namespace SylaLia {
                     // this goes out unchanged as totalPlata_A.
                     int totalenergie = Convert.ToInt32(ds100.Tables["declaratie100"].Rows[0]["totalplata_a"]);
                     fs100.WriteLine("<RO1 />");
-                    // The same cifs value read for cifS in sub1 is reused as the taxpayer's own
-                    // cif here.
-                    fs100.WriteLine("<cif>" + cifs + "</cif>");
+                    // The taxpayer's own cif is the declaration's cui (cifs is the successor's).
+                    fs100.WriteLine("<cif>" + ds100.Tables["declaratie100"].Rows[0]["cui"].ToString().Trim() + "</cif>");
                     fs100.WriteLine("<DENUMIRE>" + denum + "</DENUMIRE>");
                     fs100.WriteLine("<ADRESA>" + adrs + "</ADRESA>");
 

@@ -31,7 +31,7 @@ namespace SylaLia
                 // angajator.Rows[0], and that indexing throws when the table has no rows.
                 if (!ds112.Tables.Contains("angajator"))
                 {
-                    mbx.Afirm("Continutul fisierului XML este necorespunzator !"); return false;
+                    MessageBoxHelper.Afirm("Continutul fisierului XML este necorespunzator !"); return false;
                 }
                 try
                 {
@@ -309,11 +309,11 @@ namespace SylaLia
                     angajatorF2.Columns.Add("angajator_Id", typeof(int));
                     //
                     DataTable angajatorG = dt.Tables.Add("angajatorG");
-                    angajatorG.Columns.Add("cnp_d", typeof(int));
+                    angajatorG.Columns.Add("cnp_d", typeof(string));
                     angajatorG.Columns.Add("den_d", typeof(string));
                     angajatorG.Columns.Add("nr_act_d", typeof(string));
                     angajatorG.Columns.Add("data_d", typeof(string));
-                    angajatorG.Columns.Add("cnp_b", typeof(int));
+                    angajatorG.Columns.Add("cnp_b", typeof(string));
                     angajatorG.Columns.Add("den_b", typeof(string));
                     angajatorG.Columns.Add("cuantum_d", typeof(int));
                     angajatorG.Columns.Add("angajator_Id", typeof(int));
@@ -1354,18 +1354,18 @@ namespace SylaLia
                                 // E3_8 is converted without a DBNull check, so a null E3_8 throws
                                 // and aborts the export.
                                 sum8 += Convert.ToInt32(dataRow2["E3_8"]);
-                                // tichete1 is not reset between E3 rows, so each row adds the
-                                // running tichete1 into tichete and tichete3. With E3_10 of 5 and
-                                // 7 on two rows, tichete1 is 12 and tichete3 is 5 + 12 = 17.
+                                // tichete1 sums the rows; it is added into tichete and tichete3
+                                // once, after the loop. With E3_10 of 5 and 7 on two rows,
+                                // tichete1 and tichete3 are 12.
                                 tichete1 += (dataRow2["E3_10"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_10"]) : 0;
                                 tichete1 += (dataRow2["E3_73"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_73"]) : 0;
                                 tichete1 += (dataRow2["E3_75"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_75"]) : 0;
-                                tichete += tichete1;
-                                tichete3 += tichete1;
                                 
                                 tichete += (dataRow2["E3_58"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_58"]) : 0;
                                 tichete += (dataRow2["E3_44"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_44"]) : 0;
                             }
+                            tichete += tichete1;
+                            tichete3 += tichete1;
                             w.WriteLine("<sbfrmSectiuneaA>");
                             foreach (DataRow dataRow1 in drsA)
                             { 
