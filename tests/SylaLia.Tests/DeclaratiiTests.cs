@@ -111,11 +111,14 @@ namespace SylaLia.Tests
                 "<tichete_A>12</tichete_A>", "<tichete1_A>12</tichete1_A>", "<tichete3_A>12</tichete3_A>", "<tichete3_A>3</tichete3_A>", "<cnpSot>1890303123453</cnpSot>" })]
         [InlineData("*394*", "d394_2024_05.xml", "d394_2024_05.xml", "/D394_XML_10052022.pdf",
             new[] { "<cif>12345678</cif>", "<denP>Magazin Doi &amp; Fiii SRL</denP>", "<codPR>1905</codPR>", "<op1_Id>2</op1_Id>", "<fact_emise>50</fact_emise>",
-                "<deduc19>570</deduc19>" })]
+                "<date51><deduc24></deduc24><deduc20></deduc20><deduc19>570</deduc19>", "<date52><deduc24></deduc24><deduc20></deduc20><deduc19>500</deduc19>",
+                "<date53><deduc24></deduc24><deduc20></deduc20><deduc19>100</deduc19>" })]
         public void Declaratia_devine_XDP_formularul_se_descarca_si_XDP_se_deschide(string tip, string sursa, string nume, string formular, string[] asteptat)
         {
             string xml = Path.Combine(dir, nume), xdp = Path.Combine(dir, Path.GetFileNameWithoutExtension(nume) + ".XDP");
             File.Copy(Path.Combine(Date, sursa), xml);
+            // D394 writes the tva lines of AdresaXML.TXT when tva45.dbf is in the working folder.
+            File.Copy(Path.Combine(Date, "tva45.dbf"), Path.Combine(dir, "tva45.dbf"));
             string adresa = ConfigurationManager.AppSettings["AdresaDescarcare"];
             Assert.StartsWith("http://127.0.0.1:", adresa);
             PastreazaCheia(Registry.CurrentUser, AcroRd32);
@@ -144,7 +147,7 @@ namespace SylaLia.Tests
             Assert.Empty(mesaje);
             Assert.Equal(new[] { formular }, cereri);
             Assert.True(File.Exists(Path.Combine(dir, Path.GetFileNameWithoutExtension(nume) + "_Soft_A.pdf")));
-            string scris = File.ReadAllText(xdp);
+            string scris = File.ReadAllText(xdp).Replace("\r", "").Replace("\n", "");
             foreach (string a in asteptat)
                 Assert.Contains(a, scris);
             for (int i = 0; i < 50 && !File.Exists(jurnal); i++) Thread.Sleep(100);
