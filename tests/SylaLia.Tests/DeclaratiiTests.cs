@@ -126,7 +126,7 @@ namespace SylaLia.Tests
             string jurnal = Path.Combine(dir, "explorer.log"), path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("EXPLORER_LOG", jurnal);
             Environment.SetEnvironmentVariable("PATH", Path.Combine(Radacina, "stubs", "explorer") + Path.PathSeparator + path);
-            restabilire.Add(() => Environment.SetEnvironmentVariable("PATH", path));
+            restabilire.Add(() => { Environment.SetEnvironmentVariable("PATH", path); Environment.SetEnvironmentVariable("EXPLORER_LOG", null); });
             var cereri = new List<string>();
             using (var server = new HttpListener())
             {
