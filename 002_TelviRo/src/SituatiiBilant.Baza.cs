@@ -67,33 +67,33 @@ namespace TelviRo
                 // annexes only for type 3.
                 string tip = VPB.Entitate == 3 ? "_micro" : "_MM";
                 if (VPB.Entitate == 1)
-                    VPB.tbBilant10_BL = Incarc("F10_BL", dgF10, Col10);
+                    VPB.tbBilant10_BL = Incarc("F10_BL", dgF10);
                 else
-                    VPB.tbBilant10_BS = Incarc("F10_BS", dgF10, Col10);
-                VPB.tbBilant20 = Incarc("F20", dgF20, Col20);
-                VPB.tbBilant20_micro = Incarc("F20_micro", dgF20_micro, Col20_micro);
-                VPB.tbBilant30_1 = Incarc("F30_1" + tip, dgF30_1, Col30_1);
-                VPB.tbBilant30_2 = Incarc("F30_2" + tip, dgF30_2, Col30_2);
-                VPB.tbBilant30_3 = Incarc("F30_3" + tip, dgF30_3, Col30_3);
-                VPB.tbBilant30_4 = Incarc("F30_4" + tip, dgF30_4, Col30_4);
-                VPB.tbBilant30_5 = Incarc("F30_5" + tip, dgF30_5, Col30_5);
-                VPB.tbBilant30_6 = Incarc("F30_6" + tip, dgF30_6, Col30_6);
-                VPB.tbBilant30_7 = Incarc("F30_7" + tip, dgF30_7, Col30_7);
-                VPB.tbBilant30_8 = Incarc("F30_8" + tip, dgF30_8, Col30_8);
-                VPB.tbBilant30_9 = Incarc("F30_9" + tip, dgF30_9, Col30_9);
-                VPB.tbBilant30_10 = Incarc("F30_10" + tip, dgF30_10, Col30_10);
-                VPB.tbBilant30_11 = Incarc("F30_11" + tip, dgF30_11, Col30_11);
-                VPB.tbBilant30_12 = Incarc("F30_12" + tip, dgF30_12, Col30_12);
-                VPB.tbBilant30_13 = Incarc("F30_13" + tip, dgF30_13, Col30_13);
-                VPB.tbBilant30_14 = Incarc("F30_14" + tip, dgF30_14, Col30_14);
-                VPB.tbBilant30_15 = Incarc("F30_15" + tip, dgF30_15, Col30_15);
-                VPB.tbBilant30_16 = Incarc("F30_16" + tip, dgF30_16, Col30_16);
-                VPB.tbBilant30_17 = Incarc("F30_17" + tip, dgF30_17, Col30_17);
-                VPB.tbBilant30_18 = Incarc("F30_18" + tip, dgF30_18, Col30_18);
-                VPB.tbBilant30_19 = Incarc("F30_19" + tip, dgF30_19, Col30_19);
-                VPB.tbBilant40_1 = Incarc("F40_1", dgF40_1, Col40_1);
-                VPB.tbBilant40_2 = Incarc("F40_2", dgF40_2, Col40_2);
-                VPB.tbBilant40_3 = Incarc("F40_3", dgF40_3, Col40_3);
+                    VPB.tbBilant10_BS = Incarc("F10_BS", dgF10);
+                VPB.tbBilant20 = Incarc("F20", dgF20);
+                VPB.tbBilant20_micro = Incarc("F20_micro", dgF20_micro);
+                VPB.tbBilant30_1 = Incarc("F30_1" + tip, dgF30_1);
+                VPB.tbBilant30_2 = Incarc("F30_2" + tip, dgF30_2);
+                VPB.tbBilant30_3 = Incarc("F30_3" + tip, dgF30_3);
+                VPB.tbBilant30_4 = Incarc("F30_4" + tip, dgF30_4);
+                VPB.tbBilant30_5 = Incarc("F30_5" + tip, dgF30_5);
+                VPB.tbBilant30_6 = Incarc("F30_6" + tip, dgF30_6);
+                VPB.tbBilant30_7 = Incarc("F30_7" + tip, dgF30_7);
+                VPB.tbBilant30_8 = Incarc("F30_8" + tip, dgF30_8);
+                VPB.tbBilant30_9 = Incarc("F30_9" + tip, dgF30_9);
+                VPB.tbBilant30_10 = Incarc("F30_10" + tip, dgF30_10);
+                VPB.tbBilant30_11 = Incarc("F30_11" + tip, dgF30_11);
+                VPB.tbBilant30_12 = Incarc("F30_12" + tip, dgF30_12);
+                VPB.tbBilant30_13 = Incarc("F30_13" + tip, dgF30_13);
+                VPB.tbBilant30_14 = Incarc("F30_14" + tip, dgF30_14);
+                VPB.tbBilant30_15 = Incarc("F30_15" + tip, dgF30_15);
+                VPB.tbBilant30_16 = Incarc("F30_16" + tip, dgF30_16);
+                VPB.tbBilant30_17 = Incarc("F30_17" + tip, dgF30_17);
+                VPB.tbBilant30_18 = Incarc("F30_18" + tip, dgF30_18);
+                VPB.tbBilant30_19 = Incarc("F30_19" + tip, dgF30_19);
+                VPB.tbBilant40_1 = Incarc("F40_1", dgF40_1);
+                VPB.tbBilant40_2 = Incarc("F40_2", dgF40_2);
+                VPB.tbBilant40_3 = Incarc("F40_3", dgF40_3);
                 AfisareCalcul();
             }
             catch (Exception ex)
@@ -103,14 +103,14 @@ namespace TelviRo
         }
 
         /// <summary>
-        /// Reads a form table from SQLite, binds it to its grid and hides the columns the designer
-        /// does not show (the formulas).
+        /// Reads a form table from SQLite and binds it to its grid. The columns the designer does
+        /// not show (the formulas) are hidden by HideColGrid on the grid's DataBindingComplete: a
+        /// grid on a tab page not shown yet binds again when the page is first shown.
         /// </summary>
-        private static DataTable Incarc(string tabel, DataGridView dg, string coloane)
+        private static DataTable Incarc(string tabel, DataGridView dg)
         {
             DataTable dt = Ftblite.MkDataTable("SELECT * FROM " + tabel, VPB.ConexiuneLite);
             dg.DataSource = dt;
-            fgrid.HideColGrid(dg, coloane);
             return dt;
         }
 
