@@ -17,6 +17,7 @@ namespace TelviRo
             try
             {
                 lbVersiune.Text = VPB.NumeProgram + " " + VPB.VersiuneProgram;
+                AfisareCalcul();
                 // The constructor has already said that the source folder is missing; the window
                 // stays empty.
                 if (!Directory.Exists(VPB.adresaCalleLio)) return;
@@ -94,7 +95,6 @@ namespace TelviRo
                 VPB.tbBilant40_1 = Incarc("F40_1", dgF40_1);
                 VPB.tbBilant40_2 = Incarc("F40_2", dgF40_2);
                 VPB.tbBilant40_3 = Incarc("F40_3", dgF40_3);
-                AfisareCalcul();
             }
             catch (Exception ex)
             {
