@@ -42,11 +42,6 @@ namespace TelviRo.Tests
             VPB.tbBilant10_BL = VPB.tbBilant10_BS = null;
             foreach (string tabel in veche ? new[] { "firma", "balanta_ultima", "balanta_veche" } : new[] { "firma", "balanta_ultima" })
                 File.Copy(Path.Combine(date, tabel + ".dbf"), dir + "/src/" + tabel + ".dbf");
-            // xunit runs a shadow copy of System.Data.SQLite.dll; Mono looks for its native library
-            // beside it.
-            string umbra = Path.GetDirectoryName(typeof(System.Data.SQLite.SQLiteConnection).Assembly.Location);
-            if (!File.Exists(Path.Combine(umbra, "libe_sqlite3.so")))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libe_sqlite3.so"), Path.Combine(umbra, "libe_sqlite3.so"));
             // The constructor puts the SQLite folder under the current one (cwd\TelviRo\).
             Directory.SetCurrentDirectory(dir + "/cwd");
             f = new SituatiiBilant("12345678", "CAT", dir + "/src/", dir + "/pdf/", "12", "2025", entitate.ToString(), "35");

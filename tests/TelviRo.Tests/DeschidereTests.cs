@@ -26,11 +26,6 @@ namespace TelviRo.Tests
         {
             Directory.CreateDirectory(dir + "/src");
             Directory.CreateDirectory(dir + "/cwd");
-            // xunit runs a shadow copy of System.Data.SQLite.dll; Mono looks for its native library
-            // beside it.
-            string umbra = Path.GetDirectoryName(typeof(System.Data.SQLite.SQLiteConnection).Assembly.Location);
-            if (!File.Exists(Path.Combine(umbra, "libe_sqlite3.so")))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libe_sqlite3.so"), Path.Combine(umbra, "libe_sqlite3.so"));
             Directory.SetCurrentDirectory(dir + "/cwd");
             ScriuFirma(dir + "/src/firma.dbf");
         }
