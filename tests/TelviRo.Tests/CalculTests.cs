@@ -45,31 +45,8 @@ namespace TelviRo.Tests
             // The constructor puts the SQLite folder under the current one (cwd\TelviRo\).
             Directory.SetCurrentDirectory(dir + "/cwd");
             f = new SituatiiBilant("12345678", "CAT", dir + "/src/", dir + "/pdf/", "12", "2025", entitate.ToString(), "35");
-            Assert.Empty(Dialoguri(() => { f.Show(); Application.DoEvents(); }));
+            Assert.Empty(Dialoguri.Rulez(() => { f.Show(); Application.DoEvents(); }));
             return f;
-        }
-
-        // Runs the job while a timer answers the modal dialogs it opens: raspuns handles the ones
-        // it knows (true), the others are closed; returns the titles of those closed.
-        private static List<string> Dialoguri(Action job, Func<Form, bool> raspuns = null)
-        {
-            var titluri = new List<string>();
-            var ceas = new Timer { Interval = 100 };
-            ceas.Tick += (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
-                {
-                    if (raspuns != null && raspuns(d)) continue;
-                    // Mono's MessageBox keeps its text in a private field.
-                    titluri.Add(d.Text + ": " + string.Join("|", d.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(d))));
-                    d.Close();
-                }
-            };
-            ceas.Start();
-            try { job(); Application.DoEvents(); }
-            finally { ceas.Stop(); ceas.Dispose(); }
-            return titluri;
         }
 
         private void Apas(string handler, params object[] args)
@@ -104,7 +81,7 @@ namespace TelviRo.Tests
             Fereastra(entitate);
             foreach (string rand in new[] { "159", "160", "161" })
                 R(VPB.tbBilant30_14, rand)["sold_fin"] = 2;
-            Assert.Empty(Dialoguri(() => Apas("BtCalculBilant_Click")));
+            Assert.Empty(Dialoguri.Rulez(() => Apas("BtCalculBilant_Click")));
 
             if (entitate == 1)
             {
@@ -150,7 +127,7 @@ namespace TelviRo.Tests
             Fereastra(1, veche: false);
             foreach (DataRow r in VPB.tbBilant20.Rows)
                 r["sold_ini"] = 7;
-            Assert.Empty(Dialoguri(() => Apas("BtCalculBilant_Click")));
+            Assert.Empty(Dialoguri.Rulez(() => Apas("BtCalculBilant_Click")));
             Assert.All(VPB.tbBilant20.Rows.Cast<DataRow>(), r => Assert.Equal(7, Convert.ToInt32(r["sold_ini"])));
             Assert.Equal(new[] { 1000, 1500 }, Sold(VPB.tbBilant10_BL, "40"));
             Assert.Equal(900, Sume(VPB.tbBilant40_1, "20", "sold_fin")[0]);
@@ -164,7 +141,7 @@ namespace TelviRo.Tests
             R(VPB.tbBilant10_BL, "9")["sold_fin"] = 5;
             TabControl tab = Camp<TabControl>("Tab");
             tab.SelectedTab = tab.TabPages["Formular20"];
-            Assert.Empty(Dialoguri(() => Apas("BtCalcul_Click")));
+            Assert.Empty(Dialoguri.Rulez(() => Apas("BtCalcul_Click")));
             Assert.Equal(1000, Sold(VPB.tbBilant20, "42")[1]);
             Assert.Equal(0, Sold(VPB.tbBilant10_BL, "17")[1]);
         }
@@ -182,7 +159,7 @@ namespace TelviRo.Tests
             DataGridView dg = Camp<DataGridView>(grila);
             DataTable t = (DataTable)dg.DataSource;
             int i = t.Rows.IndexOf(R(t, rand));
-            Assert.Empty(Dialoguri(() =>
+            Assert.Empty(Dialoguri.Rulez(() =>
             {
                 dg.CurrentCell = dg.Rows[i].Cells[coloana];
                 dg.BeginEdit(true);
@@ -202,7 +179,7 @@ namespace TelviRo.Tests
             DataGridView dg = Camp<DataGridView>("dgF20");
             int i = VPB.tbBilant20.Rows.IndexOf(R(VPB.tbBilant20, "3"));
             string aratata = null;
-            Assert.Empty(Dialoguri(() => Apas("DgFormular_CellClick", dg, new DataGridViewCellEventArgs(dg.Columns["bt_formula20"].Index, i)),
+            Assert.Empty(Dialoguri.Rulez(() => Apas("DgFormular_CellClick", dg, new DataGridViewCellEventArgs(dg.Columns["bt_formula20"].Index, i)),
                 d =>
                 {
                     if (!(d is Formula formula)) return false;

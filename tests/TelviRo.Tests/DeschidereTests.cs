@@ -80,32 +80,11 @@ namespace TelviRo.Tests
             }
         }
 
-        // Runs the job while a timer answers the modal dialogs it opens (Intrebare with its Da or
-        // Nu button, the others closed); returns the texts of the dialogs seen.
-        private static List<string> Dialoguri(Action job, bool da = true)
-        {
-            var texte = new List<string>();
-            var ceas = new Timer { Interval = 100 };
-            ceas.Tick += (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
-                {
-                    texte.Add(d.GetType().Name + ": " + string.Join("|", d.Controls.OfType<Label>().Select(l => l.Text)));
-                    Button buton = d.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Trim() == (da ? "Da" : "Nu"));
-                    if (buton != null) buton.PerformClick(); else d.Close();
-                }
-            };
-            ceas.Start();
-            try { job(); Application.DoEvents(); }
-            finally { ceas.Stop(); ceas.Dispose(); }
-            return texte;
-        }
-
         // The window as Program.Main starts it, shown (Load runs).
         private SituatiiBilant Deschid(int entitate, string sursa = null, List<string> dialoguri = null)
         {
             SituatiiBilant f = null;
-            var texte = Dialoguri(() =>
+            var texte = Dialoguri.Rulez(() =>
             {
                 f = new SituatiiBilant("12345678", "CAT", sursa ?? dir + "/src/", dir + "/pdf/", "12", "2025", entitate.ToString(), "35");
                 ferestre.Add(f);
@@ -118,7 +97,12 @@ namespace TelviRo.Tests
         private static T C<T>(Form f, string nume) where T : Control => (T)f.Controls.Find(nume, true).Single();
 
         private static void Apas(Form f, string buton, bool da = true) =>
-            Dialoguri(() => C<Button>(f, buton).PerformClick(), da);
+            Dialoguri.Rulez(() => C<Button>(f, buton).PerformClick(), d =>
+            {
+                Button raspuns = d.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Trim() == (da ? "Da" : "Nu"));
+                raspuns?.PerformClick();
+                return raspuns != null;
+            });
 
         private static DataRow R(DataTable t, string rand) => t.Select("rand = '" + rand + "'")[0];
 
@@ -221,10 +205,10 @@ namespace TelviRo.Tests
             var dialoguri = new List<string>();
             SituatiiBilant f = Deschid(1, dir + "/nu-exista/", dialoguri);
 
-            Assert.Equal(new[] { "Afirmatie: Adresa CalleLio [" + dir + "/nu-exista/] nu există !" }, dialoguri);
+            Assert.Contains("Adresa CalleLio [" + dir + "/nu-exista/] nu există !", Assert.Single(dialoguri));
             Assert.True(f.Visible);
             Assert.Null(C<DataGridView>(f, "dgF10").DataSource);
-            Assert.Empty(Dialoguri(() => C<Button>(f, "btIesire").PerformClick()));
+            Assert.Empty(Dialoguri.Rulez(() => C<Button>(f, "btIesire").PerformClick()));
             Assert.False(Directory.Exists(dir + "/cwd/TelviRo") && Directory.GetFiles(dir + "/cwd/TelviRo").Any());
         }
     }

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Microsoft.Reporting.WinForms;
 using TelviRo;
+using TelviRo.Tests;
 using Xunit;
 
 /// <summary>
@@ -107,38 +108,11 @@ public class DocumenteTests : IDisposable
 
     private static DataRow Rand(DataTable t, string rand) => t.Select("rand = '" + rand + "'")[0];
 
-    /// <summary>
-    /// Runs the job while a timer closes every modal dialog it opens (the download dialog only after
-    /// 30 s, as it closes itself), and returns the texts the dialogs showed.
-    /// </summary>
+    // The download dialog closes itself: it is left alone for 30 s.
     private static List<string> CuDialoguri(Action job)
     {
-        var texte = new List<string>();
         var start = Stopwatch.StartNew();
-        var ceas = new System.Windows.Forms.Timer { Interval = 200 };
-        ceas.Tick += (s, e) =>
-        {
-            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
-            {
-                if (dialog is DescNet && start.Elapsed.TotalSeconds < 30)
-                    continue;
-                texte.Add(Text(dialog));
-                dialog.Close();
-            }
-        };
-        ceas.Start();
-        try { job(); }
-        finally { ceas.Stop(); ceas.Dispose(); }
-        return texte;
-    }
-
-    private static string Text(Control c)
-    {
-        // Mono's MessageBox draws its text from a private field rather than a Label.
-        var campuri = c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                       .Where(x => c is Form && x.FieldType == typeof(string) && c.GetType().Name.Contains("MessageBox"))
-                       .Select(x => (string)x.GetValue(c));
-        return string.Join("\n", new[] { c.Text }.Concat(campuri).Concat(c.Controls.Cast<Control>().Select(Text)));
+        return Dialoguri.Rulez(job, d => d is DescNet && start.Elapsed.TotalSeconds < 30);
     }
 
     private string Deschis()
