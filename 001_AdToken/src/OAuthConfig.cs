@@ -2,7 +2,8 @@ namespace AdToken
 {
     /// <summary>
     /// The OAuth values of the token window, loaded from and saved to the token settings file by
-    /// DateSalvare. The values here are the ones a new settings file starts with.
+    /// DateSalvare. The values here are the ones a new settings file starts with: all empty, the
+    /// sign-in server's addresses are set in the file.
     /// </summary>
     public static class OAuthConfig
     {
@@ -13,7 +14,7 @@ namespace AdToken
         public static string client_id = "";
         public static string client_secret = "";
         public static string redirect_url = "";
-        public static string authorizationUrl = "https://logincert.anaf.ro/anaf-oauth2/v1/authorize";
-        public static string token_url = "https://logincert.anaf.ro/anaf-oauth2/v1/token";
+        public static string authorizationUrl = "";
+        public static string token_url = "";
     }
 }
