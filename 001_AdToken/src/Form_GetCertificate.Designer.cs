@@ -42,6 +42,7 @@ namespace AdToken
             // 
             // extendedDataGridView_Certificate
             // 
+            this.extendedDataGridView_Certificate.AllowUserToAddRows = false;
             this.extendedDataGridView_Certificate.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));

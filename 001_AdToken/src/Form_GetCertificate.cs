@@ -99,7 +99,7 @@ namespace AdToken
         {
             get
             {
-                // The grid's empty new row has no DataRowView.
+                // No row is current when the search matches no certificate.
                 DataRowView row = extendedDataGridView_Certificate.CurrentRow?.DataBoundItem as DataRowView;
                 if (row == null)
                     return null;

@@ -273,16 +273,14 @@ namespace AdToken.Tests
             Assert.Equal(first.SerialNumber, new XmlSettings("certificate_settings.xml", "settings").GetSetting("LastUsedCertificate", ""));
         }
 
-        // The search text is matched literally: wildcards, brackets and quotes are escaped.
-        [Theory]
-        [InlineData("50%", "Firma 50% SRL")]
-        [InlineData("O'Neil", "Dan O'Neil")]
-        [InlineData("*", "Star * SA")]
-        [InlineData(" ", "Firma 50% SRL|Firma 500 SRL|Dan O'Neil|Star * SA")]
-        public void CertificateDialog_Filter(string search, string expected)
+        // Typing in the search box filters the list as each key is released; the text is matched
+        // literally (wildcards, brackets and quotes escaped), and an empty box shows every row.
+        [Fact]
+        public void CertificateDialog_SearchAsTyped()
         {
+            string[] names = { "Firma 50% SRL", "Firma 500 SRL", "Dan O'Neil", "Star * SA" };
             List<X509Certificate2Ex> list = new List<X509Certificate2Ex>();
-            foreach (string name in new[] { "Firma 50% SRL", "Firma 500 SRL", "Dan O'Neil", "Star * SA" })
+            foreach (string name in names)
             {
                 RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(512);
                 Mono.Security.X509.X509CertificateBuilder builder = new Mono.Security.X509.X509CertificateBuilder(3)
@@ -294,12 +292,20 @@ namespace AdToken.Tests
             }
             using (Form_GetCertificate form = new Form_GetCertificate(list))
             {
-                Find<RichTextBox>(form, "txt_CautaCertificat").Text = search;
-                typeof(Form_GetCertificate).GetMethod("txt_CautaCertificat_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { null, new KeyEventArgs(Keys.A) });
-                DataTable table = (DataTable)typeof(Form_GetCertificate).GetField("dtCertificate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                string[] shown = table.DefaultView.Cast<DataRowView>().Select(r => r["certificat"].ToString().Split('\n')[1].Substring("Issuer: CN=".Length)).ToArray();
-                Assert.Equal(expected.Split('|'), shown);
+                form.Show();
+                RichTextBox search = Find<RichTextBox>(form, "txt_CautaCertificat");
+                DataGridView grid = Find<DataGridView>(form, "extendedDataGridView_Certificate");
+                foreach (string[] step in new[] { new[] { "50%", "Firma 50% SRL" }, new[] { "zz" }, new[] { "", "Firma 50% SRL", "Firma 500 SRL", "Dan O'Neil", "Star * SA" },
+                                                  new[] { "*", "Star * SA" }, new[] { " ", "Firma 50% SRL", "Firma 500 SRL", "Dan O'Neil", "Star * SA" }, new[] { "O'Neil", "Dan O'Neil" } })
+                {
+                    search.Text = step[0];
+                    typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(search, new object[] { new KeyEventArgs(Keys.L) });
+                    Application.DoEvents();
+                    string[] shown = grid.Rows.Cast<DataGridViewRow>()
+                        .Select(r => (r.DataBoundItem as DataRowView)?["certificat"].ToString().Split('\n')[1].Substring("Issuer: CN=".Length)).ToArray();
+                    Assert.Equal(step.Skip(1), shown);
+                }
+                Assert.Equal(list[2], form.SelectedCertificate);
             }
         }
 
