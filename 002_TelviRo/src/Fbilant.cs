@@ -1357,9 +1357,7 @@ namespace TelviRo
                     table.Rows.Add("- către instituţii publice centrale", "159", 0, 0, "");
                     table.Rows.Add("- către instituţii publice locale", "160", 0, 0, "");
                     table.Rows.Add("- către alţi acţionari la care statul/unităţile administrativ teritoriale/instituţiile publice deţin direct/indirect acţiuni sau participaţii indiferent de ponderea acestora", "161", 0, 0, "");
-                    // Refers to 159 to 161, the details of row 158, not to 163 to 165 that follow
-                    // it.
-                    table.Rows.Add("- dividende/vărsăminte din profitul exerciţiilor financiare anterioare anului precedent, din care virate:", "162", 0, 0, "r159+r160+r161");
+                    table.Rows.Add("- dividende/vărsăminte din profitul exerciţiilor financiare anterioare anului precedent, din care virate:", "162", 0, 0, "r163+r164+r165");
                     table.Rows.Add("- către instituţii publice centrale", "163", 0, 0, "");
                     table.Rows.Add("- către instituţii publice locale", "164", 0, 0, "");
                     table.Rows.Add("- către alţi acţionari la care statul/unităţile administrativ teritoriale/instituţiile publice deţin direct/indirect acţiuni sau participaţii indiferent de ponderea acestora", "165", 0, 0, "");

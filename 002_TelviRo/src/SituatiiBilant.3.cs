@@ -44,14 +44,14 @@ namespace TelviRo
                         switch (dgforName)
                         {
                             case "dgF10":
-                                // Entity type 1 only saves the formula. Other types save it and
-                                // then recalculate F10.
+                                // Every type saves the formula and then recalculates F10.
                                 if (VPB.Entitate == 1)
                                 {
                                     // The edited formula is committed in the table before the
                                     // whole table is handed to the save.
                                     VPB.tbBilant10_BL.AcceptChanges();
                                     Fsqlite.ConvertSQL("F10_BL", VPB.tbBilant10_BL, true);
+                                    CalculF10();
                                 }
                                 else
                                 {

@@ -81,6 +81,8 @@ namespace TelviRo.Tests
             Fereastra(entitate);
             foreach (string rand in new[] { "159", "160", "161" })
                 R(VPB.tbBilant30_14, rand)["sold_fin"] = 2;
+            foreach (DataRow r in VPB.tbBilant30_14.Select("rand = '164'"))
+                r["sold_fin"] = 700;
             Assert.Empty(Dialoguri.Rulez(() => Apas("BtCalculBilant_Click")));
 
             if (entitate == 1)
@@ -115,6 +117,12 @@ namespace TelviRo.Tests
             Assert.Equal(new[] { 1, 2600 }, Sume(VPB.tbBilant30_1, "1", "nr_unitati", "sume"));
             Assert.Equal(new[] { 1000, 1500 }, Sold(VPB.tbBilant30_8, entitate == 3 ? "85" : "87"));
             Assert.Equal(6, Sold(VPB.tbBilant30_14, "158")[1]);
+            if (entitate != 3)
+            {
+                // types 1 and 2: 162 sums its own details (163-165), 157 both parts
+                Assert.Equal(700, Sold(VPB.tbBilant30_14, "162")[1]);
+                Assert.Equal(706, Sold(VPB.tbBilant30_14, "157")[1]);
+            }
             Assert.Equal(new[] { 0, 600 }, Sold(VPB.tbBilant30_18, entitate == 3 ? "166" : "170"));
             // F40: 2131 800 + 200 - 100; 2813 100 + 50
             Assert.Equal(new[] { 800, 200, 100, 900 }, Sume(VPB.tbBilant40_1, "20", "sold_ini", "cresteri", "reduceri", "sold_fin"));
@@ -171,36 +179,32 @@ namespace TelviRo.Tests
         }
 
         [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void FormulaDialog_StoresTheFormulaAndRecalculates(bool ok)
+        // F20 row 3: 707 credit + 607 debit of each year
+        [InlineData(true, "dgF20", "F20", "3", "(707, c) + (607, d)", 8500, 8000)]
+        [InlineData(false, "dgF20", "F20", "3", "(707, c) + (607, d)", 0, 0)]
+        // F10 of a large entity (F10_BL) row 8: the 2131 debit balances
+        [InlineData(true, "dgF10", "F10_BL", "8", "(2131, d)", 800, 900)]
+        public void FormulaDialog_StoresTheFormulaAndRecalculates(bool ok, string grila, string tabel, string rand, string noua, int ini, int fin)
         {
             Fereastra(1);
-            DataGridView dg = Camp<DataGridView>("dgF20");
-            int i = VPB.tbBilant20.Rows.IndexOf(R(VPB.tbBilant20, "3"));
+            DataGridView dg = Camp<DataGridView>(grila);
+            DataTable t = (DataTable)dg.DataSource;
+            string veche = R(t, rand)["expresie_formula"].ToString().Trim();
             string aratata = null;
-            Assert.Empty(Dialoguri.Rulez(() => Apas("DgFormular_CellClick", dg, new DataGridViewCellEventArgs(dg.Columns["bt_formula20"].Index, i)),
+            var clic = new DataGridViewCellEventArgs(dg.Columns.OfType<DataGridViewButtonColumn>().Single().Index, t.Rows.IndexOf(R(t, rand)));
+            Assert.Empty(Dialoguri.Rulez(() => Apas("DgFormular_CellClick", dg, clic),
                 d =>
                 {
                     if (!(d is Formula formula)) return false;
                     aratata = aratata ?? formula.FormCalc;
-                    formula.FormCalc = "(707, c) + (607, d)";
+                    formula.FormCalc = noua;
                     formula.Controls.OfType<Button>().First(b => b.Text == (ok ? "OK" : "Renunt")).PerformClick();
                     return true;
                 }));
-            Assert.Equal("(707, c)", aratata);
-            string stocata = Ftblite.MkDataTable("SELECT expresie_formula FROM F20 WHERE rand = '3'", VPB.ConexiuneLite).Rows[0][0].ToString();
-            if (ok)
-            {
-                Assert.Equal("(707, c) + (607, d)", stocata);
-                // recalculated: 707 credit + 607 debit of each year
-                Assert.Equal(new[] { 8500, 8000 }, Sold(VPB.tbBilant20, "3"));
-            }
-            else
-            {
-                Assert.Equal("(707, c)", stocata);
-                Assert.Equal(new[] { 0, 0 }, Sold(VPB.tbBilant20, "3"));
-            }
+            Assert.Equal(veche, aratata);
+            string stocata = Ftblite.MkDataTable("SELECT expresie_formula FROM " + tabel + " WHERE rand = '" + rand + "'", VPB.ConexiuneLite).Rows[0][0].ToString();
+            Assert.Equal(ok ? noua : veche, stocata.Trim());
+            Assert.Equal(new[] { ini, fin }, Sold(t, rand));
         }
 
         // "rand:formula:value;..." -> a form table with the columns the F10/F20 builders give.
