@@ -28,6 +28,8 @@ namespace SylaLia {
                 Registry.SetValue(LocaleNameC, "sDecimal", ".");
                 Registry.SetValue(LocaleNameC, "sThousand", ",");
                 Registry.SetValue(LocaleNameC, "sList", ",");
+                // On disk before the restart, which starts a new process at once.
+                Registry.CurrentUser.OpenSubKey("Control Panel\\International").Flush();
             }
             while (!TestSetari()) {
                 MessageBoxHelper.Afirm("Programul repornește automat pt. setări regionale noi!");

@@ -172,12 +172,16 @@ namespace SylaLia.Tests
         public void Alte_setari_regionale_cer_repornirea_o_data()
         {
             PastreazaCheia(Registry.CurrentUser, @"Control Panel\International");
+            Registry.CurrentUser.DeleteSubKeyTree(@"Control Panel\International", false);
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             Assert.False(CuDialoguri(fsys.SetariRegionale));
             Assert.Equal(new[] { "Programul repornește automat pt. setări regionale noi!" }, mesaje);
-            Assert.Equal("ro-RO", Registry.GetValue(International, "LocaleName", null));
-            Assert.Equal(".", Registry.GetValue(International, "sDecimal", null));
-            Assert.Equal("dd.MM.yyyy", Registry.GetValue(International, "sShortDate", null));
+            // The restarted program, a new process started at once, reads the new values.
+            string citeste = Path.Combine(dir, "citeste.cs");
+            File.WriteAllText(citeste, "foreach (var n in new[] { \"LocaleName\", \"sShortDate\", \"sDecimal\" }) " +
+                "Console.Write(Microsoft.Win32.Registry.GetValue(@\"" + International + "\", n, null) + \" \");");
+            using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("csharp", citeste) { UseShellExecute = false, RedirectStandardOutput = true }))
+                Assert.Equal("ro-RO dd.MM.yyyy . ", p.StandardOutput.ReadToEnd());
         }
 
         [Fact]
