@@ -51,14 +51,13 @@ namespace TelviRo
                                     // whole table is handed to the save.
                                     VPB.tbBilant10_BL.AcceptChanges();
                                     Fsqlite.ConvertSQL("F10_BL", VPB.tbBilant10_BL, true);
-                                    CalculF10();
                                 }
                                 else
                                 {
                                     VPB.tbBilant10_BS.AcceptChanges();
                                     Fsqlite.ConvertSQL("F10_BS", VPB.tbBilant10_BS, true);
-                                    CalculF10();
                                 }
+                                CalculF10();
                                 break;
                             case "dgF20":
                                 VPB.tbBilant20.AcceptChanges();
