@@ -33,10 +33,7 @@ namespace TelviRo.Tests
         // folder holding the company record, the current balance and, if asked, last year's.
         private SituatiiBilant Fereastra(int entitate, bool veche = true)
         {
-            string date = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(date, "tests", "TelviRo.Tests", "Balante")))
-                date = Path.GetDirectoryName(date);
-            date = Path.Combine(date, "tests", "TelviRo.Tests", "Balante");
+            string date = Path.Combine(Dialoguri.Radacina, "tests", "TelviRo.Tests", "Balante");
             Directory.CreateDirectory(dir + "/src");
             Directory.CreateDirectory(dir + "/cwd");
             VPB.tbBilant10_BL = VPB.tbBilant10_BS = null;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,6 +12,12 @@ namespace TelviRo.Tests
     /// </summary>
     static class Dialoguri
     {
+        // The repository root (it holds stubs/ and tests/), found upwards from the test folder.
+        public static readonly string Radacina = Urca(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory));
+
+        private static string Urca(string d) =>
+            File.Exists(Path.Combine(d, "Programe.slnx")) ? d : Urca(Path.GetDirectoryName(d.TrimEnd('/', '\\')));
+
         // raspuns answers the dialogs it knows (true); the others are closed and their texts
         // returned.
         public static List<string> Rulez(Action job, Func<Form, bool> raspuns = null)

@@ -34,11 +34,8 @@ public class DocumenteTests : IDisposable
         Directory.CreateDirectory(dir + "/baza");
         Directory.CreateDirectory(dir + "/cwd");
         explorerLog = dir + "/explorer.log";
-        string stubs = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory);
-        while (!Directory.Exists(Path.Combine(stubs, "stubs", "explorer")))
-            stubs = Path.GetDirectoryName(stubs);
         string path = Environment.GetEnvironmentVariable("PATH");
-        string explorer = Path.Combine(stubs, "stubs", "explorer");
+        string explorer = Path.Combine(Dialoguri.Radacina, "stubs", "explorer");
         if (!path.Split(Path.PathSeparator).Contains(explorer))
             Environment.SetEnvironmentVariable("PATH", explorer + Path.PathSeparator + path);
         Environment.SetEnvironmentVariable("EXPLORER_LOG", explorerLog);

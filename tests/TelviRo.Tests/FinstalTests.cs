@@ -30,10 +30,7 @@ namespace TelviRo.Tests
         {
             Directory.CreateDirectory(dir + "/server");
             Directory.CreateDirectory(dir + "/cwd");
-            string stubs = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(stubs, "stubs", "VbDnld")))
-                stubs = Path.GetDirectoryName(stubs);
-            File.Copy(Path.Combine(stubs, "stubs", "VbDnld", "VbDnld.exe"), dir + "/cwd/VbDnld.exe");
+            File.Copy(Path.Combine(Dialoguri.Radacina, "stubs", "VbDnld", "VbDnld.exe"), dir + "/cwd/VbDnld.exe");
             CompilerResults update = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
                 new CompilerParameters { GenerateExecutable = true, OutputAssembly = dir + "/server/TelviRoSetup.exe" },
                 "[assembly: System.Reflection.AssemblyInformationalVersion(\"2.5.1\")] class P { static void Main() { } }");
