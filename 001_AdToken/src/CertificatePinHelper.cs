@@ -73,8 +73,9 @@ namespace AdToken
                 }
 
                 IntPtr ptrProv = IntPtr.Zero;
-                // ASCII encoding turns any non-ASCII character into '?'.
-                var bytePin = Encoding.ASCII.GetBytes(pin);
+                // ASCII encoding turns any non-ASCII character into '?'. CryptSetProvParam takes
+                // the PIN as a zero-terminated string, hence the trailing '\0'.
+                var bytePin = Encoding.ASCII.GetBytes(pin + "\0");
                 using (var key = certificate.GetRSAPrivateKey())
                 {
                     if (key is RSACng)

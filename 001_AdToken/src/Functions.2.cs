@@ -142,7 +142,7 @@ public static class Functions
     {
         // Each inner exception of an AggregateException is reported separately, one after another.
         if (ex is AggregateException)
-            return (ex as AggregateException).InnerExceptions.GetFullErrorMessage();
+            return (ex as AggregateException).InnerExceptions.GetFullErrorMessage(includeStack);
 
         var entries = new List<string>();
         entries.Add(ex.Message);
@@ -209,12 +209,12 @@ public static class Functions
             }
             else
             {
-                // Otherwise a side is parenthesized only when it contains OR or or, so "A=1 OR
-                // B=2" and "C=3" give "(A=1 OR B=2) AND C=3".
-                if (filtru1.Split(new string[] { "OR", "or" }, StringSplitOptions.RemoveEmptyEntries).Length >= 2)
+                // Otherwise a side is parenthesized only when it contains OR in any case, so "A=1
+                // OR B=2" and "C=3" give "(A=1 OR B=2) AND C=3".
+                if (filtru1.Split(new string[] { "OR", "or", "Or", "oR" }, StringSplitOptions.RemoveEmptyEntries).Length >= 2)
                     filtru1 = "(" + filtru1 + ")";
 
-                if (filtru2.Split(new string[] { "OR", "or" }, StringSplitOptions.RemoveEmptyEntries).Length >= 2)
+                if (filtru2.Split(new string[] { "OR", "or", "Or", "oR" }, StringSplitOptions.RemoveEmptyEntries).Length >= 2)
                     filtru2 = "(" + filtru2 + ")";
             }
             filtru = filtru1 + " " + operatorConcatenare + " " + filtru2;

@@ -108,7 +108,7 @@ namespace AdToken
         public static string GetFullErrorMessage(this Exception ex, bool includeStack = true)
         {
             if (ex is AggregateException)
-            { return (ex as AggregateException).InnerExceptions.GetFullErrorMessage(); }
+            { return (ex as AggregateException).InnerExceptions.GetFullErrorMessage(includeStack); }
             var messages = new List<string>();
             messages.Add(ex.Message);
             var includeStackTrace = !IsNetCore() && (includeStack || RunFromVisualStudio);
@@ -190,8 +190,8 @@ namespace AdToken
                 }
                 else
                 {
-                    if (filtru1.Split(new string[] { "OR", "or" }, StringSplitOptions.RemoveEmptyEntries).Length >= 2) filtru1 = '(' + filtru1 + ')';
-                    if (filtru2.Split(new string[] { "OR", "or" }, StringSplitOptions.RemoveEmptyEntries).Length >= 2) filtru2 = '(' + filtru2 + ')';
+                    if (filtru1.Split(new string[] { "OR", "or", "Or", "oR" }, StringSplitOptions.RemoveEmptyEntries).Length >= 2) filtru1 = '(' + filtru1 + ')';
+                    if (filtru2.Split(new string[] { "OR", "or", "Or", "oR" }, StringSplitOptions.RemoveEmptyEntries).Length >= 2) filtru2 = '(' + filtru2 + ')';
                 }
                 result = filtru1 + " " + operatorConcatenare + " " + filtru2;
             }
