@@ -89,7 +89,7 @@ namespace TelviRo
                 table.Rows.Add("1.Acţiuni deţinute la filiale(ct. 261 - 2961)", "18", 0, 0, "(261, d) - (2961, c)");
                 table.Rows.Add("2.Împrumuturi acordate entităţilor din grup(ct. 2671 + 2672 - 2964)", "19", 0, 0, "(2671, d) + (2672, d) - (2964, c)");
                 table.Rows.Add("3.Actiunile detinute la entitatile asociate si la entitatile controlate in comun(ct. 262 + 263 - 2962)", "20", 0, 0, "(262, d) + (263, d) - (2962, c) ");
-                table.Rows.Add("4.Împrumuturi acordate entităţilor asociate si entitatilor controlate in comun(ct. 2673 + 2674 - 2965)", "21", 0, 0, " (2673, d) + (2674, d) - (2965, d)");
+                table.Rows.Add("4.Împrumuturi acordate entităţilor asociate si entitatilor controlate in comun(ct. 2673 + 2674 - 2965)", "21", 0, 0, " (2673, d) + (2674, d) - (2965, c)");
                 table.Rows.Add("5.Alte titluri imobilizate(ct. 265 - 2963)", "22", 0, 0, "(265,d) - (2963,c)");
                 // An empty formula gives 0 from SumaBilant. The amount for this row has to come
                 // from elsewhere or stays 0.
@@ -106,7 +106,7 @@ namespace TelviRo
                 // '+/-' accounts in the label are written here only as debit terms. The formula,
                 // not the label, decides what is summed.
                 table.Rows.Add("1.Materii prime şi materiale consumabile(ct. 301 + 302 + 303 +/ -308 + 321 + 322 + 323 + 328 + 351 + 358 + 381 +/ -388 - 391 - 392 - 3951 - 3958 - 398)", "26", 0, 0, "(301, d) + (302, d) + (303, d) + (308, d) +(321, d) + (322, d) + (323, d) + (328, d) + (351, d) + (358, d) + (381,d) + (388,d) - (391, c)  - (3951, c) - (3958, c)  - (398, c)");
-                table.Rows.Add("2.Producţia în curs de execuţie(ct. 331 + 332 + 341 +/ -348 * -393 - 3941 - 3952)", "27", 0, 0, "(331, d) + (332, d) + (341,d) + (348, d) + (393, c) - (3941, c) - (3952, c)");
+                table.Rows.Add("2.Producţia în curs de execuţie(ct. 331 + 332 + 341 +/ -348 * -393 - 3941 - 3952)", "27", 0, 0, "(331, d) + (332, d) + (341,d) + (348, d) - (393, c) - (3941, c) - (3952, c)");
                 // (368) and (378) appear twice, debit added and credit subtracted, so their net
                 // balance enters the row. Analytic 442800001 is matched as cont 4428 + anl 00001
                 // and subtracted on its credit side.
@@ -156,7 +156,7 @@ namespace TelviRo
 
                 table.Rows.Add("D.DATORII: SUMELE CARE TREBUIE PLĂTITE ÎNTR - O PERIOADĂ DE PÂNĂ  LA 1 AN", "", 0, 0, "");
 
-                table.Rows.Add("1.Împrumuturi din emisiunea de obligaţiuni, prezentându-se separat împrumuturile din emisiunea de obligaţiuni convertibile(ct. 161 + 1681 - 169)", "45", 0, 0, "(161, c) + (1681,d) - (169,c)");
+                table.Rows.Add("1.Împrumuturi din emisiunea de obligaţiuni, prezentându-se separat împrumuturile din emisiunea de obligaţiuni convertibile(ct. 161 + 1681 - 169)", "45", 0, 0, "(161, c) + (1681,c) - (169,c)");
 
                 table.Rows.Add("2.Sume datorate instituţiilor de credit(ct. 1621 + 1622 + 1624 + 1625 + 1627 + 1682 + 5191 + 5192 + 5198)", "46", 0, 0,
                                "(1621,c) + (1622,c) + (1624,c) + (1625,c) + (1627,c) + (1682,c) + (5191,c) + (5192,c) + (5198,c)");
@@ -261,7 +261,7 @@ namespace TelviRo
 
                 table.Rows.Add("TOTAL(rd. 88 la 90)", "91", 0, 0, "r88+r89+r90");
 
-                table.Rows.Add("Acţiuni proprii(ct. 109)", "92", 0, 0, "(109, c)");
+                table.Rows.Add("Acţiuni proprii(ct. 109)", "92", 0, 0, "(109, d)");
 
                 table.Rows.Add("Câştiguri legate de instrumentele de capitaluri proprii(ct. 141)", "93", 0, 0, "");
 
@@ -399,9 +399,9 @@ namespace TelviRo
 
                 table.Rows.Add("IV.REZERVE (ct.106)", "37", 0, 0, "(106, c)");
 
-                // A 3-digit term (109, c) already covers 1091, 1092 and 1095 by prefix, so listing
-                // them as well would add them twice in SumaBilant.
-                table.Rows.Add("   Acţiuni proprii (ct.109)", "38", 0, 0, "(109, c) + (1091, c) + (1092, c) + (1095, c)");
+                // A 3-digit term (109, d) already covers 1091, 1092 and 1095 by prefix. Own shares
+                // are a debit balance, subtracted in total 46.
+                table.Rows.Add("   Acţiuni proprii (ct.109)", "38", 0, 0, "(109, d)");
 
                 table.Rows.Add("   Câstiguri legate de instrumentele de capitaluri proprii (ct.141)", "39", 0, 0, "(141, c)");
 
@@ -613,8 +613,7 @@ namespace TelviRo
 
                 table.Rows.Add("PROFITUL SAU PIERDEREA NET(A) A PERIOADEI DE RAPORTARE:", "", 0, 0, "");
 
-                // Row 304 is subtracted in the loss row 70 but is absent from this profit formula.
-                table.Rows.Add("   - Profit (rd.64+66b)-(65+66+66a+67a+68)", "69", 0, 0, "max(r64+r305-r65-r66-r317-r68)");
+                table.Rows.Add("   - Profit (rd.64+66b)-(65+66+66a+67a+68)", "69", 0, 0, "max(r64+r305-r65-r66-r304-r317-r68)");
 
                 table.Rows.Add("   - Pierdere (rd.65+66+66a+67a+68)-(64+66b)", "70", 0, 0, "max(r65+r66+r304+r317+r68-r64-r305)");
 
@@ -984,11 +983,10 @@ namespace TelviRo
                     table.Rows.Add("- sume în curs de decontare, acreditive şi alte valori de încasat, în lei (ct. 5112  +din ct.5125 + 5411)", "93", 0, 0, "(5112, d) + (5125, d) + (5411, d)", "");
                     table.Rows.Add("- sume în curs de decontare şi acreditive în valută (din ct.5125 + 5414)", "94", 0, 0, "(5125, d) + (5414, d)", "");
                     table.Rows.Add("Datorii rd. 96+99+102+103+106+108+110+111+116+119+122+128)", "95", 0, 0, "r96+r99+r102+r103+r106+r108+r110+r111+r116+r119+r122+r128", "");
-                    // This row refers to 95 and 96, while its details are rows 97 and 98.
-                    table.Rows.Add("Credite bancare externe pe termen scurt (credite primite de la instituții financiare nerezidente pentru care durata contractului de credit este mai mica de 1 an) (din ct. 519),(rd .97+98)", "96", 0, 0, "r95+r96", "");
+                    table.Rows.Add("Credite bancare externe pe termen scurt (credite primite de la instituții financiare nerezidente pentru care durata contractului de credit este mai mica de 1 an) (din ct. 519),(rd .97+98)", "96", 0, 0, "r97+r98", "");
                     table.Rows.Add("- in lei", "97", 0, 0, "(5193,c) + (5194,c) + (5195,c)", "");
                     table.Rows.Add("- in valuta", "98", 0, 0, "", "");
-                    table.Rows.Add("Credite bancare externe pe termen lung (credite primite de la instituții financiare nerezidente pentru care durata contractului de credit este mai mare sau egală cu 1 an) (din ct. 162), (rd.98 + 99)", "99", 0, 0, "r98+r99", "");
+                    table.Rows.Add("Credite bancare externe pe termen lung (credite primite de la instituții financiare nerezidente pentru care durata contractului de credit este mai mare sau egală cu 1 an) (din ct. 162), (rd.98 + 99)", "99", 0, 0, "r100+r101", "");
                     table.Rows.Add("- in lei", "100", 0, 0, "(1623, c) + (1624, c) + (1625, c)", "");
                     table.Rows.Add("- in valuta", "101", 0, 0, "", "");
                     table.Rows.Add("Credite de la trezoreria statului si dobanzile aferente (ct.1626 + din ct.1682)", "102", 0, 0, "(1626, c)", "");
@@ -1013,9 +1011,7 @@ namespace TelviRo
                     table.Rows.Add("Sume datorate actionarilor/asociatilor (ct.455), din care:", "119", 0, 0, "(455,c)", "");
                     table.Rows.Add("- Sume datorate actionarilor/asociatilor PF", "120", 0, 0, "(455, c)", "");
                     table.Rows.Add("- Sume datorate actionarilor/asociatilor PJ", "121", 0, 0, "", "");
-                    // Refers to rows 118 and 120 to 123, while the details that follow are 123 to
-                    // 127.
-                    table.Rows.Add("Alte datorii (ct.269+453+456+457+4581+462++4661+467+472+473+478+509), din care:", "122", 0, 0, "r118 + r120 +r121 +r122 +r123", "");
+                    table.Rows.Add("Alte datorii (ct.269+453+456+457+4581+462++4661+467+472+473+478+509), din care:", "122", 0, 0, "r123 + r124 +r125 +r126 +r127", "");
                     table.Rows.Add("- decontari privind interesele de participare, decontari cu actionarii/asociatii privind capitalul, decontari din operatii in participatie (ct.453+456+457+458+467)", "123", 0, 0, "(453,c) + (456,c) + (457,c) + (4581,c) + (467,c)", "");
                     table.Rows.Add("- alte datorii in legatura cu persoanele fizice si persoanele juridice, altele decat datoriile in legatura cu institutiile publice (institutiile statului ) (Din ct.462 + din ct.472 + din ct.473)", "124", 0, 0, "(462,c) + (472,c) + (473,c)", "");
                     table.Rows.Add("- subventii nereluate la venituri (din ct.472)", "125", 0, 0, "", "");
@@ -1830,8 +1826,8 @@ namespace TelviRo
         /// <summary>
         /// Evaluates one formula against the trial-balance table and returns its signed total. Only
         /// account terms of the form "(account, d)" or "(account, c)" count. Row references such as
-        /// "r1+r2" add nothing here, because a piece without ')' carries a single short number that
-        /// the length switch skips. An empty formula returns 0. Any exception is shown in a message
+        /// "r1+r2" or "r101" add nothing here, because a number after an "r" is not read as an
+        /// account. An empty formula returns 0. Any exception is shown in a message
         /// box and 0 is returned, so a result of 0 can also mean that evaluation failed.
         /// </summary>
         public static decimal SumaBilant(string tipSold, DataTable Balanta, string Formula)
@@ -1869,9 +1865,11 @@ namespace TelviRo
                         sumaDinCont = 0;
 
                         // The first run of digits in the piece is taken as the account, so spaces
-                        // and missing spaces around the comma both parse. A leftover piece such as
-                        // " " yields an empty string, which the length switch skips.
-                        tip_cont = Regex.Match(cl, @"\d+").ToString();
+                        // and missing spaces around the comma both parse. A number that follows an
+                        // "r" is a row reference, not an account. A piece of row references only,
+                        // such as "r101+r102", or a leftover piece such as " ", yields an empty
+                        // string, which the length switch skips.
+                        tip_cont = Regex.Match(cl, @"(?<![rR\d])\d+").ToString();
 
                         // "T" and "AN" read from the "sume_" columns; every other tipSold reads
                         // from "sold_". With tipSold "X", a debit term reads "sold_X_d" and a
@@ -1917,9 +1915,9 @@ namespace TelviRo
                                 break;
 
                             default:
-                                // Numbers shorter than 3 or longer than 9 digits, such as row
-                                // references "r7" or empty leftovers, are skipped. This also
-                                // bypasses the max clamp for that piece.
+                                // Numbers shorter than 3 or longer than 9 digits, and empty
+                                // leftovers, are skipped. This also bypasses the max clamp for
+                                // that piece.
                                 continue;
                         }
 

@@ -18,9 +18,9 @@ namespace TelviRo
         /// </summary>
         private void CalculF10()
         {
+            Wprogres wprogres1 = new Wprogres("Calculez bilant F10..", 0);
             try
             {
-                Wprogres wprogres1 = new Wprogres("Calculez bilant F10..", 0);
                 DataTable tipBalanta = this.TipBalanta("ultima", true);
                 if (tipBalanta != null)
                 {
@@ -68,6 +68,7 @@ namespace TelviRo
             }
             catch (Exception ex)
             {
+                wprogres1.Close();
                 Erori.FErr(ex, true);
             }
         }
@@ -78,10 +79,9 @@ namespace TelviRo
         /// </summary>
         private void CalculF20()
         {
+            Wprogres wprogres1 = new Wprogres("Calculez bilant formular 20..", 0);
             try
             {
-                Wprogres wprogres1 = new Wprogres("Calculez bilant formular 20..", 0);
-
                 DataTable tipBalanta = this.TipBalanta("ultima", true);
                 DataTable tipBalanta_veche = this.TipBalanta("veche", true);
                 if (tipBalanta != null && tipBalanta_veche != null)
@@ -126,6 +126,7 @@ namespace TelviRo
             }
             catch (Exception ex)
             {
+                wprogres1.Close();
                 Erori.FErr(ex, true);
             }
         }
@@ -136,10 +137,9 @@ namespace TelviRo
         /// </summary>
         private void CalculF20_micro()
         {
+            Wprogres wprogres1 = new Wprogres("Calculez bilant formular 20_micro..", 0);
             try
             {
-                Wprogres wprogres1 = new Wprogres("Calculez bilant formular 20_micro..", 0);
-
                 DataTable tipBalanta = this.TipBalanta("ultima", true);
                 DataTable tipBalanta_veche = this.TipBalanta("veche", false);
                 if (tipBalanta != null && tipBalanta_veche != null)
@@ -179,6 +179,7 @@ namespace TelviRo
             }
             catch (Exception ex)
             {
+                wprogres1.Close();
                 Erori.FErr(ex, true);
             }
         }
@@ -190,10 +191,9 @@ namespace TelviRo
         /// </summary>
         private void CalculF30()
         {
+            Wprogres wprogres1 = new Wprogres("Calculez bilant formular 30..", 0);
             try
             {
-                Wprogres wprogres1 = new Wprogres("Calculez bilant formular 30..", 0);
-
                 DataTable tipBalanta = this.TipBalanta("ultima", true);
                 DataTable tipBalanta_veche = this.TipBalanta("veche", false);
                 if (tipBalanta != null && tipBalanta_veche != null)
@@ -352,6 +352,7 @@ namespace TelviRo
             }
             catch (Exception ex)
             {
+                wprogres1.Close();
                 Erori.FErr(ex, true);
             }
         }
@@ -363,10 +364,9 @@ namespace TelviRo
         /// </summary>
         private void CalculF40()
         {
+            Wprogres wprogres1 = new Wprogres("Calculez bilant formular 40..", 0);
             try
             {
-                Wprogres wprogres1 = new Wprogres("Calculez bilant formular 40..", 0);
-
                 DataTable tipBalanta = this.TipBalanta("ultima", true);
                 if (tipBalanta != null)
                 {
@@ -430,6 +430,7 @@ namespace TelviRo
             }
             catch (Exception ex)
             {
+                wprogres1.Close();
                 Erori.FErr(ex, true);
             }
         }

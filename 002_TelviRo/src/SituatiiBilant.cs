@@ -398,6 +398,7 @@ namespace TelviRo
         }
         private void BtCalcul_Click(object sender, EventArgs e)
         {
+            Wprogres wp = null;
             try
             {
                 // Dispatch goes by the selected tab's Name, so renaming a tab page in the designer
@@ -405,7 +406,7 @@ namespace TelviRo
                 string nf = Tab.SelectedTab.Name;
                 if (nf == "Formular10")
                 {
-                    Wprogres wp = new Wprogres("Calculez randuri F10..");
+                    wp = new Wprogres("Calculez randuri F10..");
                     wp.UpdateProgres(40);
                     wp.Show();
                     // Only entity type 1 uses the BL row table for form 10. Types 2 and 3 both use
@@ -418,13 +419,13 @@ namespace TelviRo
                     {
                         SumareRanduri(VPB.tbBilant10_BS);
                     }
-                    // The progress window is closed only on success. If a calculation throws, the
-                    // catch below reports the error and the window stays open.
+                    // If a calculation throws, the catch below closes the window and reports the
+                    // error.
                     wp.Close();
                 }
                 else if (nf == "Formular20")
                 {
-                    Wprogres wp = new Wprogres("Calculez randuri F10..");
+                    wp = new Wprogres("Calculez randuri F10..");
                     wp.UpdateProgres(40);
                     wp.Show();
                     SumareRanduri(VPB.tbBilant20);
@@ -432,7 +433,7 @@ namespace TelviRo
                 }
                 else if (nf == "F20_micro")
                 {
-                    Wprogres wp = new Wprogres("Calculez randuri F10..");
+                    wp = new Wprogres("Calculez randuri F10..");
                     wp.UpdateProgres(40);
                     wp.Show();
                     SumareRanduri(VPB.tbBilant20_micro);
@@ -440,7 +441,7 @@ namespace TelviRo
                 }
                 else if (nf == "Formular30")
                 {
-                    Wprogres wp = new Wprogres("Calculez randuri F10..");
+                    wp = new Wprogres("Calculez randuri F10..");
                     wp.UpdateProgres(40);
                     wp.Show();
                     // RanduriF30_2 runs before the summations. Its results are computed first so
@@ -455,7 +456,7 @@ namespace TelviRo
                 }
                 else if (nf == "Formular40")
                 {
-                    Wprogres wp = new Wprogres("Calculez randuri F10..");
+                    wp = new Wprogres("Calculez randuri F10..");
                     wp.UpdateProgres(40);
                     wp.Show();
                     RanduriF40();
@@ -464,6 +465,7 @@ namespace TelviRo
             }
             catch (Exception ex)
             {
+                wp?.Close();
                 Erori.FErr(ex,true);
             }
         }

@@ -21,12 +21,10 @@ namespace TelviRo
 
         public void UpdateProgressBar(int ProcentProgres)
         {
-            // Shows the value from before this call's steps, so the label trails the bar by one
-            // update.
-            pr.Text = progressBar.Value.ToString() + "%";
-            // ProcentProgres must not exceed Maximum and Step must be positive, because
-            // PerformStep stops at Maximum and the loop would never end.
-            while (progressBar.Value < ProcentProgres)
+            pr.Text = ProcentProgres.ToString() + "%";
+            // PerformStep stops at Maximum, so the loop stops there too. Step must be positive,
+            // or the loop would never end.
+            while (progressBar.Value < Math.Min(ProcentProgres, progressBar.Maximum))
             {
                 progressBar.PerformStep();
             }
@@ -60,10 +58,9 @@ namespace TelviRo
         }
         public void Opresc()
         {
-            // A step of 1 lands exactly on 100, and Maximum must be at least 100 for this loop to
-            // end.
+            // A step of 1 lands exactly on 100, or on a lower Maximum that UpdateProgres set.
             progressBar.Step = 1;
-            while (progressBar.Value < 100)
+            while (progressBar.Value < Math.Min(100, progressBar.Maximum))
                 progressBar.PerformStep();
             // Blocks the calling thread so the full bar stays visible briefly before closing.
             Thread.Sleep(500);

@@ -30,15 +30,16 @@ namespace TelviRo.Tests
         }
 
         // The window of a company of the given type, loaded (Load runs on Show) from a source
-        // folder holding the company record, the current balance and, if asked, last year's.
-        private SituatiiBilant Fereastra(int entitate, bool veche = true)
+        // folder holding the company record, the current balance (Balante/<ultima>.dbf) and, if
+        // asked, last year's.
+        private SituatiiBilant Fereastra(int entitate, bool veche = true, string ultima = "balanta_ultima")
         {
             string date = Path.Combine(Dialoguri.Radacina, "tests", "TelviRo.Tests", "Balante");
             Directory.CreateDirectory(dir + "/src");
             Directory.CreateDirectory(dir + "/cwd");
             VPB.tbBilant10_BL = VPB.tbBilant10_BS = null;
             foreach (string tabel in veche ? new[] { "firma", "balanta_ultima", "balanta_veche" } : new[] { "firma", "balanta_ultima" })
-                File.Copy(Path.Combine(date, tabel + ".dbf"), dir + "/src/" + tabel + ".dbf");
+                File.Copy(Path.Combine(date, (tabel == "balanta_ultima" ? ultima : tabel) + ".dbf"), dir + "/src/" + tabel + ".dbf");
             // The constructor puts the SQLite folder under the current one (cwd\TelviRo\).
             Directory.SetCurrentDirectory(dir + "/cwd");
             f = new SituatiiBilant("12345678", "CAT", dir + "/src/", dir + "/pdf/", "12", "2025", entitate.ToString(), "35");
@@ -126,6 +127,36 @@ namespace TelviRo.Tests
             Assert.Equal(new[] { 100, 50, 0, 150 }, Sume(VPB.tbBilant40_2, "35", "sold_ini", "amort_curs_an", "amort_imob", "sold_fin"));
         }
 
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void CalculBilant_ReadsEachAccountOnItsSideAndEachTotalFromItsDetails(int entitate)
+        {
+            Fereastra(entitate, ultima: "balanta_conturi");
+            Assert.Empty(Dialoguri.Rulez(() => Apas("BtCalculBilant_Click")));
+            if (entitate == 1)
+            {
+                // loans to associates 2673 300 less their impairment 2965 100 (credit)
+                Assert.Equal(new[] { 300, 200 }, Sold(VPB.tbBilant10_BL, "21"));
+                // production in progress 331 400 less its impairment 393 40
+                Assert.Equal(new[] { 0, 360 }, Sold(VPB.tbBilant10_BL, "27"));
+                // bonds 161 1000 and their accrued interest 1681 50 (credit)
+                Assert.Equal(new[] { 1000, 1050 }, Sold(VPB.tbBilant10_BL, "45"));
+                // own shares 1091 60 (debit)
+                Assert.Equal(new[] { 60, 60 }, Sold(VPB.tbBilant10_BL, "92"));
+            }
+            else
+            {
+                // own shares: (109, d) takes in 1091 once
+                Assert.Equal(new[] { 60, 60 }, Sold(VPB.tbBilant10_BS, "38"));
+            }
+            // profit 2600 less the group profit tax 694 100
+            Assert.Equal(new[] { 0, 2500 }, Sold(VPB.tbBilant20, "69"));
+            // F30_8 debts: 96 = 97 + 98 (5193 70), 99 = 100 + 101 (1623 80), 122 = 123 to 127
+            // (462 25); 95 adds them to 108 (401 300) and 119 (455 15)
+            Assert.Equal(new[] { 70, 80, 25, 490 }, new[] { "96", "99", "122", "95" }.Select(r => Sold(VPB.tbBilant30_8, r)[1]));
+        }
+
         [Fact]
         public void CalculBilant_WithoutLastYearsBalance_LeavesThePreviousYearColumn()
         {
@@ -181,6 +212,8 @@ namespace TelviRo.Tests
         [InlineData(false, "dgF20", "F20", "3", "(707, c) + (607, d)", 0, 0)]
         // F10 of a large entity (F10_BL) row 8: the 2131 debit balances
         [InlineData(true, "dgF10", "F10_BL", "8", "(2131, d)", 800, 900)]
+        // F30_9 row 136 naming a row (F30_9 has no row 101): no account is read, not 1012 by prefix
+        [InlineData(true, "dgF30_9", "F30_9_MM", "136", "r101", 0, 0)]
         public void FormulaDialog_StoresTheFormulaAndRecalculates(bool ok, string grila, string tabel, string rand, string noua, int ini, int fin)
         {
             Fereastra(1);
