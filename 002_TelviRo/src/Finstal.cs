@@ -13,11 +13,12 @@ namespace TelviRo
             string exePath = Directory.GetCurrentDirectory();
             string arguments = "\"ftp://updates.example/public_html/\" \"setup\" \"" + CeSetup + "\" \"" + exePath + "\" \"FTP_USER\" \"FTP_PASSWORD\" \"T\"";
             string p = Path.Combine(exePath, "VbDnld.exe");
-            Process.Start(p, arguments);
+            Process descarcare = Process.Start(p, arguments);
             string arxpath = exePath + "\\" + CeSetup;
 
-            Asteptare f = new Asteptare(4000);  // a introdus un delay pentru ca serverul sa uploada fisierul
+            Asteptare f = new Asteptare(4000);  // fereastra de asteptare cat descarca VbDnld
             f.ShowDialog();
+            descarcare.WaitForExit();   // fisierul se citeste numai dupa ce descarcarea s-a terminat
 
             FileVersionInfo ver = FileVersionInfo.GetVersionInfo(arxpath);
             string versiune = ver.ProductVersion.Trim();

@@ -21,12 +21,16 @@ namespace TelviRo.Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("UPDATE_SERVER_DIR", null);
+            Environment.SetEnvironmentVariable("UPDATE_SECONDS", null);
             Directory.SetCurrentDirectory(cwd);
             Directory.Delete(dir, true);
         }
 
-        [Fact]
-        public void Setup_DownloadsTheUpdateAndNamesItByItsVersion()
+        // 5: a download slower than the 4 s of the wait dialog.
+        [Theory]
+        [InlineData(0)]
+        [InlineData(5)]
+        public void Setup_DownloadsTheUpdateAndNamesItByItsVersion(int secunde)
         {
             Directory.CreateDirectory(dir + "/server");
             Directory.CreateDirectory(dir + "/cwd");
@@ -36,6 +40,7 @@ namespace TelviRo.Tests
                 "[assembly: System.Reflection.AssemblyInformationalVersion(\"2.5.1\")] class P { static void Main() { } }");
             Assert.Empty(update.Errors);
             Environment.SetEnvironmentVariable("UPDATE_SERVER_DIR", dir + "/server");
+            Environment.SetEnvironmentVariable("UPDATE_SECONDS", secunde.ToString());
             Directory.SetCurrentDirectory(dir + "/cwd");
 
             var texte = Dialoguri.Rulez(() => Finstal.Setup("TelviRoSetup.exe"), d =>
