@@ -24,7 +24,7 @@ namespace TelviRo
             try
             {
                 DataGridView dg = (DataGridView)sender;
-                if (dg.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+                if (e.RowIndex >= 0 && dg.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
                 {
                     int rand = e.RowIndex;
                     string formcalc = dg.Rows[rand].Cells["expresie_formula"].Value.ToString().Trim();
@@ -191,7 +191,7 @@ namespace TelviRo
             // the .xdp points at it only by file name through the pdf href. Both files must
             // therefore stay in the same folder. An existing PDF of the same name is overwritten,
             // and if parsing below throws, the copied PDF is left without its .xdp.
-            File.Copy(DocPdfTemplate, fisXML, true);
+            try { File.Copy(DocPdfTemplate, fisXML, true); } catch (IOException ex) { Erori.FErr(ex, true); return; }
             if (File.Exists(fisinXML))
                 File.Delete(fisinXML);
             // XElement.ToString escapes text content, so a company name containing "&" or "<"
@@ -274,7 +274,7 @@ namespace TelviRo
                 + @"</xfa:datasets>"
                 + @"<pdf href=""" + Path.GetFileName(fisXML) + @""" xmlns = ""http://ns.adobe.com/xdp/pdf/""/>"
                 + @"</xdp:xdp>";
-            File.Copy(DocPdfTemplate, fisXML, true);
+            try { File.Copy(DocPdfTemplate, fisXML, true); } catch (IOException ex) { Erori.FErr(ex, true); return; }
             if (File.Exists(fisinXML))
                 File.Delete(fisinXML);
             xml.LoadXml(xdp);

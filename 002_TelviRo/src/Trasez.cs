@@ -16,19 +16,18 @@ namespace TelviRo
         //     grosimea liniei de contur;   culoarea liniilor;   distanta pana la margini
         //     deseneaza un chenar pe fereastra
         {
-            // The Graphics and Pen are never disposed here.
             Graphics desen = FerPictata.CreateGraphics();
             Pen creion = new Pen(CuloareChenar, GrosimeLinie);
-            // Width and Height include the window frame. With DistMargine 10 on a 400-wide form,
-            // the line runs from x 10 to x 390 in client coordinates, so the right and bottom
-            // edges may fall under the frame.
-            desen.DrawLine(creion, DistMargine, DistMargine, FerPictata.Width - DistMargine, DistMargine);  // top line
-            desen.DrawLine(creion, DistMargine, FerPictata.Height - DistMargine
-                , FerPictata.Width - DistMargine, FerPictata.Height - DistMargine); //bottom line
+            // The lines run inside the client area (ClientSize, without the window frame).
+            desen.DrawLine(creion, DistMargine, DistMargine, FerPictata.ClientSize.Width - DistMargine, DistMargine);  // top line
+            desen.DrawLine(creion, DistMargine, FerPictata.ClientSize.Height - DistMargine
+                , FerPictata.ClientSize.Width - DistMargine, FerPictata.ClientSize.Height - DistMargine); //bottom line
             desen.DrawLine(creion, DistMargine, DistMargine      //LEFT LINE
-                , DistMargine, FerPictata.Height - DistMargine);
-            desen.DrawLine(creion, FerPictata.Width - DistMargine, DistMargine      //RIGHT LINE
-                , FerPictata.Width - DistMargine, FerPictata.Height - DistMargine);
+                , DistMargine, FerPictata.ClientSize.Height - DistMargine);
+            desen.DrawLine(creion, FerPictata.ClientSize.Width - DistMargine, DistMargine      //RIGHT LINE
+                , FerPictata.ClientSize.Width - DistMargine, FerPictata.ClientSize.Height - DistMargine);
+            creion.Dispose();
+            desen.Dispose();
 
         }
     }

@@ -97,21 +97,24 @@ namespace TelviRo
         public static Boolean CmdUniversala(string comanda, SQLiteConnection conexiune)
         {
             try {
-                // Success closes the connection even if the caller had it open. Any failure
-                // returns false and may leave the connection open.
-                SQLiteCommand LitCom = new SQLiteCommand(comanda, conexiune);
-                if (conexiune.State == ConnectionState.Closed)
+                // The connection is closed afterwards, on failure too, even if the caller had
+                // it open. Any failure returns false.
+                using (SQLiteCommand LitCom = new SQLiteCommand(comanda, conexiune))
                 {
-                    conexiune.Open();
+                    if (conexiune.State == ConnectionState.Closed)
+                    {
+                        conexiune.Open();
+                    }
+                    LitCom.ExecuteNonQuery();
                 }
-                LitCom.ExecuteNonQuery();
                 conexiune.Close();
                 return true;
             }
-            catch (Exception) { return false; }
+            catch (Exception) { conexiune.Close(); return false; }
         }
 
-        private static Boolean CmdInserare(string comanda, int nrParametri, List<object[]> randuri, SQLiteConnection conexiune)
+        // stergere runs in the same transaction as the inserts, so a failed insert keeps the old rows.
+        private static Boolean CmdInserare(string stergere, string comanda, int nrParametri, List<object[]> randuri, SQLiteConnection conexiune)
         {
             try {
                 if (conexiune.State == ConnectionState.Closed)
@@ -121,6 +124,8 @@ namespace TelviRo
                 using (SQLiteTransaction tranz = conexiune.BeginTransaction())
                 using (SQLiteCommand LitCom = new SQLiteCommand(comanda, conexiune, tranz))
                 {
+                    if (stergere != null)
+                        using (SQLiteCommand sterg = new SQLiteCommand(stergere, conexiune, tranz)) sterg.ExecuteNonQuery();
                     for (int k = 0; k < nrParametri; k++)
                     {
                         LitCom.Parameters.Add(new SQLiteParameter("@p" + k));
@@ -138,14 +143,14 @@ namespace TelviRo
                 conexiune.Close();
                 return true;
             }
-            catch (Exception) { return false; }
+            catch (Exception) { conexiune.Close(); return false; }
         }
 
         /// <summary>
         /// Replaces every row of Tabel with the rows of TabelImport. Column names and order come
         /// from the SQLite table, so TabelImport needs a column for each of those names. With
-        /// ocolescnou, the "id" column is left out so that SQLite fills it. The delete runs on its
-        /// own before the insert, so a failed insert leaves the table empty.
+        /// ocolescnou, the "id" column is left out so that SQLite fills it. The delete runs in the
+        /// insert's transaction, so a failed insert leaves the old rows.
         /// </summary>
         public static Boolean ConvertSQL(string Tabel, DataTable TabelImport, Boolean ocolescnou)
         {
@@ -163,13 +168,11 @@ namespace TelviRo
 
             try
             {
-                // Se sterg datele vechi din tabelul primit
+                // Se sterg datele vechi din tabelul primit, in tranzactia inserarii (CmdInserare)
+                string cmdSterg = null;
                 if (EsteTabel(Tabel, VPB.ConexiuneLite))
                 {
-                    if (!CmdUniversala("DELETE FROM " + Tabel, VPB.ConexiuneLite))
-                    {
-                        return false;
-                    }
+                    cmdSterg = "DELETE FROM " + Tabel;
                 }
 
                 // Se creeaza tabelul local pentru extragerea structurii de coloane
@@ -218,7 +221,7 @@ namespace TelviRo
 
                         // These columns are sent as ToString text, so DBNull becomes "" and a
                         // Boolean becomes "True" or "False".
-                        if (colmDataType[j] == "String" || colmDataType[j] == "Date" || colmDataType[j] == "Boolean")
+                        if (colmDataType[j] == "String" || colmDataType[j] == "DateTime" || colmDataType[j] == "Boolean")
                         {
                             valori[j] = row[c.ColumnName].ToString();
                         }
@@ -238,10 +241,14 @@ namespace TelviRo
                 if (ul > 0)
                 {
                     cmdInsert = cmdInsert + " INSERT INTO " + Tabel + " (" + cmndCols + ") VALUES (" + parametri + ")";
-                    if (!CmdInserare(cmdInsert, nrCol, randuri, VPB.ConexiuneLite))
+                    if (!CmdInserare(cmdSterg, cmdInsert, nrCol, randuri, VPB.ConexiuneLite))
                     {
                         return false;
                     }
+                }
+                else if (cmdSterg != null && !CmdUniversala(cmdSterg, VPB.ConexiuneLite))
+                {
+                    return false;
                 }
 
                 return true;

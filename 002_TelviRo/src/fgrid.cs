@@ -127,7 +127,7 @@ namespace TelviRo
                 grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 foreach (DataGridViewRow row in grid.Rows)
                 {
-                    if (row.Cells[Camp].Value.ToString().Equals(ValoareCautata))
+                    if (Convert.ToString(row.Cells[Camp].Value).Equals(ValoareCautata))
                     {
                         row.Selected = true;
                         break;
@@ -149,6 +149,7 @@ namespace TelviRo
                     //dg.DisplayedRowCount(false) = Gets the number of rows, or portions of rows, that are displayed.
                     // true: rows are partially displayed. <> false: only complete rows are considered rows. 
                     // FirstDisplayedScrollingRowIndex property is used to specify which row is displayed at the top of the DataGridView.
+                    if (pozrow < dg.FirstDisplayedScrollingRowIndex) { dg.FirstDisplayedScrollingRowIndex = pozrow; return; }
                     if (dg.FirstDisplayedScrollingRowIndex + dg.DisplayedRowCount(false) > pozrow) return;
                     dg.FirstDisplayedScrollingRowIndex = pozrow - dg.DisplayedRowCount(false) + 1;
                 }
@@ -167,7 +168,7 @@ namespace TelviRo
                 if (Tabel != null)
                 {
                     var maks = Tabel.Select(CodUtilizat + " = MAX(" + CodUtilizat + ")");
-                    if (maks != null)
+                    if (maks.Length > 0)
                         PozitieCursor = Convert.ToInt32(maks[0]["RowNo"]) - 1;               
                 }
                 Grid.Rows[PozitieCursor].Selected = true;
@@ -285,12 +286,14 @@ namespace TelviRo
                     switch (ee.KeyChar)
                     {
                         // '\r = Carriage return
-                        case '\r': MemoCeCaut = ""; txtModif.Text = MemoCeCaut; return;
+                        case '\r': MemoCeCaut = ""; txtModif.Text = MemoCeCaut; break;
                         default: ee.Handled = true; return;
                     }
                DataTable dt = gridcaut.DataSource as DataTable;
                 if (!string.IsNullOrEmpty(MemoCeCaut))
                     dt.DefaultView.RowFilter = string.Format(CautInAcestCamp + " LIKE '%" + MemoCeCaut.Replace("'", "''") + "%'", txtModif);
+                else
+                    dt.DefaultView.RowFilter = "";
             }
             catch (Exception) { throw; }
         }

@@ -374,7 +374,6 @@ namespace TelviRo
             
             try
             {
-                dataRo = true;
                 // On invalid input the message is returned and datatara is left as received.
                 meserr = EsteOkData(datatara);
                 if (!fsir.vid(meserr))
@@ -391,8 +390,8 @@ namespace TelviRo
                     format = "yyyy-MM-dd";
                 }
 
-                DateTime currentDate = DateTime.Parse(datatara);         // date is "29/12/2013" or dd/mm/yyyy
-                datatara = currentDate.ToString(format);    // result is "12/29/2013" or mm/dd/yyyy
+                DateTime currentDate = DateTime.ParseExact(datatara, "dd/MM/yyyy", new System.Globalization.CultureInfo("ro-RO"));         // date is "29/12/2013" or dd/mm/yyyy
+                datatara = currentDate.ToString(format, System.Globalization.CultureInfo.InvariantCulture);    // result is "12/29/2013" or mm/dd/yyyy
                 return "";
             }
             catch (Exception) { throw; }
@@ -647,6 +646,8 @@ namespace TelviRo
                     if (b.GetPixel(i, 0).R != 255) {  break; }
                 }
             }
+            gfx.Dispose();
+            b.Dispose();
             return fontSize;
             }
             catch (Exception) { throw; }

@@ -18,9 +18,10 @@ namespace TelviRo
                 {
                     ConBaza.Open();
                 }
-                SQLiteDataAdapter cmd = new SQLiteDataAdapter(cmdsql, ConBaza);
-                cmd.Fill(dt);
-                cmd.Dispose();
+                using (SQLiteDataAdapter cmd = new SQLiteDataAdapter(cmdsql, ConBaza))
+                {
+                    cmd.Fill(dt);
+                }
             }
             catch (SQLiteException)
             {
@@ -35,7 +36,7 @@ namespace TelviRo
         /// </summary>
         public static Boolean Executa(string CmdUniv, SQLiteConnection ConexBaza)
         {
-            SQLiteCommand cmd = new SQLiteCommand(CmdUniv, ConexBaza);
+            using (SQLiteCommand cmd = new SQLiteCommand(CmdUniv, ConexBaza))
             try
             {
                 if (ConexBaza.State == ConnectionState.Closed)

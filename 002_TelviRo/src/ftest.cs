@@ -163,7 +163,7 @@ namespace TelviRo
 
                 for (var i = 0; i <= 12; i++)
                 {
-                    cifrevalCNP[i] = int.Parse(CODCNP.Substring(i, 1));
+                    cifrevalCNP[i] = int.Parse(CODCNP.Trim().Substring(i, 1));
                 }
 
                 int spcif = (cifrevalCNP[0] * 2 + cifrevalCNP[1] * 7 + cifrevalCNP[2] * 9 + cifrevalCNP[3] + cifrevalCNP[4] * 4 + cifrevalCNP[5] * 6 + cifrevalCNP[6] * 3 + cifrevalCNP[7] * 5 + cifrevalCNP[8] * 8 + cifrevalCNP[9] * 2 + cifrevalCNP[10] * 7 + cifrevalCNP[11] * 9) % 11;

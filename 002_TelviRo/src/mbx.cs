@@ -9,8 +9,8 @@ namespace TelviRo
     {
         
         public static void Afirm(String TextMesaj) {
-            var frm1 = new Afirmatie(TextMesaj);
-            frm1.ShowDialog();
+            using (var frm1 = new Afirmatie(TextMesaj))
+                frm1.ShowDialog();
         }
         public static bool Intreb(String TextMesaj)
         {
@@ -20,6 +20,7 @@ namespace TelviRo
             frm1.PasVal = PasVal;
             frm1.ShowDialog();
             PasVal = frm1.PasVal;
+            frm1.Dispose();
             return PasVal;
         }
 
