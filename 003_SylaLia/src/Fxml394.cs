@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 
@@ -23,19 +24,18 @@ namespace SylaLia
         /// </summary>
         public static bool MkXMLexportSoftA(DataSet ds394, string fisXDP, string fisXML, string specA)
         {
-            // The writer opens, and so truncates, fisXDP before any checks run. A failed export
-            // therefore still leaves an empty or partly written file behind. Encoding.Default is
-            // the ANSI code page, yet the header at 382 declares UTF-8, so any non-ASCII text is
-            // written in a different encoding from the one declared.
-            using (StreamWriter streamWriter = new StreamWriter(fisXDP, false, Encoding.Default))
+            // Only the top-level table is required. Every other table is optional: a missing
+            // one stays empty, and its section is written with no rows.
+            if (!ds394.Tables.Contains("declaratie394"))
             {
-                // Only the top-level table is required. Every other table is optional: a missing
-                // one stays empty, and its section is written with no rows.
-                if (!ds394.Tables.Contains("declaratie394"))
-                {
-                    MessageBoxHelper.Afirm("Continutul fisierului XML este necorespunzator !");
-                    return false;
-                }
+                MessageBoxHelper.Afirm("Continutul fisierului XML este necorespunzator !");
+                return false;
+            }
+            // The writer opens, and so truncates, fisXDP after the check above, so an export that
+            // fails later still leaves a partly written file behind. The text is written in the
+            // UTF-8 that the header declares.
+            using (StreamWriter streamWriter = new StreamWriter(fisXDP, false, Encoding.UTF8))
+            {
                 try
                 {
                     // These typed tables fix which columns are exported and their types. Input
@@ -479,14 +479,9 @@ namespace SylaLia
                     {
                         foreach (DataColumn dataColumn5 in dataTable4.Columns)
                         {
-                            // Only '&' is escaped, and only in this identification block and in
-                            // denP. A '<' or '>' in any value, or an '&' in any other field,
-                            // produces XML that will not parse.
-                            if (dataRow7[dataColumn5.ColumnName].ToString().Contains("&"))
-                            {
-                                dataRow7[dataColumn5] = dataRow7[dataColumn5.ColumnName].ToString().Replace("&", "&amp;");
-                            }
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn5.ColumnName, dataRow7[dataColumn5.ColumnName], dataColumn5.ColumnName));
+                            // Text values are escaped for XML, here and in the representative,
+                            // intocmit and op1 blocks.
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn5.ColumnName, SecurityElement.Escape(dataRow7[dataColumn5.ColumnName].ToString()), dataColumn5.ColumnName));
                         }
                     }
                     streamWriter.WriteLine("</sub_dateDeIdentificare>");
@@ -506,7 +501,7 @@ namespace SylaLia
                     {
                         foreach (DataColumn dataColumn6 in dataTable5.Columns)
                         {
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn6.ColumnName, dataRow8[dataColumn6.ColumnName], dataColumn6.ColumnName));
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn6.ColumnName, SecurityElement.Escape(dataRow8[dataColumn6.ColumnName].ToString()), dataColumn6.ColumnName));
                         }
                     }
                     streamWriter.WriteLine("</sub_dateDeIdentificare>");
@@ -1197,7 +1192,7 @@ namespace SylaLia
                     {
                         foreach (DataColumn dataColumn27 in dataTable19.Columns)
                         {
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn27.ColumnName, dataRow39[dataColumn27.ColumnName], dataColumn27.ColumnName));
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn27.ColumnName, SecurityElement.Escape(dataRow39[dataColumn27.ColumnName].ToString()), dataColumn27.ColumnName));
                         }
                     }
                     streamWriter.WriteLine("</intocmit>");
@@ -1227,24 +1222,20 @@ namespace SylaLia
                             streamWriter.WriteLine("<sub2>");
                             streamWriter.WriteLine("<ascunde_produs>0</ascunde_produs>");
                             streamWriter.WriteLine(string.Format("<seq2>{0}</seq2>", num14));
-                            string text15 = dataRow41["denP"].ToString();
-                            if (text15.Contains("&"))
-                            {
-                                text15 = text15.Replace("&", "&amp;");
-                            }
+                            string text15 = SecurityElement.Escape(dataRow41["denP"].ToString());
                             streamWriter.WriteLine("<denP>" + text15 + "</denP>");
                             streamWriter.WriteLine("<Tip>" + dataRow41["tip"].ToString().Trim() + "</Tip>");
                             streamWriter.WriteLine(string.Format("<cota>{0}</cota>", dataRow41["cota"]));
                             streamWriter.WriteLine(string.Format("<cuiP>{0}</cuiP>", dataRow41["cuiP"]));
                             streamWriter.WriteLine("<adresa>");
-                            streamWriter.WriteLine(string.Format("<tara>{0}</tara>", dataRow41["taraP"]));
-                            streamWriter.WriteLine(string.Format("<localitate>{0}</localitate>", dataRow41["locP"]));
-                            streamWriter.WriteLine(string.Format("<judet>{0}</judet>", dataRow41["judP"]));
-                            streamWriter.WriteLine(string.Format("<strada>{0}</strada>", dataRow41["strP"]));
-                            streamWriter.WriteLine(string.Format("<nr>{0}</nr>", dataRow41["nrP"]));
-                            streamWriter.WriteLine(string.Format("<bloc>{0}</bloc>", dataRow41["blP"]));
-                            streamWriter.WriteLine(string.Format("<apart>{0}</apart>", dataRow41["apP"]));
-                            streamWriter.WriteLine(string.Format("<alte_detalii>{0}</alte_detalii>", dataRow41["detP"]));
+                            streamWriter.WriteLine(string.Format("<tara>{0}</tara>", SecurityElement.Escape(dataRow41["taraP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<localitate>{0}</localitate>", SecurityElement.Escape(dataRow41["locP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<judet>{0}</judet>", SecurityElement.Escape(dataRow41["judP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<strada>{0}</strada>", SecurityElement.Escape(dataRow41["strP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<nr>{0}</nr>", SecurityElement.Escape(dataRow41["nrP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<bloc>{0}</bloc>", SecurityElement.Escape(dataRow41["blP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<apart>{0}</apart>", SecurityElement.Escape(dataRow41["apP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<alte_detalii>{0}</alte_detalii>", SecurityElement.Escape(dataRow41["detP"].ToString())));
                             streamWriter.WriteLine("</adresa>");
                             streamWriter.WriteLine(string.Format("<nrfact>{0}</nrfact>", dataRow41["nrFact"]));
                             streamWriter.WriteLine(string.Format("<baza>{0}</baza>", dataRow41["baza"]));
@@ -1261,12 +1252,13 @@ namespace SylaLia
                             }
                             streamWriter.WriteLine("</sub2>");
                             int num17 = 0;
-                            // The op11 rows are matched by the op1_Id set at 335. seq3 stays 0 for
-                            // every sub3.
+                            // The op11 rows are matched by the op1_Id set at 335. seq3 numbers the
+                            // sub3 blocks of the entry from 1.
                             foreach (DataRow dataRow42 in dTablaOp11.Rows)
                             {
                                 if (Convert.ToInt32(dataRow42["op1_Id"]) == num16)
                                 {
+                                    num17++;
                                     streamWriter.WriteLine("<sub3>");
                                     foreach (DataColumn dataColumn28 in dTablaOp11.Columns)
                                     {

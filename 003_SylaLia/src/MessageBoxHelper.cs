@@ -8,6 +8,7 @@ namespace SylaLia
         {
             Afirmatie frmafi = new Afirmatie(TextMesaj);
             frmafi.ShowDialog();
+            frmafi.Dispose();
         }
         // Intreb
         public static bool Intreb(string TextMesaj)
@@ -17,6 +18,7 @@ namespace SylaLia
             intr.PasVal = PasVal;
             intr.ShowDialog();
             PasVal = intr.PasVal;
+            intr.Dispose();
             return PasVal;
         }
     }

@@ -482,7 +482,9 @@ namespace SylaLia
         private void Flash_Tick(object sender, EventArgs e)
         {
 
-            lbExport.Font = new System.Drawing.Font(lbExport.Font, System.Drawing.FontStyle.Bold);
+            // The bold font is made once, on the first tick.
+            if (!lbExport.Font.Bold)
+                lbExport.Font = new System.Drawing.Font(lbExport.Font, System.Drawing.FontStyle.Bold);
 
             nrflash += 1;
             if (lbExport.ForeColor == System.Drawing.Color.Maroon)

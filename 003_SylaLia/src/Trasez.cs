@@ -17,6 +17,8 @@ namespace SylaLia
             grp.DrawLine(pen, DistMargine, FerPictata.Height - DistMargine, FerPictata.Width - DistMargine, FerPictata.Height - DistMargine);
             grp.DrawLine(pen, DistMargine, DistMargine, DistMargine, FerPictata.Height - DistMargine);
             grp.DrawLine(pen, FerPictata.Width - DistMargine, DistMargine, FerPictata.Width - DistMargine, FerPictata.Height - DistMargine);
+            pen.Dispose();
+            grp.Dispose();
         }
     }
 }

@@ -28,9 +28,8 @@ namespace SylaLia {
             try {
 
                 foreach (DataGridViewRow row in grid.Rows) {
-                    // A null cell value throws here, and the catch shows the message box and ends
-                    // the search, so rows after it are never checked.
-                    if (row.Cells[Camp].Value.ToString().Equals(ValoareCautata)) {
+                    // A null cell value reads as "", so the search goes on past it.
+                    if (Convert.ToString(row.Cells[Camp].Value).Equals(ValoareCautata)) {
                         row.Selected = true;
                         break; //break the loop
                     }
@@ -66,7 +65,7 @@ namespace SylaLia {
                 // column as the grid index. The table therefore needs a RowNo column that lines up
                 // with grid order.
                 DataRow[] Rnd = Tabel.Select(CodUtilizat + " = MAX(" + CodUtilizat + ")");
-                if (Rnd != null)
+                if (Rnd.Length > 0)
                     IndexRand = Convert.ToInt32(Rnd[0]["RowNo"]) - 1;
             }
 

@@ -129,8 +129,8 @@ namespace SylaLia {
         public static string DataChrToData(string datachr) {
 
             // Expects the layout "dd-MMM-yy", for example "05-JAN-98" giving "05.01.1998". Strings
-            // of length 3 to 8 throw on the Substring calls.
-            if (datachr.Length < 3) {
+            // shorter than that give the default date.
+            if (datachr.Length < 9) {
                 return "01.01.9999";
             }
 
@@ -192,9 +192,9 @@ namespace SylaLia {
         public static int Occurs(string TextDeCautat, string CautGrupCar) {
             int Numar = 0;
             int i = 0;
-            while ((i = TextDeCautat.IndexOf(CautGrupCar, i)) != -1) {
+            while (CautGrupCar.Length > 0 && (i = TextDeCautat.IndexOf(CautGrupCar, i)) != -1) {
                 // Matches do not overlap: "aaaa" holds "aa" twice, not three times. An empty
-                // CautGrupCar never advances and loops forever.
+                // CautGrupCar occurs 0 times.
                 i += CautGrupCar.Length;
                 Numar++;
             }
@@ -211,9 +211,8 @@ namespace SylaLia {
             for (int i = 0; i < Sir.Length; i++) {
                 if (car == Sir[i]) return i;
             }
-            // Returns 0 both when car is absent and when it is the first char, so callers cannot
-            // tell these apart.
-            return 0;
+            // Returns -1 when car is absent, as IndexOf does.
+            return -1;
         }
 
         /// <summary>
@@ -246,9 +245,8 @@ namespace SylaLia {
         /// <param name="DataPrimita"></param>
         /// <returns></returns>
         public static string dtos(DateTime DataPrimita) {
-            string DataString = DataPrimita.ToShortDateString();
-            // Relies on the short date using '/' or '.'. Under ro-RO, "31.12.2014" becomes
-            // "20141231". A culture with year first would come out wrong.
+            string DataString = DataPrimita.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+            // The day-first date "31/12/2014" becomes "20141231", whatever the current culture.
             char separator = (DataString.Contains('/')) ? '/' : '.';
             string[] Timp = DataString.Split(separator);
             Array.Reverse(Timp);
@@ -287,9 +285,8 @@ namespace SylaLia {
                 formatul = "MM/dd/yyyy";
             else
                 formatul = "yyyy-MM-dd";
-            // EsteOkData checks "dd/MM/yyyy" in ro-RO, but the value is then parsed with the
-            // current culture.
-            DateTime NeConvertat = DateTime.Parse(datatara);
+            // Parsed with the day-first formats that EsteOkData checks, whatever the current culture.
+            DateTime NeConvertat = DateTime.ParseExact(datatara, new[] { "dd/MM/yyyy", "dd.MM.yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None);
             datatara = NeConvertat.ToString(formatul);
             return "";
         }
@@ -301,10 +298,11 @@ namespace SylaLia {
         public static string EsteOkData(string StringData) {
             string EsteCorectaData = "";
             DateTime dateValue;
+            // Day-first, with '/' or with the ro-RO '.' between the parts.
             EsteCorectaData = (DateTime.TryParseExact(
                StringData,
-               "dd/MM/yyyy",
-               new CultureInfo("ro-RO"),
+               new[] { "dd/MM/yyyy", "dd.MM.yyyy" },
+               CultureInfo.InvariantCulture,
                System.Globalization.DateTimeStyles.None,
                out dateValue)) ? "" : "Dată incorectă!";
             return EsteCorectaData;
@@ -428,9 +426,9 @@ namespace SylaLia {
         /// <param name="CEEXPR"></param>
         /// <returns></returns>
         public static string InversareChr(string CEEXPR) {
-            // The length comes from the trimmed text but the reversal indexes the untrimmed one.
-            // For example, "ab " gives " b".
-            int lungime = CEEXPR.Trim().Length;
+            // The text is reversed without its leading and trailing spaces: " ab " gives "ba".
+            CEEXPR = CEEXPR.Trim();
+            int lungime = CEEXPR.Length;
             string tmp = "";
             for (int i = 1; i <= lungime; i++) {
                 tmp = tmp + CEEXPR.Substring((lungime - i), 1);
@@ -462,7 +460,9 @@ namespace SylaLia {
                     if (!(measureBitmap.GetPixel(i, 0).R == 255))
                         break;
                 }
+                measureGraphics.Dispose();
             }
+            measureBitmap.Dispose();
             return masuredWidth;
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
@@ -7,22 +8,19 @@ using System.Windows.Forms;
 namespace SylaLia {
     public class fxml100 {
         /// <summary>
-        /// Writes the whole XDP by hand, line by line, with no XML escaping. A value holding '&lt;'
-        /// or '&amp;' (for example in a name or address) yields a file the form reader cannot
-        /// parse. Returns false both when the declaration table is missing and when any step
-        /// throws; in both cases the user has already been shown a message.
+        /// Writes the whole XDP by hand, line by line, in UTF-8; the names, addresses and contact
+        /// fields are escaped for XML. Returns false both when the declaration table is missing
+        /// and when any step throws; in both cases the user has already been shown a message.
         /// </summary>
         public static bool mkXMLexportSoftA(DataSet ds100,string fisXDP,string specA) {
             try {
-                // The writer is opened before the table check, so even a rejected dataset leaves
-                // an empty or truncated file at fisXDP, overwritten since append is false.
-                // Encoding.Default is the machine's ANSI code page, so non-ASCII characters will
-                // not match the UTF-8 declared in the header written below.
-                using (System.IO.StreamWriter fs100 = new System.IO.StreamWriter(fisXDP, false, System.Text.Encoding.Default)) {
-                    if (!ds100.Tables.Contains("declaratie100")) {
-                        MessageBoxHelper.Afirm("Continutul fisierului XML este necorespunzator !");
-                        return false;
-                    }
+                if (!ds100.Tables.Contains("declaratie100")) {
+                    MessageBoxHelper.Afirm("Continutul fisierului XML este necorespunzator !");
+                    return false;
+                }
+                // The writer is opened after the table check, so a rejected dataset leaves an
+                // existing file at fisXDP as it was. It writes the UTF-8 declared in the header.
+                using (System.IO.StreamWriter fs100 = new System.IO.StreamWriter(fisXDP, false, System.Text.Encoding.UTF8)) {
                     string basedir = System.IO.Directory.GetCurrentDirectory() + "\\";
                     fs100.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                     fs100.WriteLine("<?xfa generator=\"AdobeDesigner_V7.0\" APIVersion=\"2.2.4333.0\"?>");
@@ -79,12 +77,12 @@ namespace SylaLia {
                     fs100.WriteLine("<RO1 />");
                     // The taxpayer's own cif is the declaration's cui (cifs is the successor's).
                     fs100.WriteLine("<cif>" + ds100.Tables["declaratie100"].Rows[0]["cui"].ToString().Trim() + "</cif>");
-                    fs100.WriteLine("<DENUMIRE>" + denum + "</DENUMIRE>");
-                    fs100.WriteLine("<ADRESA>" + adrs + "</ADRESA>");
+                    fs100.WriteLine("<DENUMIRE>" + SecurityElement.Escape(denum) + "</DENUMIRE>");
+                    fs100.WriteLine("<ADRESA>" + SecurityElement.Escape(adrs) + "</ADRESA>");
 
-                    fs100.WriteLine("<text_telefon>" + telef + "</text_telefon>");
-                    fs100.WriteLine("<text_fax>" + fax + "</text_fax>");
-                    fs100.WriteLine("<text_email>" + email + "</text_email>");
+                    fs100.WriteLine("<text_telefon>" + SecurityElement.Escape(telef) + "</text_telefon>");
+                    fs100.WriteLine("<text_fax>" + SecurityElement.Escape(fax) + "</text_fax>");
+                    fs100.WriteLine("<text_email>" + SecurityElement.Escape(email) + "</text_email>");
                     fs100.WriteLine(string.Format("<totalPlata_A>{0}</totalPlata_A>", totalenergie));
                     fs100.WriteLine("</subA>");
                     // totSumaC and totSumaE never change after this line, so SUMA2 and SUMA0 are
@@ -153,9 +151,9 @@ namespace SylaLia {
                     string Functia = ds100.Tables["declaratie100"].Rows[0]["functie_declar"].ToString().Trim();
                     string Prenume = ds100.Tables["declaratie100"].Rows[0]["prenume_declar"].ToString().Trim();
                     string Nume = ds100.Tables["declaratie100"].Rows[0]["nume_declar"].ToString().Trim();
-                    fs100.WriteLine("<Functia>" + Functia + "</Functia>");
-                    fs100.WriteLine("<Prenume>" + Prenume + "</Prenume>");
-                    fs100.WriteLine("<Nume>" + Nume + "</Nume>");
+                    fs100.WriteLine("<Functia>" + SecurityElement.Escape(Functia) + "</Functia>");
+                    fs100.WriteLine("<Prenume>" + SecurityElement.Escape(Prenume) + "</Prenume>");
+                    fs100.WriteLine("<Nume>" + SecurityElement.Escape(Nume) + "</Nume>");
 
                     fs100.WriteLine("</sub2>");
                     // The bord, county and UAT sections are always written with empty fields and
