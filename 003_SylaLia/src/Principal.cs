@@ -294,7 +294,7 @@ namespace SylaLia
                         {
                             numelePdf112 = "D112_XML_2022_0122_240622.pdf";
                         }
-                        if (CuPerioada < 202206)
+                        if (CuPerioada < 202205)
                         {
                             numelePdf112 = "D112_XML_2022_0122_180222.pdf";
                         }
@@ -338,7 +338,7 @@ namespace SylaLia
                         {
                             numelePdf112 = "D112_030518.pdf";
                         }
-                        if (CuPerioada < 201806)
+                        if (CuPerioada < 201804)
                         {
                             numelePdf112 = "D112_081117.pdf";
                         }

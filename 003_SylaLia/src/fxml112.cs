@@ -853,8 +853,8 @@ namespace SylaLia
                     ds1.AcceptChanges();
                    
                     // The XFA data is written as raw text with no XML writer. Apart from "&" in
-                    // the employer fields, values are written unescaped, so "<" in any name
-                    // reaches the file as it is.
+                    // the employer fields and the section E4 values, values are written
+                    // unescaped, so "<" in any other name reaches the file as it is.
                     w.WriteLine(@"<?xml version=""1.0"" encoding=""UTF-8""?>");
                     w.WriteLine("<?xfa generator=\"AdobeDesigner_V7.0\" APIVersion=\"2.2.4333.0\"?>");
                     w.WriteLine("<xdp:xdp xmlns:xdp=\"http://ns.adobe.com/xdp/\">");
@@ -870,7 +870,7 @@ namespace SylaLia
                     string[] excludeId = new string[] { "declaratieUnica_Id", "angajator_Id" };
                     string[] excludeTotal = new string[] { "totalPlata_A" };
                     string[] excludeDeclarant = new string[] { "nume_declar", "prenume_declar", "functie_declar", "Nr_inreg", "Data_inreg" };
-                    string[] excl = new string[] { "rgCom", "adrSoc", "telSoc", "faxSoc", "mailSoc", "casaAng", "datCAM", "caenC", "cifAf1_a", "cifAf2_a", "pond1_a", "cifAf1", "cifAf2", "pond1", "bifa_constr", "caenC_constr", "bifa_agr", "caenC_agr" };
+                    string[] excl = new string[] { "rgCom", "adrSoc", "telSoc", "faxSoc", "mailSoc", "casaAng", "datCAM", "caenC", "cifAf1_a", "cifAf2_a", "pond1_a", "cifAf01", "cifAf02", "pond01", "cifAf1", "cifAf2", "pond1", "bifa_constr", "caenC_constr", "bifa_agr", "caenC_agr" };
                     string[] exclude = excludeId.Concat(excludeTotal).Concat(excludeDeclarant).Concat(excl).ToArray();
                     foreach (DataRow dataRow1 in declaratieUnica.Rows)
                     {
@@ -1320,9 +1320,8 @@ namespace SylaLia
                         w.WriteLine($"<rbC>{rbC}</rbC>");
                         w.WriteLine("</rbl2>");
 
-                        // det1 is not filtered by employee, so every employee's sfmButoane repeats
-                        // all det1 rows.
-                        foreach (DataRow rdd in det1.Rows)
+                        // Each employee's sfmButoane holds only that employee's det1 rows.
+                        foreach (DataRow rdd in det1.Select("asigurat_Id=" + asig))
                         {
                             w.WriteLine("<det1>");
                             w.WriteLine("<det2>");
@@ -1351,9 +1350,8 @@ namespace SylaLia
                             int tichete3 = 0;
                             foreach (DataRow dataRow2 in drs3)
                             {
-                                // E3_8 is converted without a DBNull check, so a null E3_8 throws
-                                // and aborts the export.
-                                sum8 += Convert.ToInt32(dataRow2["E3_8"]);
+                                // A missing E3_8 counts as 0.
+                                sum8 += (dataRow2["E3_8"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_8"]) : 0;
                                 // tichete1 sums the rows; it is added into tichete and tichete3
                                 // once, after the loop. With E3_10 of 5 and 7 on two rows,
                                 // tichete1 and tichete3 are 12.
@@ -1413,16 +1411,15 @@ namespace SylaLia
                         {
                             w.WriteLine("<sbfrmSectiuneaB>");
                             w.WriteLine("<calc_aut>1</calc_aut>");
-                            // Section B handles one E3 row per slot. The arrays hold four entries,
-                            // so an employee with more than four E3 rows throws
-                            // IndexOutOfRangeException.
+                            // Section B handles one E3 row per slot. The arrays hold a slot for
+                            // each E3 row and each B1 row of the employee.
                             DataRow[] drs3 = asiguratE3.Select("asigurat_Id=" + asig);
                             //de calculat tichetele aici!!!
-                            int[] sum8a = new int[4];
-                            int[] tichetea = new int[4];
-                            int[] tichete1a = new int[4];
-                            int[] tichete2a = new int[4];
-                            int[] tichete3a = new int[4];
+                            int[] sum8a = new int[Math.Max(drs3.Length, drsB.Length)];
+                            int[] tichetea = new int[Math.Max(drs3.Length, drsB.Length)];
+                            int[] tichete1a = new int[Math.Max(drs3.Length, drsB.Length)];
+                            int[] tichete2a = new int[Math.Max(drs3.Length, drsB.Length)];
+                            int[] tichete3a = new int[Math.Max(drs3.Length, drsB.Length)];
                             int j = 0;
                             foreach (DataRow dataRow2 in drs3)
                             {
@@ -1431,8 +1428,7 @@ namespace SylaLia
                                 // the E3 row.
                                 if (fsir.inlist(dataRow2["E3_2"].ToString().Trim(), "31,32,33,35,37,38,39")== false)
                                 {
-                                    // Unlike the section A code, this read checks for DBNull, so a
-                                    // missing E3_8 counts as 0.
+                                    // As in section A, a missing E3_8 counts as 0.
                                     sum8a[j] = (dataRow2["E3_8"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_8"]) : 0;
                                     tichete1a[j] += (dataRow2["E3_10"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_10"]) : 0;
                                     tichete1a[j] += (dataRow2["E3_43"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_43"]) : 0;
@@ -1444,8 +1440,8 @@ namespace SylaLia
                             }
                             int ib = 0;
                             // B1 rows take the E3 figures by position: the first B1 row of the
-                            // employee gets slot 0, the second slot 1, and so on. A fifth B1 row
-                            // goes past the four slots and throws.
+                            // employee gets slot 0, the second slot 1, and so on. A B1 row with no
+                            // matching E3 row gets 0.
                             foreach (DataRow dataRow1 in drsB)
                             {
                                 dataRow1["VB_B"] = sum8a[ib];
@@ -1503,25 +1499,27 @@ namespace SylaLia
 
                             // 1) Suma dată de D_14 pentru rows cu asigurat_Id == idCautat
                             int sumaD14 = asiguratD.AsEnumerable()
-                                .Where(r => r.Field<int>("asigurat_Id") == idCautat)
-                                .Sum(r => r.Field<int>("D_14"));
+                                .Where(r => r.Field<int?>("asigurat_Id") == idCautat)
+                                .Sum(r => r.Field<int?>("D_14") ?? 0);
 
                             // 2) Suma dată de D_20 pentru rows cu asigurat_Id == idCautat și D_9 în afara ["01","07","10"]
                             var coduri = new HashSet<string> { "01", "07", "10" };
                             // Rows whose D_9 is "01", "07" or "10" are left out of this sum. A
                             // null D_9 counts as outside the set, so its D_20 is included.
                             int sumaD20 = asiguratD.AsEnumerable()
-                                .Where(r => r.Field<int>("asigurat_Id") == idCautat
+                                .Where(r => r.Field<int?>("asigurat_Id") == idCautat
                                          && !coduri.Contains(r.Field<string>("D_9")))
-                                .Sum(r => r.Field<int>("D_20"));
+                                .Sum(r => r.Field<int?>("D_20") ?? 0);
 
                             //sfârșit pilonul 2
                             DataRow[] drs2 = asiguratB3.Select("asigurat_Id=" + asig);
-                            // Expects at least one B3 row for every employee with B1 rows: with
-                            // none, indexing drs2[0] throws and the export fails through the
-                            // catch. Only the first B3 row receives the sums.
-                            drs2[0]["B3_6a"] = sumaD14;
-                            drs2[0]["B3_CMS"] = sumaD20;
+                            // Only the first B3 row receives the sums; an employee with B1 rows
+                            // but no B3 row writes none.
+                            if (drs2.Length > 0)
+                            {
+                                drs2[0]["B3_6a"] = sumaD14;
+                                drs2[0]["B3_CMS"] = sumaD20;
+                            }
                             
                             foreach (DataRow dataRow1 in drs2)
                             {
@@ -1727,7 +1725,7 @@ namespace SylaLia
                                 {
                                     if (!exclude.Contains(dataColumn.ColumnName))
                                     {
-                                        w.WriteLine($"<{dataColumn.ColumnName}>{rowE4[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
+                                        w.WriteLine($"<{dataColumn.ColumnName}>{System.Security.SecurityElement.Escape(rowE4[dataColumn.ColumnName].ToString())}</{dataColumn.ColumnName}>");
                                     }
                                 }
 

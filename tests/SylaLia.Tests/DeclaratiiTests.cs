@@ -106,9 +106,12 @@ namespace SylaLia.Tests
         [Theory]
         [InlineData("*100*", "d100_2024_05.xml", "d100_2024_05.xml", "/D100_710_XML_1221_250124.pdf",
             new[] { "<cif>12345678</cif>", "<cifS>87654321</cifS>", "<COD_IMP>605--", "<SUMA1>1500</SUMA1>" })]
-        [InlineData("*112*", "d112_2024_05.xml", "d112_2018_05.xml", "/D112_081117.pdf",
+        [InlineData("*112*", "d112_2024_05.xml", "d112_2018_05.xml", "/D112_030518.pdf",
             new[] { "<cnp_d>1800101123456</cnp_d>", "<cnp_b>2850202123457</cnp_b>", "<tRisc>0.15</tRisc>", "<Data_ang>15.01.2020</Data_ang>",
                 "<tichete_A>12</tichete_A>", "<tichete1_A>12</tichete1_A>", "<tichete3_A>12</tichete3_A>", "<tichete3_A>3</tichete3_A>", "<cnpSot>1890303123453</cnpSot>" })]
+        [InlineData("*112*", "d112_2022_05.xml", "d112_2022_05.xml", "/D112_XML_2022_0122_240622.pdf",
+            new[] { "<cifAf01>23456789</cifAf01>", "<VB_A>3000</VB_A>", "<den>Constructii Unu &amp; Doi SRL</den>",
+                "<rbA>1</rbA><rbB>0</rbB><rbC>0</rbC></rbl2></sfmButoane>", "<cif_detasat>RO222</cif_detasat>", "<tfNrCrt>5</tfNrCrt>", "<VB_B>5000</VB_B>" })]
         [InlineData("*394*", "d394_2024_05.xml", "d394_2024_05.xml", "/D394_XML_10052022.pdf",
             new[] { "<cif>12345678</cif>", "<denP>Magazin Doi &amp; Fiii SRL</denP>", "<codPR>1905</codPR>", "<op1_Id>2</op1_Id>", "<fact_emise>50</fact_emise>",
                 "<date51><deduc24></deduc24><deduc20></deduc20><deduc19>570</deduc19>", "<date52><deduc24></deduc24><deduc20></deduc20><deduc19>500</deduc19>",
