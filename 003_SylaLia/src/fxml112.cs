@@ -1415,11 +1415,12 @@ namespace SylaLia
                             // each E3 row and each B1 row of the employee.
                             DataRow[] drs3 = asiguratE3.Select("asigurat_Id=" + asig);
                             //de calculat tichetele aici!!!
-                            int[] sum8a = new int[Math.Max(drs3.Length, drsB.Length)];
-                            int[] tichetea = new int[Math.Max(drs3.Length, drsB.Length)];
-                            int[] tichete1a = new int[Math.Max(drs3.Length, drsB.Length)];
-                            int[] tichete2a = new int[Math.Max(drs3.Length, drsB.Length)];
-                            int[] tichete3a = new int[Math.Max(drs3.Length, drsB.Length)];
+                            int sloturi = Math.Max(drs3.Length, drsB.Length);
+                            int[] sum8a = new int[sloturi];
+                            int[] tichetea = new int[sloturi];
+                            int[] tichete1a = new int[sloturi];
+                            int[] tichete2a = new int[sloturi];
+                            int[] tichete3a = new int[sloturi];
                             int j = 0;
                             foreach (DataRow dataRow2 in drs3)
                             {
