@@ -96,11 +96,26 @@ namespace AdToken.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        // The key of every certificate AddCertificate makes. With a new random key each time, about
+        // one key in a hundred (those seen had D or InverseQ starting with a zero byte) came back
+        // from Mono's store without its private key, so a test expecting the certificate listed
+        // failed now and then; this key is kept by the store.
+        const string KeyXml =
+            "<RSAKeyValue><Modulus>hFjzwEeNJqIB+77IaGzjWEO7LsB0J8esWxsHl2cm8OI+d5bW/qmc8E70TqhQSrIE8jUt7J3GyDCgY8ag3F0HAgHgeCwOaSTtAWaqyw9Uh2ZDMJj8EJRiJpqv25y8ByrQnyAMGOQM4QKsTGH6JOt3U27fVMEv3EsYU+EBVzb7Sos=</Modulus>" +
+            "<Exponent>AQAB</Exponent>" +
+            "<P>voC4DABt9mSf6qcecYQK5D2cvZjlll+KlwwbXRfVg3sKMHeQ/sNaG+267qoV4gJbAbNYj1nd3uZL80gxJjwmKw==</P>" +
+            "<Q>sdmjIEWdyTo88GUTezfPoygVoAJmWzSKwvzRBE+L6+Wb39JFCLedfekje7ZBtafl3uvzmyOiFv26p3CVanadIQ==</Q>" +
+            "<DP>PhtM5WzGbMvFbwTo4e1Ad8S2cwGD6BBh6Hij+yeoDmNwoPh6JvSdTfmlNeXxmGtYLCfCOYn80YyXOktQ6rw1XQ==</DP>" +
+            "<DQ>C8s88BTtw7xi8iYhxpgK4uzzkirWktHHKesOCVUlGD2fupX9EfjrLsBZJAkQDnXV3pSTEQSp6RBmYlgq8GZxQQ==</DQ>" +
+            "<InverseQ>BrEeHExsf17XT270kJYk26172zPCeacJzCIvCTjf+GGiIMjJQ41wZdfrTIuVsd7xgX/5E8UF2YSMNTfrKaB2yQ==</InverseQ>" +
+            "<D>EsQ+RByhQkIkv9rMtioCjsiD6Vw23FEu+ng5ullRJ0UdkH2eHNxWOakocWLih8T4eJPb4Dp7LnXeuGc49iZm0MjR2JjYg43S59G4eoRyW8j6ZWTsEtX3HHEreq7SEPIkLY/zfuGh+xP3d7FtaLUiVig/ojgkMH2QfgiiT4iUrkE=</D></RSAKeyValue>";
+
         /// <summary>Adds a certificate to the current user's store (with its key when withKey) and
         /// returns it as the store gives it.</summary>
         static X509Certificate2 AddCertificate(string subject, string issuer, int fromDays = -1, int toDays = 30, bool withKey = true)
         {
-            RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024);
+            RSACryptoServiceProvider rsa = new RSACryptoServiceProvider();
+            rsa.FromXmlString(KeyXml);
             Mono.Security.X509.X509CertificateBuilder builder = new Mono.Security.X509.X509CertificateBuilder(3)
             {
                 SerialNumber = Guid.NewGuid().ToByteArray(),
