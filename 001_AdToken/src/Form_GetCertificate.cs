@@ -159,7 +159,7 @@ namespace AdToken
                 bool IsHardware = true;
                 foreach (X509Certificate2 cert in store.Certificates)
                 {
-                    bool isNotValid = false;
+                    bool isUnidentified = false;
                     // The first two issuer checks are case-insensitive exact matches; the last two
                     // are case-sensitive substring matches.
                     if (
@@ -227,7 +227,7 @@ namespace AdToken
                                         {
                                             // Only software certificates shown through the setting
                                             // are flagged as unidentified.
-                                            isNotValid = true;
+                                            isUnidentified = true;
                                             added = true;
                                             IsHardware = false;
                                         }
@@ -239,7 +239,7 @@ namespace AdToken
                                             {
                                                 SelectedCertificate = cert,
                                                 IsHardwareDevice = IsHardware,
-                                                IsUnidentified = isNotValid
+                                                IsUnidentified = isUnidentified
                                             }) ;
                                 }
                                 catch (Exception ex)
