@@ -33,7 +33,6 @@ namespace AdToken
             while (secret.Length < encodedString.Length)
                 secret += secret;
             List<char> password = encodedString.ToList();
-            int secretLength = secret.Length;
             for (int i = 0; i < encodedString.Length; i++)
                 password[i] -= secret[i];
             return string.Join("", password);
@@ -45,7 +44,6 @@ namespace AdToken
             while (secret.Length < plainText.Length)
                 secret += secret;
             List<char> password = plainText.ToList();
-            int secretLength = secret.Length;
             for (int i = 0; i < plainText.Length; i++)
                 password[i] += secret[i];
             return string.Join("", password);
@@ -117,8 +115,7 @@ namespace AdToken
             var cex = ex.InnerException;
             while (cex != null)
             {
-                var message = cex.Message;
-                messages.Add(message);
+                messages.Add(cex.Message);
                 if (messages.Any() && !string.IsNullOrEmpty(cex.StackTrace) && includeStackTrace)
                 { messages.Add("STACK TRACE" + System.Environment.NewLine + cex.StackTrace); }
                 cex = cex.InnerException;
@@ -136,8 +133,7 @@ namespace AdToken
             List<string> msg = new List<string>();
             foreach (Exception ex in lEx)
             {
-                string textEx = ex.GetFullErrorMessage(includeStack);
-                msg.Add(textEx);
+                msg.Add(ex.GetFullErrorMessage(includeStack));
             }
             return String.Join(Environment.NewLine, msg);
         }
@@ -213,9 +209,7 @@ namespace AdToken
         static string FriendlyName(string certificateComplexString, string defaultValue = null)
         {
             //let's get what is between the CN = …,
-            string fname = certificateComplexString;
-
-            foreach (string item in fname.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string item in certificateComplexString.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (item.Contains("CN="))
                 {
