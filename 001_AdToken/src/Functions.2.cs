@@ -157,8 +157,7 @@ public static class Functions
         // If there is an inner exception then...
         for (var innerException = ex.InnerException; innerException != null; innerException = innerException.InnerException)
         {
-            var stackMessage = innerException.Message;
-            entries.Add(stackMessage);
+            entries.Add(innerException.Message);
             if (entries.Any() && !String.IsNullOrEmpty(innerException.StackTrace) & referStack)
                 entries.Add("STACK TRACE" + Environment.NewLine + innerException.StackTrace);
         }
@@ -171,8 +170,7 @@ public static class Functions
         var lMesaje = new List<string>();
         foreach (var e in lEx)
         { 
-            var msg = e.GetFullErrorMessage(includeStack);
-            lMesaje.Add(msg);
+            lMesaje.Add(e.GetFullErrorMessage(includeStack));
         }
         return string.Join(Environment.NewLine, lMesaje);
     }
