@@ -9,7 +9,7 @@ namespace AdToken
         private System.Windows.Forms.HelpProvider helpProvider;
         private System.Windows.Forms.RichTextBox txt_CautaCertificat;
         private System.Windows.Forms.Button btn_Cancel;
-        private System.Windows.Forms.Button vistaButton3;
+        private System.Windows.Forms.Button btn_Refresh;
         private System.Windows.Forms.Button btn_SelectCertificate;
         private System.Windows.Forms.CheckBox chk_ShowSoftwareCertificates;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
@@ -35,7 +35,7 @@ namespace AdToken
             this.txt_CautaCertificat = new System.Windows.Forms.RichTextBox();
             this.btn_Cancel = new System.Windows.Forms.Button();
             this.btn_SelectCertificate = new System.Windows.Forms.Button();
-            this.vistaButton3 = new System.Windows.Forms.Button();
+            this.btn_Refresh = new System.Windows.Forms.Button();
             this.chk_ShowSoftwareCertificates = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.extendedDataGridView_Certificate)).BeginInit();
             this.SuspendLayout();
@@ -135,18 +135,18 @@ namespace AdToken
             this.btn_SelectCertificate.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btn_SelectCertificate.Click += new System.EventHandler(this.btn_SelectCertificate_Click);
             // 
-            // vistaButton3
+            // btn_Refresh
             // 
-            this.vistaButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.vistaButton3.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.vistaButton3.Location = new System.Drawing.Point(9, 342);
-            this.vistaButton3.Name = "vistaButton3";
-            this.vistaButton3.Padding = new System.Windows.Forms.Padding(4);
-            this.vistaButton3.Size = new System.Drawing.Size(110, 30);
-            this.vistaButton3.TabIndex = 3;
-            this.vistaButton3.Text = "&Actualizeaza";
-            this.vistaButton3.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.vistaButton3.Click += new System.EventHandler(this.btn_Refresh_Click);
+            this.btn_Refresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btn_Refresh.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_Refresh.Location = new System.Drawing.Point(9, 342);
+            this.btn_Refresh.Name = "btn_Refresh";
+            this.btn_Refresh.Padding = new System.Windows.Forms.Padding(4);
+            this.btn_Refresh.Size = new System.Drawing.Size(110, 30);
+            this.btn_Refresh.TabIndex = 3;
+            this.btn_Refresh.Text = "&Actualizeaza";
+            this.btn_Refresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btn_Refresh.Click += new System.EventHandler(this.btn_Refresh_Click);
             // 
             // chk_ShowSoftwareCertificates
             // 
@@ -168,7 +168,7 @@ namespace AdToken
             this.ClientSize = new System.Drawing.Size(359, 381);
             this.ControlBox = false;
             this.Controls.Add(this.chk_ShowSoftwareCertificates);
-            this.Controls.Add(this.vistaButton3);
+            this.Controls.Add(this.btn_Refresh);
             this.Controls.Add(this.btn_SelectCertificate);
             this.Controls.Add(this.btn_Cancel);
             this.Controls.Add(this.txt_CautaCertificat);
