@@ -40,13 +40,13 @@ namespace TelviRo
                         // here and filled by SumareRanduri. For example "rr1+rr2" leaves "rrrr",
                         // which matches. "r1-r2" also matches, because the digits between the two
                         // r's are dropped.
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
                             // Entity 1 and the others use different F10 layouts, but both read the
                             // opening ("I") and final ("FIN") balances of the latest trial
                             // balance.
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("I", tipBalanta, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("FIN", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("I", tipBalanta, colorExpresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("FIN", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -96,10 +96,10 @@ namespace TelviRo
                         wprogres1.Show();
                         colorRand = row["rand"].ToString().Trim();
                         colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -154,10 +154,10 @@ namespace TelviRo
                         wprogres1.Show();
                         colorRand = row["rand"].ToString().Trim();
                         colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -213,24 +213,24 @@ namespace TelviRo
                         {
                             if (colorRand == "1")
                             {
-                                row["nr_unitati"] = (object)1;
-                                row["sume"] = (object)memo_Profit;
+                                row["nr_unitati"] = 1;
+                                row["sume"] = memo_Profit;
                             }
                         }
                         if (memo_Pierdere > 0.0M)
                         {
                             if (colorRand == "2")
                             {
-                                row["nr_unitati"] = (object)1;
-                                row["sume"] = (object)memo_Pierdere;
+                                row["nr_unitati"] = 1;
+                                row["sume"] = memo_Pierdere;
                             }
                         }
                         if (memo_Profit == 0.0M && memo_Pierdere == 0.0M)
                         {
                             if (colorRand == "3")
                             {
-                                row["nr_unitati"] = (object)1;
-                                row["sume"] = (object)0;
+                                row["nr_unitati"] = 1;
+                                row["sume"] = 0;
                             }
                         }
                     }
@@ -246,9 +246,9 @@ namespace TelviRo
 
                         colorRand = row["rand"].ToString().Trim();
                         colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sume"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sume"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -262,12 +262,12 @@ namespace TelviRo
 
                         colorRand = row["rand"].ToString().Trim();
                         colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
                             // Equity rows use the final balance ("FIN") of each year. The
                             // neighbouring sections use "T".
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("FIN", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("FIN", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("FIN", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("FIN", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -275,10 +275,10 @@ namespace TelviRo
                     foreach (DataRow row in VPB.tbBilant30_9.Rows)
                     {
                         colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -286,10 +286,10 @@ namespace TelviRo
                     foreach (DataRow row in VPB.tbBilant30_12.Rows)
                     {
                         colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -297,10 +297,10 @@ namespace TelviRo
                     foreach (DataRow row in VPB.tbBilant30_15.Rows)
                     {
                         colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -308,12 +308,12 @@ namespace TelviRo
                     foreach (DataRow row in VPB.tbBilant30_16.Rows)
                     {
                         colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
                             // This section passes lower-case "fin". Whether this matches "FIN"
                             // depends on how SumaBilant compares the code.
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("fin", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("fin", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("fin", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("fin", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -321,10 +321,10 @@ namespace TelviRo
                     foreach (DataRow row in VPB.tbBilant30_18.Rows)
                     {
                         colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -332,10 +332,10 @@ namespace TelviRo
                     foreach (DataRow row in VPB.tbBilant30_19.Rows)
                     {
                         colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
                         }
                     }
 
@@ -383,13 +383,13 @@ namespace TelviRo
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
                         col_expresie_2 = row["expresie_formula_2"].ToString().Trim();
-                        row["sold_ini"]  = (object)Fbilant.SumaBilant("I", tipBalanta, col_expresie);
-                        row["cresteri"]  = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
-                        row["reduceri"]  = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
+                        row["sold_ini"]  = Fbilant.SumaBilant("I", tipBalanta, col_expresie);
+                        row["cresteri"]  = Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
+                        row["reduceri"]  = Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
                         // Convert.ToInt32 rounds decimal values to whole numbers, and it throws if
                         // a value is outside the int range or DBNull. That exception is caught
                         // below.
-                        row["sold_fin"]  = (object)(Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["cresteri"]) - Convert.ToInt32(row["reduceri"]));
+                        row["sold_fin"]  = Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["cresteri"]) - Convert.ToInt32(row["reduceri"]);
                     }
 
                     num1 = 0;
@@ -401,10 +401,10 @@ namespace TelviRo
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
                         col_expresie_2 = row["expresie_formula_2"].ToString().Trim();
-                        row["sold_ini"]          = (object)Fbilant.SumaBilant("I", tipBalanta, col_expresie);
-                        row["amort_curs_an"]     = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
-                        row["amort_imob"]        = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
-                        row["sold_fin"]          = (object)(Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["amort_curs_an"]) - Convert.ToInt32(row["amort_imob"]));
+                        row["sold_ini"]          = Fbilant.SumaBilant("I", tipBalanta, col_expresie);
+                        row["amort_curs_an"]     = Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
+                        row["amort_imob"]        = Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
+                        row["sold_fin"]          = Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["amort_curs_an"]) - Convert.ToInt32(row["amort_imob"]);
                     }
 
                     num1 = 0;
@@ -416,10 +416,10 @@ namespace TelviRo
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
                         col_expresie_2 = row["expresie_formula_2"].ToString().Trim();
-                        row["sold_ini"]          = (object)Fbilant.SumaBilant("I", tipBalanta, col_expresie);
-                        row["ajust_curs_an"]     = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
-                        row["ajust_reluate"]     = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
-                        row["sold_fin"]          = (object)(Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["ajust_curs_an"]) - Convert.ToInt32(row["ajust_reluate"]));
+                        row["sold_ini"]          = Fbilant.SumaBilant("I", tipBalanta, col_expresie);
+                        row["ajust_curs_an"]     = Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
+                        row["ajust_reluate"]     = Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
+                        row["sold_fin"]          = Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["ajust_curs_an"]) - Convert.ToInt32(row["ajust_reluate"]);
                     }
                     
                     // Row totals run after all three tables have their final balances, because
@@ -487,17 +487,17 @@ namespace TelviRo
             //f40_1
             foreach (DataRow rowF401 in VPB.tbBilant40_1.Rows)
             {
-                rowF401["sold_fin"] = (object)(Convert.ToInt32(rowF401["sold_ini"]) + Convert.ToInt32(rowF401["cresteri"]) - Convert.ToInt32(rowF401["reduceri"]));
+                rowF401["sold_fin"] = Convert.ToInt32(rowF401["sold_ini"]) + Convert.ToInt32(rowF401["cresteri"]) - Convert.ToInt32(rowF401["reduceri"]);
             }
             //f40_2
             foreach (DataRow rowF402 in VPB.tbBilant40_2.Rows)
             {
-                rowF402["sold_fin"] = (object)(Convert.ToInt32(rowF402["sold_ini"]) + Convert.ToInt32(rowF402["amort_curs_an"]) - Convert.ToInt32(rowF402["amort_imob"]));
+                rowF402["sold_fin"] = Convert.ToInt32(rowF402["sold_ini"]) + Convert.ToInt32(rowF402["amort_curs_an"]) - Convert.ToInt32(rowF402["amort_imob"]);
             }
             //f40_3
             foreach (DataRow rowF403 in VPB.tbBilant40_3.Rows)
             {
-                rowF403["sold_fin"] = (object)(Convert.ToInt32(rowF403["sold_ini"]) + Convert.ToInt32(rowF403["ajust_curs_an"]) - Convert.ToInt32(rowF403["ajust_reluate"]));
+                rowF403["sold_fin"] = Convert.ToInt32(rowF403["sold_ini"]) + Convert.ToInt32(rowF403["ajust_curs_an"]) - Convert.ToInt32(rowF403["ajust_reluate"]);
             }
         }
 
@@ -558,15 +558,15 @@ namespace TelviRo
             // Slot 1 is left null here and filled with the identification element below. This
             // keeps codF1 first inside form1.
             object[] element1 = new object[] {
-            new XElement(((XName) "codF1"), (object) new XElement((XName) "d_rec", (object) "0"), (object) new XElement((XName) "luna_r", (object) "12"), (object) new XElement((XName) "TipBIL", (object) "DI")),
+            new XElement("codF1", new XElement("d_rec", "0"), new XElement("luna_r", "12"), new XElement("TipBIL", "DI")),
             null
             };
             object[] objArray = element1;
             int index = 1;
             // Null fields become empty strings, so every element is always present in the data.
             // data_S is always the last day of the year, for example "31.12." plus the year.
-            XElement xelement = new XElement((XName) "date_identificare", (object) new XElement((XName) "DENI", (object) (VPB.numeFirma == null ? "" : VPB.numeFirma)), (object) new XElement((XName) "AP_LOCALITATE", (object) (VPB.locaFirma == null ? "" : VPB.locaFirma)), (object) new XElement((XName) "AP_BLOC", (object) (VPB.blocFirma == null ? "" : VPB.blocFirma)), (object) new XElement((XName) "AP_APART", (object) (VPB.apFirma == null ? "" : VPB.apFirma)), (object) new XElement((XName) "TELEFON", (object) (VPB.telefon == null ? "" : VPB.telefon)), (object) new XElement((XName) "AP_SCARA", (object) (VPB.scFirma == null ? "" : VPB.scFirma)), (object) new XElement((XName) "AP_NR", (object) (VPB.nrFirma == null ? "" : VPB.nrFirma)), (object) new XElement((XName) "AP_STRADA", (object) (VPB.stradaFirma == null ? "" : VPB.stradaFirma)), (object) new XElement((XName) "AP_SECTOR", (object) (VPB.sectorFirma == null ? "" : VPB.sectorFirma)), (object) new XElement((XName) "AP_JUDET", (object) (VPB.judetFirma == null ? "" : VPB.judetFirma)), (object) new XElement((XName) "REG_COM", (object) (VPB.nrRegCom == null ? "" : VPB.nrRegCom)), (object) new XElement((XName) "cif", (object) (cui == null ? "" : cui)), (object) new XElement((XName) "capital", (object)string.Format("{0}", capsocFirma)), (object) new XElement((XName) "NUME1", (object) (VPB.Administrator == null ? "" : VPB.Administrator)), (object) new XElement((XName) "Tip_soc", (object) "1"), (object) new XElement((XName) "an_r", (object) (VPB.An == null ? "" : VPB.An)), (object) new XElement((XName) "data_S", (object) ("31.12." + VPB.An)));
-            objArray[index] = (object) xelement;
+            XElement xelement = new XElement("date_identificare", new XElement("DENI", (VPB.numeFirma == null ? "" : VPB.numeFirma)), new XElement("AP_LOCALITATE", (VPB.locaFirma == null ? "" : VPB.locaFirma)), new XElement("AP_BLOC", (VPB.blocFirma == null ? "" : VPB.blocFirma)), new XElement("AP_APART", (VPB.apFirma == null ? "" : VPB.apFirma)), new XElement("TELEFON", (VPB.telefon == null ? "" : VPB.telefon)), new XElement("AP_SCARA", (VPB.scFirma == null ? "" : VPB.scFirma)), new XElement("AP_NR", (VPB.nrFirma == null ? "" : VPB.nrFirma)), new XElement("AP_STRADA", (VPB.stradaFirma == null ? "" : VPB.stradaFirma)), new XElement("AP_SECTOR", (VPB.sectorFirma == null ? "" : VPB.sectorFirma)), new XElement("AP_JUDET", (VPB.judetFirma == null ? "" : VPB.judetFirma)), new XElement("REG_COM", (VPB.nrRegCom == null ? "" : VPB.nrRegCom)), new XElement("cif", (cui == null ? "" : cui)), new XElement("capital", string.Format("{0}", capsocFirma)), new XElement("NUME1", (VPB.Administrator == null ? "" : VPB.Administrator)), new XElement("Tip_soc", "1"), new XElement("an_r", (VPB.An == null ? "" : VPB.An)), new XElement("data_S", ("31.12." + VPB.An)));
+            objArray[index] = xelement;
             XElement xmlDate = new XElement(name, objArray);
             XmlDocument xmlDocument = new XmlDocument();
             // The XDP refers to the PDF by file name only. The two files must stay in the same
