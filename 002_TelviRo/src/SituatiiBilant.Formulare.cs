@@ -536,7 +536,7 @@ namespace TelviRo
         private void DeclaratieInactivitate_Click(object sender, EventArgs e)
         {
             string locPdf = "DI_S1046_XML_inactivitate_050324.pdf";
-            string p1 = VPB.adresaBaza + "" + locPdf;
+            string p1 = VPB.adresaBaza + locPdf;
             string p2 = VPB.adresaPDF + "DI_" + cui + "_" + VPB.An + "_12.pdf";
             string p3 = p2.Replace(".pdf", ".xdp");
             if (!File.Exists(p1))
@@ -561,13 +561,11 @@ namespace TelviRo
             new XElement("codF1", new XElement("d_rec", "0"), new XElement("luna_r", "12"), new XElement("TipBIL", "DI")),
             null
             };
-            object[] objArray = element1;
-            int index = 1;
             // Null fields become empty strings, so every element is always present in the data.
             // data_S is always the last day of the year, for example "31.12." plus the year.
             XElement xelement = new XElement("date_identificare", new XElement("DENI", (VPB.numeFirma == null ? "" : VPB.numeFirma)), new XElement("AP_LOCALITATE", (VPB.locaFirma == null ? "" : VPB.locaFirma)), new XElement("AP_BLOC", (VPB.blocFirma == null ? "" : VPB.blocFirma)), new XElement("AP_APART", (VPB.apFirma == null ? "" : VPB.apFirma)), new XElement("TELEFON", (VPB.telefon == null ? "" : VPB.telefon)), new XElement("AP_SCARA", (VPB.scFirma == null ? "" : VPB.scFirma)), new XElement("AP_NR", (VPB.nrFirma == null ? "" : VPB.nrFirma)), new XElement("AP_STRADA", (VPB.stradaFirma == null ? "" : VPB.stradaFirma)), new XElement("AP_SECTOR", (VPB.sectorFirma == null ? "" : VPB.sectorFirma)), new XElement("AP_JUDET", (VPB.judetFirma == null ? "" : VPB.judetFirma)), new XElement("REG_COM", (VPB.nrRegCom == null ? "" : VPB.nrRegCom)), new XElement("cif", (cui == null ? "" : cui)), new XElement("capital", string.Format("{0}", capsocFirma)), new XElement("NUME1", (VPB.Administrator == null ? "" : VPB.Administrator)), new XElement("Tip_soc", "1"), new XElement("an_r", (VPB.An == null ? "" : VPB.An)), new XElement("data_S", ("31.12." + VPB.An)));
-            objArray[index] = xelement;
-            XElement xmlDate = new XElement(name, objArray);
+            element1[1] = xelement;
+            XElement xmlDate = new XElement(name, element1);
             XmlDocument xmlDocument = new XmlDocument();
             // The XDP refers to the PDF by file name only. The two files must stay in the same
             // folder for the form to open with its data.
