@@ -25,14 +25,12 @@ namespace TelviRo
             if (DateBilant.Length == 0)
             {
                 if (ftest.LaMine()) goto wwLaMine ;
-                int lg = DateBilant.Length;
                 MessageBox.Show("Nu ati stabilit corect nr. de parametri! - [" + DateBilant.Length.ToString() + "]  Nr. corect = 7 ]");
                 return;
             }
             else if (DateBilant.Length != 7)
             {
                 if (ftest.LaMine()) goto wwLaMine;
-                int lg = DateBilant.Length;
                 MessageBox.Show("Nu ati stabilit corect nr. de parametri! - [" + DateBilant.Length.ToString() + "]  Nr. corect = 7 ]");
                 return;
             }

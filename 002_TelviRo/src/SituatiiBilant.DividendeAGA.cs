@@ -147,7 +147,6 @@ namespace TelviRo
             var DocPdfTemplate = VPB.adresaBaza + @"RpAdm_HotA_Divid.pdf";
             // The .xdp takes the same base name as the PDF, which is what the href relies on.
             var fisinXML = fisXML.Replace(".pdf", ".xdp");
-            string data = DateTime.Today.ToString("dd/MM/yyyy");
             string s = VPB.numeFirma + ", c.f. " + CodFiscal + ", r.c. " + VPB.nrRegCom + " ";
             // Each optional address part ends in ", " and is left out entirely when empty, so the
             // address holds no empty "bl." or "ap." labels.
