@@ -23,9 +23,7 @@ namespace TelviRo
                 {
                     OleDbDataAdapter oda = new OleDbDataAdapter();
                          
-                    string cmdexe = cmdsql;
-
-                    OleDbCommand cmd = new OleDbCommand(cmdexe, conn);
+                    OleDbCommand cmd = new OleDbCommand(cmdsql, conn);
                     oda.SelectCommand = cmd;
 
                     try
@@ -82,7 +80,7 @@ namespace TelviRo
                             cmd1.ExecuteNonQuery();
 
                             cmd1.CommandText = cmdsql;
-                            int n = cmd1.ExecuteNonQuery();
+                            cmd1.ExecuteNonQuery();
                         }
                     }
                     catch (Exception ex)
