@@ -119,14 +119,14 @@ namespace TelviRo
             if (VPB.Entitate != 3)
             {
                 rFETF = Convert.ToInt32(VPB.tbBilant20.Select("rand in (1)")[0]["sold_fin"]);
-                iPerNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (69)")[0]["sold_fin"]);
-                iProfNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (70)")[0]["sold_fin"]);
+                iProfNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (69)")[0]["sold_fin"]);
+                iPerNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (70)")[0]["sold_fin"]);
             }
             else
             {
                 rFETF = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (1)")[0]["sold_fin"]);
-                iPerNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (8)")[0]["sold_fin"]);
-                iProfNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (9)")[0]["sold_fin"]);
+                iProfNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (8)")[0]["sold_fin"]);
+                iPerNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (9)")[0]["sold_fin"]);
             }
             // The format groups thousands with spaces, for example 1234567 becomes "1 234 567" and
             // 0 becomes "0". Convert.ToInt32 rounds a fractional balance to the nearest integer,
@@ -135,9 +135,9 @@ namespace TelviRo
             // A positive figure on row 70 (row 9 for micro entities) selects the loss wording and
             // is the amount quoted. Otherwise the profit wording is used with the row 69 (row 8)
             // figure, so when both are zero the text speaks of a profit of 0.
-            string sProfPer = iProfNet > 0 ? "o pierdere neta" : "un profit net";
-            string proPer = iProfNet > 0 ? ", care va fi acoperita din profitul exercitiilor viitoare, conform Hotararii Adunarii Generale a Actionarilor." : ". Profitul a fost obtinut din activitatea de exploatare, si ne propunem repartizarea acestuia pe dividende, conform Hotararii Adunarii Generale a Actionarilor.";
-            string sProfetiesti = (iProfNet > 0 ? iProfNet : iPerNet).ToString("# ### ##0").Trim();
+            string sProfPer = iPerNet > 0 ? "o pierdere neta" : "un profit net";
+            string proPer = iPerNet > 0 ? ", care va fi acoperita din profitul exercitiilor viitoare, conform Hotararii Adunarii Generale a Actionarilor." : ". Profitul a fost obtinut din activitatea de exploatare, si ne propunem repartizarea acestuia pe dividende, conform Hotararii Adunarii Generale a Actionarilor.";
+            string sProfetiesti = (iPerNet > 0 ? iPerNet : iProfNet).ToString("# ### ##0").Trim();
             // Only the digits of the fiscal code go into the file name, for example "RO 1234"
             // gives "1234".
             var cfxml = new string(CodFiscal.Where(c => char.IsDigit(c)).ToArray());
@@ -210,19 +210,19 @@ namespace TelviRo
             int iProfNet = 0;
             if (VPB.Entitate != 3)
             {
-                iPerNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (69)")[0]["sold_fin"]);
-                iProfNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (70)")[0]["sold_fin"]);
+                iProfNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (69)")[0]["sold_fin"]);
+                iPerNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (70)")[0]["sold_fin"]);
             }
             else
             {
-                iPerNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (8)")[0]["sold_fin"]);
-                iProfNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (9)")[0]["sold_fin"]);
+                iProfNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (8)")[0]["sold_fin"]);
+                iPerNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (9)")[0]["sold_fin"]);
             }
-            string sProfPer = iProfNet > 0 ? "pierderea înregistrata" : "profitul net înregistrat";
-            string proPer = iProfNet > 0 ? "sa fie recuperata din profitul exercitiilor financiare viitoare." : "sa fie utilizat pentru acoperirea pierderii contabile, daca este cazul, diferenta ramând ca profit nerepartizat ce va fi repartizat la o data ulterioara.";
+            string sProfPer = iPerNet > 0 ? "pierderea înregistrata" : "profitul net înregistrat";
+            string proPer = iPerNet > 0 ? "sa fie recuperata din profitul exercitiilor financiare viitoare." : "sa fie utilizat pentru acoperirea pierderii contabile, daca este cazul, diferenta ramând ca profit nerepartizat ce va fi repartizat la o data ulterioara.";
             // Same selection as in the proposal: a positive row 70 or row 9 figure is quoted as a
             // loss, otherwise the profit figure is used.
-            string sProfetiesti = (iProfNet > 0 ? iProfNet : iPerNet).ToString("# ### ##0").Trim();
+            string sProfetiesti = (iPerNet > 0 ? iPerNet : iProfNet).ToString("# ### ##0").Trim();
             var cfxml = new string(CodFiscal.Where(c => char.IsDigit(c)).ToArray());
             // This name carries only the year, so one resolution is kept per company and year.
             var fisXML = VPB.adresaPDF + "HotarareAGA_" + cfxml + "_" + VPB.An + ".pdf";
