@@ -11,7 +11,7 @@ using Xunit;
 namespace TelviRo.Tests
 {
     /// <summary>
-    /// The calculation of SituatiiBilant (issue 5): the window opened on a source folder made from
+    /// The calculation of SituatiiBilant: the window opened on a source folder made from
     /// Balante/ (company record and the two trial balances, see make_balante.py), then its own
     /// handlers; and SumareRanduri's rules on small tables.
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace TelviRo.Tests
 {
     /// <summary>
-    /// Opening, saving and resetting the statements window (issue 4), through the form's own
+    /// Opening, saving and resetting the statements window, through the form's own
     /// constructor, Load and buttons, on a source folder holding a company table made here. The
     /// SQLite database goes under the test's temp folder (the constructor puts it in cwd\TelviRo\).
     /// </summary>

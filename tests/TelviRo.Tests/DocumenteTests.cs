@@ -15,7 +15,7 @@ using TelviRo.Tests;
 using Xunit;
 
 /// <summary>
-/// The document jobs of SituatiiBilant (issue 6), through the form's own handlers, with the VPB
+/// The document jobs of SituatiiBilant, through the form's own handlers, with the VPB
 /// state set as a loaded company. Downloads go to 127.0.0.1:47613 (AdresaDescarcare in this
 /// project's App.config); explorer.exe is the stand-in in stubs/explorer.
 /// </summary>
