@@ -1834,15 +1834,6 @@ namespace TelviRo
         {
             try
             {
-                var element = Regex.Split(Formula, @"\D+").Where(x => !string.IsNullOrEmpty(x)).ToArray();
-                string conturi = "";
-                string es = "";
-                foreach (string e in element)
-                {
-                    conturi = conturi + es + e;
-                    es = ",";
-                }
-
                 // Splitting on ')' leaves each piece holding its own sign and its account. "(201,
                 // d) - (2801, c)" becomes "(201, d" and " - (2801, c". The first piece has no sign
                 // and counts as added. Text after the last ')' becomes a leftover piece such as "
