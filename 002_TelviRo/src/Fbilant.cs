@@ -1912,13 +1912,13 @@ namespace TelviRo
                                 continue;
                         }
 
-                        var conturi44 = Balanta.Select(expr);
+                        var randuriCont = Balanta.Select(expr);
 
                         // CopyToDataTable throws on an empty row set, so it is only called when
                         // Select found rows.
-                        if (conturi44.Length > 0)
+                        if (randuriCont.Length > 0)
                         {
-                            var fila = conturi44.CopyToDataTable();
+                            var fila = randuriCont.CopyToDataTable();
                             // A sum over a column whose values are all null returns DBNull.
                             // Convert.ToDecimal then throws, which ends in the catch and a result
                             // of 0.
