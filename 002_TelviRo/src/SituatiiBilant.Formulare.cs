@@ -25,7 +25,7 @@ namespace TelviRo
                 if (tipBalanta != null)
                 {
                     int num1 = 0;
-                    string colorRand = "";
+                    string col_rand = "";
                     string colorExpresie = "";
                     DataTable dataTable = VPB.Entitate == 1 ? VPB.tbBilant10_BL : VPB.tbBilant10_BS;
                     foreach (DataRow row in dataTable.Rows)
@@ -33,7 +33,7 @@ namespace TelviRo
                         ++num1;
                         wprogres1.UpdateProgres(num1, dataTable.Rows.Count);
                         wprogres1.Show();
-                        colorRand = row["rand"].ToString().Trim();
+                        col_rand = row["rand"].ToString().Trim();
                         colorExpresie = row["expresie_formula"].ToString().Trim();
                         // Only the letters of the formula are checked. A formula whose letters
                         // contain "rr" is taken as a total built from other rows, so it is skipped
@@ -87,14 +87,14 @@ namespace TelviRo
                 if (tipBalanta != null && tipBalanta_veche != null)
                 {
                     int num1 = 0;
-                    string colorRand = "";
+                    string col_rand = "";
                     string colorExpresie = "";
                     foreach (DataRow row in VPB.tbBilant20.Rows)
                     {
                         ++num1;
                         wprogres1.UpdateProgres(num1, VPB.tbBilant20.Rows.Count);
                         wprogres1.Show();
-                        colorRand = row["rand"].ToString().Trim();
+                        col_rand = row["rand"].ToString().Trim();
                         colorExpresie = row["expresie_formula"].ToString().Trim();
                         if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
@@ -106,17 +106,17 @@ namespace TelviRo
                     SumareRanduri(VPB.tbBilant20);
                     foreach (DataRow row in VPB.tbBilant20.Rows)
                     {
-                        colorRand = row["rand"].ToString().Trim();
+                        col_rand = row["rand"].ToString().Trim();
                         // Rows 69 and 70 hold profit and loss. They are kept in memo_Profit and
                         // memo_Pierdere for CalculF30, so F20 must be computed before F30. The
                         // value is read after SumareRanduri has summed these total rows.
-                        if (colorRand == "69")
+                        if (col_rand == "69")
                         {
                             // Convert.ToDecimal throws on DBNull, and the exception ends up in
                             // Erori.FErr.
                             memo_Profit = Convert.ToDecimal(row["sold_fin"]);
                         }
-                        if (colorRand == "70")
+                        if (col_rand == "70")
                         {
                             memo_Pierdere = Convert.ToDecimal(row["sold_fin"]);
                         }
@@ -145,14 +145,14 @@ namespace TelviRo
                 if (tipBalanta != null && tipBalanta_veche != null)
                 {
                     int num1 = 0;
-                    string colorRand = "";
+                    string col_rand = "";
                     string colorExpresie = "";
                     foreach (DataRow row in VPB.tbBilant20_micro.Rows)
                     {
                         ++num1;
                         wprogres1.UpdateProgres(num1, VPB.tbBilant20_micro.Rows.Count);
                         wprogres1.Show();
-                        colorRand = row["rand"].ToString().Trim();
+                        col_rand = row["rand"].ToString().Trim();
                         colorExpresie = row["expresie_formula"].ToString().Trim();
                         if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
@@ -164,12 +164,12 @@ namespace TelviRo
                     SumareRanduri(VPB.tbBilant20_micro);
                     foreach (DataRow row in VPB.tbBilant20_micro.Rows)
                     {
-                        colorRand = row["rand"].ToString().Trim();
-                        if (colorRand == "8")
+                        col_rand = row["rand"].ToString().Trim();
+                        if (col_rand == "8")
                         {
                             memo_Profit = Convert.ToDecimal(row["sold_fin"]);
                         }
-                        if (colorRand == "9")
+                        if (col_rand == "9")
                         {
                             memo_Pierdere = Convert.ToDecimal(row["sold_fin"]);
                         }
@@ -199,19 +199,19 @@ namespace TelviRo
                 if (tipBalanta != null && tipBalanta_veche != null)
                 {
                     int num1 = 0;
-                    string colorRand = "";
+                    string col_rand = "";
                     string colorExpresie = "";
 
                     //formular 30_1 - randurile 1-3 - complicate
                     foreach (DataRow row in VPB.tbBilant30_1.Rows)
                     {
-                        colorRand = row["rand"].ToString().Trim();
+                        col_rand = row["rand"].ToString().Trim();
                         // Row 1 is filled only for a positive profit, row 2 only for a positive
                         // loss, and row 3 only when both are exactly zero. When only profit is
                         // set, the other two rows keep whatever they held before.
                         if (memo_Profit > 0.0M)
                         {
-                            if (colorRand == "1")
+                            if (col_rand == "1")
                             {
                                 row["nr_unitati"] = 1;
                                 row["sume"] = memo_Profit;
@@ -219,7 +219,7 @@ namespace TelviRo
                         }
                         if (memo_Pierdere > 0.0M)
                         {
-                            if (colorRand == "2")
+                            if (col_rand == "2")
                             {
                                 row["nr_unitati"] = 1;
                                 row["sume"] = memo_Pierdere;
@@ -227,7 +227,7 @@ namespace TelviRo
                         }
                         if (memo_Profit == 0.0M && memo_Pierdere == 0.0M)
                         {
-                            if (colorRand == "3")
+                            if (col_rand == "3")
                             {
                                 row["nr_unitati"] = 1;
                                 row["sume"] = 0;
@@ -244,7 +244,7 @@ namespace TelviRo
                         wprogres1.UpdateProgres(num1, VPB.tbBilant30_5.Rows.Count);
                         wprogres1.Show();
 
-                        colorRand = row["rand"].ToString().Trim();
+                        col_rand = row["rand"].ToString().Trim();
                         colorExpresie = row["expresie_formula"].ToString().Trim();
                         if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
@@ -260,7 +260,7 @@ namespace TelviRo
                         wprogres1.UpdateProgres(num1, VPB.tbBilant30_8.Rows.Count);
                         wprogres1.Show();
 
-                        colorRand = row["rand"].ToString().Trim();
+                        col_rand = row["rand"].ToString().Trim();
                         colorExpresie = row["expresie_formula"].ToString().Trim();
                         if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
