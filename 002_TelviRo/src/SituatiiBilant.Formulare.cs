@@ -26,7 +26,7 @@ namespace TelviRo
                 {
                     int num1 = 0;
                     string col_rand = "";
-                    string colorExpresie = "";
+                    string col_expresie = "";
                     DataTable dataTable = VPB.Entitate == 1 ? VPB.tbBilant10_BL : VPB.tbBilant10_BS;
                     foreach (DataRow row in dataTable.Rows)
                     {
@@ -34,19 +34,19 @@ namespace TelviRo
                         wprogres1.UpdateProgres(num1, dataTable.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
+                        col_expresie = row["expresie_formula"].ToString().Trim();
                         // Only the letters of the formula are checked. A formula whose letters
                         // contain "rr" is taken as a total built from other rows, so it is skipped
                         // here and filled by SumareRanduri. For example "rr1+rr2" leaves "rrrr",
                         // which matches. "r1-r2" also matches, because the digits between the two
                         // r's are dropped.
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
                             // Entity 1 and the others use different F10 layouts, but both read the
                             // opening ("I") and final ("FIN") balances of the latest trial
                             // balance.
-                            row["sold_ini"] = Fbilant.SumaBilant("I", tipBalanta, colorExpresie);
-                            row["sold_fin"] = Fbilant.SumaBilant("FIN", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("I", tipBalanta, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("FIN", tipBalanta, col_expresie);
                         }
                     }
 
@@ -88,18 +88,18 @@ namespace TelviRo
                 {
                     int num1 = 0;
                     string col_rand = "";
-                    string colorExpresie = "";
+                    string col_expresie = "";
                     foreach (DataRow row in VPB.tbBilant20.Rows)
                     {
                         ++num1;
                         wprogres1.UpdateProgres(num1, VPB.tbBilant20.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
@@ -146,18 +146,18 @@ namespace TelviRo
                 {
                     int num1 = 0;
                     string col_rand = "";
-                    string colorExpresie = "";
+                    string col_expresie = "";
                     foreach (DataRow row in VPB.tbBilant20_micro.Rows)
                     {
                         ++num1;
                         wprogres1.UpdateProgres(num1, VPB.tbBilant20_micro.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
@@ -200,7 +200,7 @@ namespace TelviRo
                 {
                     int num1 = 0;
                     string col_rand = "";
-                    string colorExpresie = "";
+                    string col_expresie = "";
 
                     //formular 30_1 - randurile 1-3 - complicate
                     foreach (DataRow row in VPB.tbBilant30_1.Rows)
@@ -245,10 +245,10 @@ namespace TelviRo
                         wprogres1.Show();
 
                         col_rand = row["rand"].ToString().Trim();
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sume"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sume"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
@@ -261,81 +261,81 @@ namespace TelviRo
                         wprogres1.Show();
 
                         col_rand = row["rand"].ToString().Trim();
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
                             // Equity rows use the final balance ("FIN") of each year. The
                             // neighbouring sections use "T".
-                            row["sold_ini"] = Fbilant.SumaBilant("FIN", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = Fbilant.SumaBilant("FIN", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("FIN", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("FIN", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_9*-venit net
                     foreach (DataRow row in VPB.tbBilant30_9.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_12* - rezerve
                     foreach (DataRow row in VPB.tbBilant30_12.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_15* - rezultatul reportat
                     foreach (DataRow row in VPB.tbBilant30_15.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_16* - rezultatul reportat provenit din adoptarea pentru prima data
                     foreach (DataRow row in VPB.tbBilant30_16.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
                             // This section passes lower-case "fin". Whether this matches "FIN"
                             // depends on how SumaBilant compares the code.
-                            row["sold_ini"] = Fbilant.SumaBilant("fin", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = Fbilant.SumaBilant("fin", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("fin", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("fin", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_18* - venituri din activitati agricole
                     foreach (DataRow row in VPB.tbBilant30_18.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_19* - Rezultatul exercitiului financiar
                     foreach (DataRow row in VPB.tbBilant30_19.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(colorExpresie.Where(char.IsLetter).ToArray()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
