@@ -115,23 +115,23 @@ namespace TelviRo
         {
             int iPerNet = 0;
             int iProfNet = 0;
-            int rFETF = 0;
+            int iCifraAfaceri = 0;
             if (VPB.Entitate != 3)
             {
-                rFETF = Convert.ToInt32(VPB.tbBilant20.Select("rand in (1)")[0]["sold_fin"]);
+                iCifraAfaceri = Convert.ToInt32(VPB.tbBilant20.Select("rand in (1)")[0]["sold_fin"]);
                 iProfNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (69)")[0]["sold_fin"]);
                 iPerNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (70)")[0]["sold_fin"]);
             }
             else
             {
-                rFETF = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (1)")[0]["sold_fin"]);
+                iCifraAfaceri = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (1)")[0]["sold_fin"]);
                 iProfNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (8)")[0]["sold_fin"]);
                 iPerNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (9)")[0]["sold_fin"]);
             }
             // The format groups thousands with spaces, for example 1234567 becomes "1 234 567" and
             // 0 becomes "0". Convert.ToInt32 rounds a fractional balance to the nearest integer,
             // and [0] throws when the row is missing.
-            string letiesti = rFETF.ToString("# ### ##0").Trim();
+            string letiesti = iCifraAfaceri.ToString("# ### ##0").Trim();
             // A positive figure on row 70 (row 9 for micro entities) selects the loss wording and
             // is the amount quoted. Otherwise the profit wording is used with the row 69 (row 8)
             // figure, so when both are zero the text speaks of a profit of 0.
