@@ -131,7 +131,7 @@ namespace TelviRo
             // The format groups thousands with spaces, for example 1234567 becomes "1 234 567" and
             // 0 becomes "0". Convert.ToInt32 rounds a fractional balance to the nearest integer,
             // and [0] throws when the row is missing.
-            string letiesti = iCifraAfaceri.ToString("# ### ##0").Trim();
+            string sCifraAfaceri = iCifraAfaceri.ToString("# ### ##0").Trim();
             // A positive figure on row 70 (row 9 for micro entities) selects the loss wording and
             // is the amount quoted. Otherwise the profit wording is used with the row 69 (row 8)
             // figure, so when both are zero the text speaks of a profit of 0.
@@ -162,7 +162,7 @@ namespace TelviRo
                                                                                                        s, Environment.NewLine, sediu, contact, Environment.NewLine, capsocFirma))),
                                     new XElement("Titlu", new XElement("TitluPrimar", "PROPUNERE DE DISTRIBUIRE A PROFITULUI REALIZAT SAU ACOPERIRE A PIERDERILOR"), new XElement("Subtitlu", "IN EXERCITIUL FINANCIAR  " + VPB.An)),
                                     new XElement("B",
-                                                new XElement("B1", VPB.numeFirma + ", având ca obiect principal de activitate " + VPB.Caen + " - " + numeActivitate + ", a realizat în anul " + VPB.An + " o cifra de afaceri de " + letiesti + " lei."),
+                                                new XElement("B1", VPB.numeFirma + ", având ca obiect principal de activitate " + VPB.Caen + " - " + numeActivitate + ", a realizat în anul " + VPB.An + " o cifra de afaceri de " + sCifraAfaceri + " lei."),
                                                 new XElement("B2", "In urma activitatii desfasurate de societate, aceasta a obtinut " + sProfPer + " de " + sProfetiesti + " lei" + proPer)),
                                     new XElement("Subsol",
                                                 new XElement("Angajat1", "Administrator,"),
