@@ -24,14 +24,14 @@ namespace TelviRo
                 DataTable tipBalanta = this.TipBalanta("ultima", true);
                 if (tipBalanta != null)
                 {
-                    int num1 = 0;
+                    int nrRand = 0;
                     string col_rand = "";
                     string col_expresie = "";
                     DataTable dataTable = VPB.Entitate == 1 ? VPB.tbBilant10_BL : VPB.tbBilant10_BS;
                     foreach (DataRow row in dataTable.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, dataTable.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, dataTable.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
@@ -86,13 +86,13 @@ namespace TelviRo
                 DataTable tipBalanta_veche = this.TipBalanta("veche", true);
                 if (tipBalanta != null && tipBalanta_veche != null)
                 {
-                    int num1 = 0;
+                    int nrRand = 0;
                     string col_rand = "";
                     string col_expresie = "";
                     foreach (DataRow row in VPB.tbBilant20.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant20.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant20.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
@@ -144,13 +144,13 @@ namespace TelviRo
                 DataTable tipBalanta_veche = this.TipBalanta("veche", false);
                 if (tipBalanta != null && tipBalanta_veche != null)
                 {
-                    int num1 = 0;
+                    int nrRand = 0;
                     string col_rand = "";
                     string col_expresie = "";
                     foreach (DataRow row in VPB.tbBilant20_micro.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant20_micro.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant20_micro.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
@@ -198,7 +198,7 @@ namespace TelviRo
                 DataTable tipBalanta_veche = this.TipBalanta("veche", false);
                 if (tipBalanta != null && tipBalanta_veche != null)
                 {
-                    int num1 = 0;
+                    int nrRand = 0;
                     string col_rand = "";
                     string col_expresie = "";
 
@@ -238,10 +238,10 @@ namespace TelviRo
                     //formular 30_5* - dividende
                     foreach (DataRow row in VPB.tbBilant30_5.Rows)
                     {
-                        // num1 is not reset before this loop. The 30_8 section below resets it so
+                        // nrRand is not reset before this loop. The 30_8 section below resets it so
                         // its progress restarts at zero.
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant30_5.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant30_5.Rows.Count);
                         wprogres1.Show();
 
                         col_rand = row["rand"].ToString().Trim();
@@ -253,11 +253,11 @@ namespace TelviRo
                     }
 
                     //formular 30_8* - capital propriu
-                    num1 = 0;
+                    nrRand = 0;
                     foreach (DataRow row in VPB.tbBilant30_8.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant30_8.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant30_8.Rows.Count);
                         wprogres1.Show();
 
                         col_rand = row["rand"].ToString().Trim();
@@ -370,15 +370,15 @@ namespace TelviRo
                 DataTable tipBalanta = this.TipBalanta("ultima", true);
                 if (tipBalanta != null)
                 {
-                    int num1 = 0;
+                    int nrRand = 0;
                     string col_rand = "";
                     string col_expresie = "";
                     string col_expresie_2 = "";
 
                     foreach (DataRow row in VPB.tbBilant40_1.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant40_1.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant40_1.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
@@ -392,11 +392,11 @@ namespace TelviRo
                         row["sold_fin"]  = Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["cresteri"]) - Convert.ToInt32(row["reduceri"]);
                     }
 
-                    num1 = 0;
+                    nrRand = 0;
                     foreach (DataRow row in VPB.tbBilant40_2.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant40_2.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant40_2.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
@@ -407,11 +407,11 @@ namespace TelviRo
                         row["sold_fin"]          = Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["amort_curs_an"]) - Convert.ToInt32(row["amort_imob"]);
                     }
 
-                    num1 = 0;
+                    nrRand = 0;
                     foreach (DataRow row in VPB.tbBilant40_3.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant40_3.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant40_3.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
