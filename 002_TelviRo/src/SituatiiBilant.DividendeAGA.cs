@@ -143,10 +143,10 @@ namespace TelviRo
             var cfxml = new string(CodFiscal.Where(c => char.IsDigit(c)).ToArray());
             // The proposal file name carries the year end, so running it again for the same year
             // replaces the previous file.
-            var fisXML = VPB.adresaPDF + "PropunereDistribuireDividende_" + cfxml + "_31.12." + VPB.An + ".pdf";
+            var fisPDF = VPB.adresaPDF + "PropunereDistribuireDividende_" + cfxml + "_31.12." + VPB.An + ".pdf";
             var DocPdfTemplate = VPB.adresaBaza + @"RpAdm_HotA_Divid.pdf";
             // The .xdp takes the same base name as the PDF, which is what the href relies on.
-            var fisinXML = fisXML.Replace(".pdf", ".xdp");
+            var fisinXML = fisPDF.Replace(".pdf", ".xdp");
             string s = VPB.numeFirma + ", c.f. " + CodFiscal + ", r.c. " + VPB.nrRegCom + " ";
             // Each optional address part ends in ", " and is left out entirely when empty, so the
             // address holds no empty "bl." or "ap." labels.
@@ -184,13 +184,13 @@ namespace TelviRo
                 + contractshu.ToString() + Environment.NewLine
                 + @"</xfa:data>"
                 + @"</xfa:datasets>"
-                + @"<pdf href=""" + Path.GetFileName(fisXML) + @""" xmlns = ""http://ns.adobe.com/xdp/pdf/""/>"
+                + @"<pdf href=""" + Path.GetFileName(fisPDF) + @""" xmlns = ""http://ns.adobe.com/xdp/pdf/""/>"
                 + @"</xdp:xdp>";
             // The template is copied under the output name before the data file is written, and
             // the .xdp points at it only by file name through the pdf href. Both files must
             // therefore stay in the same folder. An existing PDF of the same name is overwritten,
             // and if parsing below throws, the copied PDF is left without its .xdp.
-            try { File.Copy(DocPdfTemplate, fisXML, true); } catch (IOException ex) { Erori.FErr(ex, true); return; }
+            try { File.Copy(DocPdfTemplate, fisPDF, true); } catch (IOException ex) { Erori.FErr(ex, true); return; }
             if (File.Exists(fisinXML))
                 File.Delete(fisinXML);
             // XElement.ToString escapes text content, so a company name containing "&" or "<"
@@ -225,9 +225,9 @@ namespace TelviRo
             string sProfetiesti = (iPerNet > 0 ? iPerNet : iProfNet).ToString("# ### ##0").Trim();
             var cfxml = new string(CodFiscal.Where(c => char.IsDigit(c)).ToArray());
             // This name carries only the year, so one resolution is kept per company and year.
-            var fisXML = VPB.adresaPDF + "HotarareAGA_" + cfxml + "_" + VPB.An + ".pdf";
+            var fisPDF = VPB.adresaPDF + "HotarareAGA_" + cfxml + "_" + VPB.An + ".pdf";
             var DocPdfTemplate = VPB.adresaBaza + @"RpAdm_HotA_Divid.pdf";
-            var fisinXML = fisXML.Replace(".pdf", ".xdp");
+            var fisinXML = fisPDF.Replace(".pdf", ".xdp");
             string data = DateTime.Today.ToString("dd/MM/yyyy");
             string s = VPB.numeFirma + ", c.f. " + CodFiscal + ", r.c. " + VPB.nrRegCom + " ";
             string bl = (!string.IsNullOrEmpty(VPB.blocFirma) ? "bl. " + VPB.blocFirma + ", " : "");
@@ -271,9 +271,9 @@ namespace TelviRo
                 + contractshu.ToString() + Environment.NewLine
                 + @"</xfa:data>"
                 + @"</xfa:datasets>"
-                + @"<pdf href=""" + Path.GetFileName(fisXML) + @""" xmlns = ""http://ns.adobe.com/xdp/pdf/""/>"
+                + @"<pdf href=""" + Path.GetFileName(fisPDF) + @""" xmlns = ""http://ns.adobe.com/xdp/pdf/""/>"
                 + @"</xdp:xdp>";
-            try { File.Copy(DocPdfTemplate, fisXML, true); } catch (IOException ex) { Erori.FErr(ex, true); return; }
+            try { File.Copy(DocPdfTemplate, fisPDF, true); } catch (IOException ex) { Erori.FErr(ex, true); return; }
             if (File.Exists(fisinXML))
                 File.Delete(fisinXML);
             xml.LoadXml(xdp);
