@@ -137,7 +137,7 @@ namespace TelviRo
             // figure, so when both are zero the text speaks of a profit of 0.
             string sProfPer = iPerNet > 0 ? "o pierdere neta" : "un profit net";
             string proPer = iPerNet > 0 ? ", care va fi acoperita din profitul exercitiilor viitoare, conform Hotararii Adunarii Generale a Actionarilor." : ". Profitul a fost obtinut din activitatea de exploatare, si ne propunem repartizarea acestuia pe dividende, conform Hotararii Adunarii Generale a Actionarilor.";
-            string sProfetiesti = (iPerNet > 0 ? iPerNet : iProfNet).ToString("# ### ##0").Trim();
+            string sSumaProfPer = (iPerNet > 0 ? iPerNet : iProfNet).ToString("# ### ##0").Trim();
             // Only the digits of the fiscal code go into the file name, for example "RO 1234"
             // gives "1234".
             var cfxml = new string(CodFiscal.Where(c => char.IsDigit(c)).ToArray());
@@ -163,7 +163,7 @@ namespace TelviRo
                                     new XElement("Titlu", new XElement("TitluPrimar", "PROPUNERE DE DISTRIBUIRE A PROFITULUI REALIZAT SAU ACOPERIRE A PIERDERILOR"), new XElement("Subtitlu", "IN EXERCITIUL FINANCIAR  " + VPB.An)),
                                     new XElement("B",
                                                 new XElement("B1", VPB.numeFirma + ", având ca obiect principal de activitate " + VPB.Caen + " - " + numeActivitate + ", a realizat în anul " + VPB.An + " o cifra de afaceri de " + sCifraAfaceri + " lei."),
-                                                new XElement("B2", "In urma activitatii desfasurate de societate, aceasta a obtinut " + sProfPer + " de " + sProfetiesti + " lei" + proPer)),
+                                                new XElement("B2", "In urma activitatii desfasurate de societate, aceasta a obtinut " + sProfPer + " de " + sSumaProfPer + " lei" + proPer)),
                                     new XElement("Subsol",
                                                 new XElement("Angajat1", "Administrator,"),
                                                 new XElement("Angajat2", VPB.Administrator ?? "")
@@ -222,7 +222,7 @@ namespace TelviRo
             string proPer = iPerNet > 0 ? "sa fie recuperata din profitul exercitiilor financiare viitoare." : "sa fie utilizat pentru acoperirea pierderii contabile, daca este cazul, diferenta ramând ca profit nerepartizat ce va fi repartizat la o data ulterioara.";
             // Same selection as in the proposal: a positive row 70 or row 9 figure is quoted as a
             // loss, otherwise the profit figure is used.
-            string sProfetiesti = (iPerNet > 0 ? iPerNet : iProfNet).ToString("# ### ##0").Trim();
+            string sSumaProfPer = (iPerNet > 0 ? iPerNet : iProfNet).ToString("# ### ##0").Trim();
             var cfxml = new string(CodFiscal.Where(c => char.IsDigit(c)).ToArray());
             // This name carries only the year, so one resolution is kept per company and year.
             var fisPDF = VPB.adresaPDF + "HotarareAGA_" + cfxml + "_" + VPB.An + ".pdf";
@@ -249,7 +249,7 @@ namespace TelviRo
                                                 new XElement("B2", "1. Hotararea modului de repartizare a rezultatului net pe anul " + VPB.An + ". " + Environment.NewLine +
                                                 "2. Aprobarea bilantului contabil si a contului de profit si pierdere pe anul " + VPB.An + "." + Environment.NewLine + Environment.NewLine +
                                                 "Asociatii/Actionarii: " + VPB.Administrator + Environment.NewLine + Environment.NewLine +
-                                                "au hotarat ca " + sProfPer + " de societate pe anul " + VPB.An + ", în suma de " + sProfetiesti + " lei " + proPer),
+                                                "au hotarat ca " + sProfPer + " de societate pe anul " + VPB.An + ", în suma de " + sSumaProfPer + " lei " + proPer),
                                                 new XElement("B3", "Adunarea Generala a Actionarilor/Asociatilor a aprobat bilantul contabil si contul de profit si pierdere pe anul " + VPB.An +
                                                 " (în conformitate cu reglementarile privind principalele aspecte legate de întocmirea şi depunerea situatiilor financiare anuale şi a raportarilor contabile anuale ale operatorilor economici la unitatile teritoriale ale Ministerului Finantelor Publice – DGRFP/AJFP.")
                                                 ),
