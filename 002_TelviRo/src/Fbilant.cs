@@ -1834,15 +1834,6 @@ namespace TelviRo
         {
             try
             {
-                var element = Regex.Split(Formula, @"\D+").Where(x => !string.IsNullOrEmpty(x)).ToArray();
-                string conturi = "";
-                string es = "";
-                foreach (string e in element)
-                {
-                    conturi = conturi + es + e;
-                    es = ",";
-                }
-
                 // Splitting on ')' leaves each piece holding its own sign and its account. "(201,
                 // d) - (2801, c)" becomes "(201, d" and " - (2801, c". The first piece has no sign
                 // and counts as added. Text after the last ')' becomes a leftover piece such as "
@@ -1921,13 +1912,13 @@ namespace TelviRo
                                 continue;
                         }
 
-                        var conturi44 = Balanta.Select(expr);
+                        var randuriCont = Balanta.Select(expr);
 
                         // CopyToDataTable throws on an empty row set, so it is only called when
                         // Select found rows.
-                        if (conturi44.Length > 0)
+                        if (randuriCont.Length > 0)
                         {
-                            var fila = conturi44.CopyToDataTable();
+                            var fila = randuriCont.CopyToDataTable();
                             // A sum over a column whose values are all null returns DBNull.
                             // Convert.ToDecimal then throws, which ends in the catch and a result
                             // of 0.

@@ -24,29 +24,29 @@ namespace TelviRo
                 DataTable tipBalanta = this.TipBalanta("ultima", true);
                 if (tipBalanta != null)
                 {
-                    int num1 = 0;
-                    string colorRand = "";
-                    string colorExpresie = "";
+                    int nrRand = 0;
+                    string col_rand = "";
+                    string col_expresie = "";
                     DataTable dataTable = VPB.Entitate == 1 ? VPB.tbBilant10_BL : VPB.tbBilant10_BS;
                     foreach (DataRow row in dataTable.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, dataTable.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, dataTable.Rows.Count);
                         wprogres1.Show();
-                        colorRand = row["rand"].ToString().Trim();
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
+                        col_rand = row["rand"].ToString().Trim();
+                        col_expresie = row["expresie_formula"].ToString().Trim();
                         // Only the letters of the formula are checked. A formula whose letters
                         // contain "rr" is taken as a total built from other rows, so it is skipped
                         // here and filled by SumareRanduri. For example "rr1+rr2" leaves "rrrr",
                         // which matches. "r1-r2" also matches, because the digits between the two
                         // r's are dropped.
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
                             // Entity 1 and the others use different F10 layouts, but both read the
                             // opening ("I") and final ("FIN") balances of the latest trial
                             // balance.
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("I", tipBalanta, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("FIN", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("I", tipBalanta, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("FIN", tipBalanta, col_expresie);
                         }
                     }
 
@@ -86,37 +86,37 @@ namespace TelviRo
                 DataTable tipBalanta_veche = this.TipBalanta("veche", true);
                 if (tipBalanta != null && tipBalanta_veche != null)
                 {
-                    int num1 = 0;
-                    string colorRand = "";
-                    string colorExpresie = "";
+                    int nrRand = 0;
+                    string col_rand = "";
+                    string col_expresie = "";
                     foreach (DataRow row in VPB.tbBilant20.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant20.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant20.Rows.Count);
                         wprogres1.Show();
-                        colorRand = row["rand"].ToString().Trim();
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        col_rand = row["rand"].ToString().Trim();
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     SumareRanduri(VPB.tbBilant20);
                     foreach (DataRow row in VPB.tbBilant20.Rows)
                     {
-                        colorRand = row["rand"].ToString().Trim();
+                        col_rand = row["rand"].ToString().Trim();
                         // Rows 69 and 70 hold profit and loss. They are kept in memo_Profit and
                         // memo_Pierdere for CalculF30, so F20 must be computed before F30. The
                         // value is read after SumareRanduri has summed these total rows.
-                        if (colorRand == "69")
+                        if (col_rand == "69")
                         {
                             // Convert.ToDecimal throws on DBNull, and the exception ends up in
                             // Erori.FErr.
                             memo_Profit = Convert.ToDecimal(row["sold_fin"]);
                         }
-                        if (colorRand == "70")
+                        if (col_rand == "70")
                         {
                             memo_Pierdere = Convert.ToDecimal(row["sold_fin"]);
                         }
@@ -144,32 +144,32 @@ namespace TelviRo
                 DataTable tipBalanta_veche = this.TipBalanta("veche", false);
                 if (tipBalanta != null && tipBalanta_veche != null)
                 {
-                    int num1 = 0;
-                    string colorRand = "";
-                    string colorExpresie = "";
+                    int nrRand = 0;
+                    string col_rand = "";
+                    string col_expresie = "";
                     foreach (DataRow row in VPB.tbBilant20_micro.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant20_micro.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant20_micro.Rows.Count);
                         wprogres1.Show();
-                        colorRand = row["rand"].ToString().Trim();
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        col_rand = row["rand"].ToString().Trim();
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     SumareRanduri(VPB.tbBilant20_micro);
                     foreach (DataRow row in VPB.tbBilant20_micro.Rows)
                     {
-                        colorRand = row["rand"].ToString().Trim();
-                        if (colorRand == "8")
+                        col_rand = row["rand"].ToString().Trim();
+                        if (col_rand == "8")
                         {
                             memo_Profit = Convert.ToDecimal(row["sold_fin"]);
                         }
-                        if (colorRand == "9")
+                        if (col_rand == "9")
                         {
                             memo_Pierdere = Convert.ToDecimal(row["sold_fin"]);
                         }
@@ -198,39 +198,39 @@ namespace TelviRo
                 DataTable tipBalanta_veche = this.TipBalanta("veche", false);
                 if (tipBalanta != null && tipBalanta_veche != null)
                 {
-                    int num1 = 0;
-                    string colorRand = "";
-                    string colorExpresie = "";
+                    int nrRand = 0;
+                    string col_rand = "";
+                    string col_expresie = "";
 
                     //formular 30_1 - randurile 1-3 - complicate
                     foreach (DataRow row in VPB.tbBilant30_1.Rows)
                     {
-                        colorRand = row["rand"].ToString().Trim();
+                        col_rand = row["rand"].ToString().Trim();
                         // Row 1 is filled only for a positive profit, row 2 only for a positive
                         // loss, and row 3 only when both are exactly zero. When only profit is
                         // set, the other two rows keep whatever they held before.
                         if (memo_Profit > 0.0M)
                         {
-                            if (colorRand == "1")
+                            if (col_rand == "1")
                             {
-                                row["nr_unitati"] = (object)1;
-                                row["sume"] = (object)memo_Profit;
+                                row["nr_unitati"] = 1;
+                                row["sume"] = memo_Profit;
                             }
                         }
                         if (memo_Pierdere > 0.0M)
                         {
-                            if (colorRand == "2")
+                            if (col_rand == "2")
                             {
-                                row["nr_unitati"] = (object)1;
-                                row["sume"] = (object)memo_Pierdere;
+                                row["nr_unitati"] = 1;
+                                row["sume"] = memo_Pierdere;
                             }
                         }
                         if (memo_Profit == 0.0M && memo_Pierdere == 0.0M)
                         {
-                            if (colorRand == "3")
+                            if (col_rand == "3")
                             {
-                                row["nr_unitati"] = (object)1;
-                                row["sume"] = (object)0;
+                                row["nr_unitati"] = 1;
+                                row["sume"] = 0;
                             }
                         }
                     }
@@ -238,104 +238,104 @@ namespace TelviRo
                     //formular 30_5* - dividende
                     foreach (DataRow row in VPB.tbBilant30_5.Rows)
                     {
-                        // num1 is not reset before this loop. The 30_8 section below resets it so
+                        // nrRand is not reset before this loop. The 30_8 section below resets it so
                         // its progress restarts at zero.
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant30_5.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant30_5.Rows.Count);
                         wprogres1.Show();
 
-                        colorRand = row["rand"].ToString().Trim();
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        col_rand = row["rand"].ToString().Trim();
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sume"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sume"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_8* - capital propriu
-                    num1 = 0;
+                    nrRand = 0;
                     foreach (DataRow row in VPB.tbBilant30_8.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant30_8.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant30_8.Rows.Count);
                         wprogres1.Show();
 
-                        colorRand = row["rand"].ToString().Trim();
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        col_rand = row["rand"].ToString().Trim();
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
                             // Equity rows use the final balance ("FIN") of each year. The
                             // neighbouring sections use "T".
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("FIN", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("FIN", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("FIN", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("FIN", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_9*-venit net
                     foreach (DataRow row in VPB.tbBilant30_9.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_12* - rezerve
                     foreach (DataRow row in VPB.tbBilant30_12.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_15* - rezultatul reportat
                     foreach (DataRow row in VPB.tbBilant30_15.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_16* - rezultatul reportat provenit din adoptarea pentru prima data
                     foreach (DataRow row in VPB.tbBilant30_16.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
                             // This section passes lower-case "fin". Whether this matches "FIN"
                             // depends on how SumaBilant compares the code.
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("fin", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("fin", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("fin", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("fin", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_18* - venituri din activitati agricole
                     foreach (DataRow row in VPB.tbBilant30_18.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
                     //formular 30_19* - Rezultatul exercitiului financiar
                     foreach (DataRow row in VPB.tbBilant30_19.Rows)
                     {
-                        colorExpresie = row["expresie_formula"].ToString().Trim();
-                        if (!new string(((IEnumerable<char>)colorExpresie).Where<char>(new Func<char, bool>(char.IsLetter)).ToArray<char>()).Contains("rr"))
+                        col_expresie = row["expresie_formula"].ToString().Trim();
+                        if (!new string(col_expresie.Where(char.IsLetter).ToArray()).Contains("rr"))
                         {
-                            row["sold_ini"] = (object)Fbilant.SumaBilant("T", tipBalanta_veche, colorExpresie);
-                            row["sold_fin"] = (object)Fbilant.SumaBilant("T", tipBalanta, colorExpresie);
+                            row["sold_ini"] = Fbilant.SumaBilant("T", tipBalanta_veche, col_expresie);
+                            row["sold_fin"] = Fbilant.SumaBilant("T", tipBalanta, col_expresie);
                         }
                     }
 
@@ -370,56 +370,56 @@ namespace TelviRo
                 DataTable tipBalanta = this.TipBalanta("ultima", true);
                 if (tipBalanta != null)
                 {
-                    int num1 = 0;
+                    int nrRand = 0;
                     string col_rand = "";
                     string col_expresie = "";
                     string col_expresie_2 = "";
 
                     foreach (DataRow row in VPB.tbBilant40_1.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant40_1.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant40_1.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
                         col_expresie_2 = row["expresie_formula_2"].ToString().Trim();
-                        row["sold_ini"]  = (object)Fbilant.SumaBilant("I", tipBalanta, col_expresie);
-                        row["cresteri"]  = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
-                        row["reduceri"]  = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
+                        row["sold_ini"]  = Fbilant.SumaBilant("I", tipBalanta, col_expresie);
+                        row["cresteri"]  = Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
+                        row["reduceri"]  = Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
                         // Convert.ToInt32 rounds decimal values to whole numbers, and it throws if
                         // a value is outside the int range or DBNull. That exception is caught
                         // below.
-                        row["sold_fin"]  = (object)(Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["cresteri"]) - Convert.ToInt32(row["reduceri"]));
+                        row["sold_fin"]  = Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["cresteri"]) - Convert.ToInt32(row["reduceri"]);
                     }
 
-                    num1 = 0;
+                    nrRand = 0;
                     foreach (DataRow row in VPB.tbBilant40_2.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant40_2.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant40_2.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
                         col_expresie_2 = row["expresie_formula_2"].ToString().Trim();
-                        row["sold_ini"]          = (object)Fbilant.SumaBilant("I", tipBalanta, col_expresie);
-                        row["amort_curs_an"]     = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
-                        row["amort_imob"]        = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
-                        row["sold_fin"]          = (object)(Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["amort_curs_an"]) - Convert.ToInt32(row["amort_imob"]));
+                        row["sold_ini"]          = Fbilant.SumaBilant("I", tipBalanta, col_expresie);
+                        row["amort_curs_an"]     = Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
+                        row["amort_imob"]        = Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
+                        row["sold_fin"]          = Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["amort_curs_an"]) - Convert.ToInt32(row["amort_imob"]);
                     }
 
-                    num1 = 0;
+                    nrRand = 0;
                     foreach (DataRow row in VPB.tbBilant40_3.Rows)
                     {
-                        ++num1;
-                        wprogres1.UpdateProgres(num1, VPB.tbBilant40_3.Rows.Count);
+                        ++nrRand;
+                        wprogres1.UpdateProgres(nrRand, VPB.tbBilant40_3.Rows.Count);
                         wprogres1.Show();
                         col_rand = row["rand"].ToString().Trim();
                         col_expresie = row["expresie_formula"].ToString().Trim();
                         col_expresie_2 = row["expresie_formula_2"].ToString().Trim();
-                        row["sold_ini"]          = (object)Fbilant.SumaBilant("I", tipBalanta, col_expresie);
-                        row["ajust_curs_an"]     = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
-                        row["ajust_reluate"]     = (object)Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
-                        row["sold_fin"]          = (object)(Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["ajust_curs_an"]) - Convert.ToInt32(row["ajust_reluate"]));
+                        row["sold_ini"]          = Fbilant.SumaBilant("I", tipBalanta, col_expresie);
+                        row["ajust_curs_an"]     = Fbilant.SumaBilant("AN", tipBalanta, col_expresie);
+                        row["ajust_reluate"]     = Fbilant.SumaBilant("AN", tipBalanta, col_expresie_2);
+                        row["sold_fin"]          = Convert.ToInt32(row["sold_ini"]) + Convert.ToInt32(row["ajust_curs_an"]) - Convert.ToInt32(row["ajust_reluate"]);
                     }
                     
                     // Row totals run after all three tables have their final balances, because
@@ -487,17 +487,17 @@ namespace TelviRo
             //f40_1
             foreach (DataRow rowF401 in VPB.tbBilant40_1.Rows)
             {
-                rowF401["sold_fin"] = (object)(Convert.ToInt32(rowF401["sold_ini"]) + Convert.ToInt32(rowF401["cresteri"]) - Convert.ToInt32(rowF401["reduceri"]));
+                rowF401["sold_fin"] = Convert.ToInt32(rowF401["sold_ini"]) + Convert.ToInt32(rowF401["cresteri"]) - Convert.ToInt32(rowF401["reduceri"]);
             }
             //f40_2
             foreach (DataRow rowF402 in VPB.tbBilant40_2.Rows)
             {
-                rowF402["sold_fin"] = (object)(Convert.ToInt32(rowF402["sold_ini"]) + Convert.ToInt32(rowF402["amort_curs_an"]) - Convert.ToInt32(rowF402["amort_imob"]));
+                rowF402["sold_fin"] = Convert.ToInt32(rowF402["sold_ini"]) + Convert.ToInt32(rowF402["amort_curs_an"]) - Convert.ToInt32(rowF402["amort_imob"]);
             }
             //f40_3
             foreach (DataRow rowF403 in VPB.tbBilant40_3.Rows)
             {
-                rowF403["sold_fin"] = (object)(Convert.ToInt32(rowF403["sold_ini"]) + Convert.ToInt32(rowF403["ajust_curs_an"]) - Convert.ToInt32(rowF403["ajust_reluate"]));
+                rowF403["sold_fin"] = Convert.ToInt32(rowF403["sold_ini"]) + Convert.ToInt32(rowF403["ajust_curs_an"]) - Convert.ToInt32(rowF403["ajust_reluate"]);
             }
         }
 
@@ -536,7 +536,7 @@ namespace TelviRo
         private void DeclaratieInactivitate_Click(object sender, EventArgs e)
         {
             string locPdf = "DI_S1046_XML_inactivitate_050324.pdf";
-            string p1 = VPB.adresaBaza + "" + locPdf;
+            string p1 = VPB.adresaBaza + locPdf;
             string p2 = VPB.adresaPDF + "DI_" + cui + "_" + VPB.An + "_12.pdf";
             string p3 = p2.Replace(".pdf", ".xdp");
             if (!File.Exists(p1))
@@ -558,16 +558,14 @@ namespace TelviRo
             // Slot 1 is left null here and filled with the identification element below. This
             // keeps codF1 first inside form1.
             object[] element1 = new object[] {
-            new XElement(((XName) "codF1"), (object) new XElement((XName) "d_rec", (object) "0"), (object) new XElement((XName) "luna_r", (object) "12"), (object) new XElement((XName) "TipBIL", (object) "DI")),
+            new XElement("codF1", new XElement("d_rec", "0"), new XElement("luna_r", "12"), new XElement("TipBIL", "DI")),
             null
             };
-            object[] objArray = element1;
-            int index = 1;
             // Null fields become empty strings, so every element is always present in the data.
             // data_S is always the last day of the year, for example "31.12." plus the year.
-            XElement xelement = new XElement((XName) "date_identificare", (object) new XElement((XName) "DENI", (object) (VPB.numeFirma == null ? "" : VPB.numeFirma)), (object) new XElement((XName) "AP_LOCALITATE", (object) (VPB.locaFirma == null ? "" : VPB.locaFirma)), (object) new XElement((XName) "AP_BLOC", (object) (VPB.blocFirma == null ? "" : VPB.blocFirma)), (object) new XElement((XName) "AP_APART", (object) (VPB.apFirma == null ? "" : VPB.apFirma)), (object) new XElement((XName) "TELEFON", (object) (VPB.telefon == null ? "" : VPB.telefon)), (object) new XElement((XName) "AP_SCARA", (object) (VPB.scFirma == null ? "" : VPB.scFirma)), (object) new XElement((XName) "AP_NR", (object) (VPB.nrFirma == null ? "" : VPB.nrFirma)), (object) new XElement((XName) "AP_STRADA", (object) (VPB.stradaFirma == null ? "" : VPB.stradaFirma)), (object) new XElement((XName) "AP_SECTOR", (object) (VPB.sectorFirma == null ? "" : VPB.sectorFirma)), (object) new XElement((XName) "AP_JUDET", (object) (VPB.judetFirma == null ? "" : VPB.judetFirma)), (object) new XElement((XName) "REG_COM", (object) (VPB.nrRegCom == null ? "" : VPB.nrRegCom)), (object) new XElement((XName) "cif", (object) (cui == null ? "" : cui)), (object) new XElement((XName) "capital", (object)string.Format("{0}", capsocFirma)), (object) new XElement((XName) "NUME1", (object) (VPB.Administrator == null ? "" : VPB.Administrator)), (object) new XElement((XName) "Tip_soc", (object) "1"), (object) new XElement((XName) "an_r", (object) (VPB.An == null ? "" : VPB.An)), (object) new XElement((XName) "data_S", (object) ("31.12." + VPB.An)));
-            objArray[index] = (object) xelement;
-            XElement xmlDate = new XElement(name, objArray);
+            XElement xelement = new XElement("date_identificare", new XElement("DENI", (VPB.numeFirma == null ? "" : VPB.numeFirma)), new XElement("AP_LOCALITATE", (VPB.locaFirma == null ? "" : VPB.locaFirma)), new XElement("AP_BLOC", (VPB.blocFirma == null ? "" : VPB.blocFirma)), new XElement("AP_APART", (VPB.apFirma == null ? "" : VPB.apFirma)), new XElement("TELEFON", (VPB.telefon == null ? "" : VPB.telefon)), new XElement("AP_SCARA", (VPB.scFirma == null ? "" : VPB.scFirma)), new XElement("AP_NR", (VPB.nrFirma == null ? "" : VPB.nrFirma)), new XElement("AP_STRADA", (VPB.stradaFirma == null ? "" : VPB.stradaFirma)), new XElement("AP_SECTOR", (VPB.sectorFirma == null ? "" : VPB.sectorFirma)), new XElement("AP_JUDET", (VPB.judetFirma == null ? "" : VPB.judetFirma)), new XElement("REG_COM", (VPB.nrRegCom == null ? "" : VPB.nrRegCom)), new XElement("cif", (cui == null ? "" : cui)), new XElement("capital", string.Format("{0}", capsocFirma)), new XElement("NUME1", (VPB.Administrator == null ? "" : VPB.Administrator)), new XElement("Tip_soc", "1"), new XElement("an_r", (VPB.An == null ? "" : VPB.An)), new XElement("data_S", ("31.12." + VPB.An)));
+            element1[1] = xelement;
+            XElement xmlDate = new XElement(name, element1);
             XmlDocument xmlDocument = new XmlDocument();
             // The XDP refers to the PDF by file name only. The two files must stay in the same
             // folder for the form to open with its data.

@@ -115,39 +115,38 @@ namespace TelviRo
         {
             int iPerNet = 0;
             int iProfNet = 0;
-            int rFETF = 0;
+            int iCifraAfaceri = 0;
             if (VPB.Entitate != 3)
             {
-                rFETF = Convert.ToInt32(VPB.tbBilant20.Select("rand in (1)")[0]["sold_fin"]);
-                iPerNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (69)")[0]["sold_fin"]);
-                iProfNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (70)")[0]["sold_fin"]);
+                iCifraAfaceri = Convert.ToInt32(VPB.tbBilant20.Select("rand in (1)")[0]["sold_fin"]);
+                iProfNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (69)")[0]["sold_fin"]);
+                iPerNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (70)")[0]["sold_fin"]);
             }
             else
             {
-                rFETF = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (1)")[0]["sold_fin"]);
-                iPerNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (8)")[0]["sold_fin"]);
-                iProfNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (9)")[0]["sold_fin"]);
+                iCifraAfaceri = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (1)")[0]["sold_fin"]);
+                iProfNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (8)")[0]["sold_fin"]);
+                iPerNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (9)")[0]["sold_fin"]);
             }
             // The format groups thousands with spaces, for example 1234567 becomes "1 234 567" and
             // 0 becomes "0". Convert.ToInt32 rounds a fractional balance to the nearest integer,
             // and [0] throws when the row is missing.
-            string letiesti = rFETF.ToString("# ### ##0").Trim();
+            string sCifraAfaceri = iCifraAfaceri.ToString("# ### ##0").Trim();
             // A positive figure on row 70 (row 9 for micro entities) selects the loss wording and
             // is the amount quoted. Otherwise the profit wording is used with the row 69 (row 8)
             // figure, so when both are zero the text speaks of a profit of 0.
-            string sProfPer = iProfNet > 0 ? "o pierdere neta" : "un profit net";
-            string proPer = iProfNet > 0 ? ", care va fi acoperita din profitul exercitiilor viitoare, conform Hotararii Adunarii Generale a Actionarilor." : ". Profitul a fost obtinut din activitatea de exploatare, si ne propunem repartizarea acestuia pe dividende, conform Hotararii Adunarii Generale a Actionarilor.";
-            string sProfetiesti = (iProfNet > 0 ? iProfNet : iPerNet).ToString("# ### ##0").Trim();
+            string sProfPer = iPerNet > 0 ? "o pierdere neta" : "un profit net";
+            string proPer = iPerNet > 0 ? ", care va fi acoperita din profitul exercitiilor viitoare, conform Hotararii Adunarii Generale a Actionarilor." : ". Profitul a fost obtinut din activitatea de exploatare, si ne propunem repartizarea acestuia pe dividende, conform Hotararii Adunarii Generale a Actionarilor.";
+            string sSumaProfPer = (iPerNet > 0 ? iPerNet : iProfNet).ToString("# ### ##0").Trim();
             // Only the digits of the fiscal code go into the file name, for example "RO 1234"
             // gives "1234".
             var cfxml = new string(CodFiscal.Where(c => char.IsDigit(c)).ToArray());
             // The proposal file name carries the year end, so running it again for the same year
             // replaces the previous file.
-            var fisXML = VPB.adresaPDF + "PropunereDistribuireDividende_" + cfxml + "_31.12." + VPB.An + ".pdf";
+            var fisPDF = VPB.adresaPDF + "PropunereDistribuireDividende_" + cfxml + "_31.12." + VPB.An + ".pdf";
             var DocPdfTemplate = VPB.adresaBaza + @"RpAdm_HotA_Divid.pdf";
             // The .xdp takes the same base name as the PDF, which is what the href relies on.
-            var fisinXML = fisXML.Replace(".pdf", ".xdp");
-            string data = DateTime.Today.ToString("dd/MM/yyyy");
+            var fisinXML = fisPDF.Replace(".pdf", ".xdp");
             string s = VPB.numeFirma + ", c.f. " + CodFiscal + ", r.c. " + VPB.nrRegCom + " ";
             // Each optional address part ends in ", " and is left out entirely when empty, so the
             // address holds no empty "bl." or "ap." labels.
@@ -163,8 +162,8 @@ namespace TelviRo
                                                                                                        s, Environment.NewLine, sediu, contact, Environment.NewLine, capsocFirma))),
                                     new XElement("Titlu", new XElement("TitluPrimar", "PROPUNERE DE DISTRIBUIRE A PROFITULUI REALIZAT SAU ACOPERIRE A PIERDERILOR"), new XElement("Subtitlu", "IN EXERCITIUL FINANCIAR  " + VPB.An)),
                                     new XElement("B",
-                                                new XElement("B1", VPB.numeFirma + ", având ca obiect principal de activitate " + VPB.Caen + " - " + numeActivitate + ", a realizat în anul " + VPB.An + " o cifra de afaceri de " + letiesti + " lei."),
-                                                new XElement("B2", "In urma activitatii desfasurate de societate, aceasta a obtinut " + sProfPer + " de " + sProfetiesti + " lei" + proPer)),
+                                                new XElement("B1", VPB.numeFirma + ", având ca obiect principal de activitate " + VPB.Caen + " - " + numeActivitate + ", a realizat în anul " + VPB.An + " o cifra de afaceri de " + sCifraAfaceri + " lei."),
+                                                new XElement("B2", "In urma activitatii desfasurate de societate, aceasta a obtinut " + sProfPer + " de " + sSumaProfPer + " lei" + proPer)),
                                     new XElement("Subsol",
                                                 new XElement("Angajat1", "Administrator,"),
                                                 new XElement("Angajat2", VPB.Administrator ?? "")
@@ -185,13 +184,13 @@ namespace TelviRo
                 + contractshu.ToString() + Environment.NewLine
                 + @"</xfa:data>"
                 + @"</xfa:datasets>"
-                + @"<pdf href=""" + Path.GetFileName(fisXML) + @""" xmlns = ""http://ns.adobe.com/xdp/pdf/""/>"
+                + @"<pdf href=""" + Path.GetFileName(fisPDF) + @""" xmlns = ""http://ns.adobe.com/xdp/pdf/""/>"
                 + @"</xdp:xdp>";
             // The template is copied under the output name before the data file is written, and
             // the .xdp points at it only by file name through the pdf href. Both files must
             // therefore stay in the same folder. An existing PDF of the same name is overwritten,
             // and if parsing below throws, the copied PDF is left without its .xdp.
-            try { File.Copy(DocPdfTemplate, fisXML, true); } catch (IOException ex) { Erori.FErr(ex, true); return; }
+            try { File.Copy(DocPdfTemplate, fisPDF, true); } catch (IOException ex) { Erori.FErr(ex, true); return; }
             if (File.Exists(fisinXML))
                 File.Delete(fisinXML);
             // XElement.ToString escapes text content, so a company name containing "&" or "<"
@@ -211,24 +210,24 @@ namespace TelviRo
             int iProfNet = 0;
             if (VPB.Entitate != 3)
             {
-                iPerNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (69)")[0]["sold_fin"]);
-                iProfNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (70)")[0]["sold_fin"]);
+                iProfNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (69)")[0]["sold_fin"]);
+                iPerNet = Convert.ToInt32(VPB.tbBilant20.Select("rand in (70)")[0]["sold_fin"]);
             }
             else
             {
-                iPerNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (8)")[0]["sold_fin"]);
-                iProfNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (9)")[0]["sold_fin"]);
+                iProfNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (8)")[0]["sold_fin"]);
+                iPerNet = Convert.ToInt32(VPB.tbBilant20_micro.Select("rand in (9)")[0]["sold_fin"]);
             }
-            string sProfPer = iProfNet > 0 ? "pierderea înregistrata" : "profitul net înregistrat";
-            string proPer = iProfNet > 0 ? "sa fie recuperata din profitul exercitiilor financiare viitoare." : "sa fie utilizat pentru acoperirea pierderii contabile, daca este cazul, diferenta ramând ca profit nerepartizat ce va fi repartizat la o data ulterioara.";
+            string sProfPer = iPerNet > 0 ? "pierderea înregistrata" : "profitul net înregistrat";
+            string proPer = iPerNet > 0 ? "sa fie recuperata din profitul exercitiilor financiare viitoare." : "sa fie utilizat pentru acoperirea pierderii contabile, daca este cazul, diferenta ramând ca profit nerepartizat ce va fi repartizat la o data ulterioara.";
             // Same selection as in the proposal: a positive row 70 or row 9 figure is quoted as a
             // loss, otherwise the profit figure is used.
-            string sProfetiesti = (iProfNet > 0 ? iProfNet : iPerNet).ToString("# ### ##0").Trim();
+            string sSumaProfPer = (iPerNet > 0 ? iPerNet : iProfNet).ToString("# ### ##0").Trim();
             var cfxml = new string(CodFiscal.Where(c => char.IsDigit(c)).ToArray());
             // This name carries only the year, so one resolution is kept per company and year.
-            var fisXML = VPB.adresaPDF + "HotarareAGA_" + cfxml + "_" + VPB.An + ".pdf";
+            var fisPDF = VPB.adresaPDF + "HotarareAGA_" + cfxml + "_" + VPB.An + ".pdf";
             var DocPdfTemplate = VPB.adresaBaza + @"RpAdm_HotA_Divid.pdf";
-            var fisinXML = fisXML.Replace(".pdf", ".xdp");
+            var fisinXML = fisPDF.Replace(".pdf", ".xdp");
             string data = DateTime.Today.ToString("dd/MM/yyyy");
             string s = VPB.numeFirma + ", c.f. " + CodFiscal + ", r.c. " + VPB.nrRegCom + " ";
             string bl = (!string.IsNullOrEmpty(VPB.blocFirma) ? "bl. " + VPB.blocFirma + ", " : "");
@@ -250,7 +249,7 @@ namespace TelviRo
                                                 new XElement("B2", "1. Hotararea modului de repartizare a rezultatului net pe anul " + VPB.An + ". " + Environment.NewLine +
                                                 "2. Aprobarea bilantului contabil si a contului de profit si pierdere pe anul " + VPB.An + "." + Environment.NewLine + Environment.NewLine +
                                                 "Asociatii/Actionarii: " + VPB.Administrator + Environment.NewLine + Environment.NewLine +
-                                                "au hotarat ca " + sProfPer + " de societate pe anul " + VPB.An + ", în suma de " + sProfetiesti + " lei " + proPer),
+                                                "au hotarat ca " + sProfPer + " de societate pe anul " + VPB.An + ", în suma de " + sSumaProfPer + " lei " + proPer),
                                                 new XElement("B3", "Adunarea Generala a Actionarilor/Asociatilor a aprobat bilantul contabil si contul de profit si pierdere pe anul " + VPB.An +
                                                 " (în conformitate cu reglementarile privind principalele aspecte legate de întocmirea şi depunerea situatiilor financiare anuale şi a raportarilor contabile anuale ale operatorilor economici la unitatile teritoriale ale Ministerului Finantelor Publice – DGRFP/AJFP.")
                                                 ),
@@ -272,9 +271,9 @@ namespace TelviRo
                 + contractshu.ToString() + Environment.NewLine
                 + @"</xfa:data>"
                 + @"</xfa:datasets>"
-                + @"<pdf href=""" + Path.GetFileName(fisXML) + @""" xmlns = ""http://ns.adobe.com/xdp/pdf/""/>"
+                + @"<pdf href=""" + Path.GetFileName(fisPDF) + @""" xmlns = ""http://ns.adobe.com/xdp/pdf/""/>"
                 + @"</xdp:xdp>";
-            try { File.Copy(DocPdfTemplate, fisXML, true); } catch (IOException ex) { Erori.FErr(ex, true); return; }
+            try { File.Copy(DocPdfTemplate, fisPDF, true); } catch (IOException ex) { Erori.FErr(ex, true); return; }
             if (File.Exists(fisinXML))
                 File.Delete(fisinXML);
             xml.LoadXml(xdp);
