@@ -39,8 +39,8 @@ namespace SylaLia
                 try
                 {
                     // These typed tables fix which columns are exported and their types. Input
-                    // columns with other names are dropped at 309. Values that cannot convert to
-                    // the column type throw, and the catch at 1264 reports them.
+                    // columns with other names are dropped by the copy below. Values that cannot
+                    // convert to the column type throw, and the catch at the end reports them.
                     DataSet dataSet2 = new DataSet();
 
                     DataTable dTablaDec = dataSet2.Tables.Add("declaratie394");
@@ -266,7 +266,7 @@ namespace SylaLia
                     dTFactP.Columns.Add("baza5", typeof(int));
                     dTFactP.Columns.Add("tva5", typeof(int));
 
-                    // op1_Id has no source in the XML and is assigned by line position at 335.
+                    // op1_Id has no source in the XML and is assigned by line position below.
                     DataTable dTablaOp1 = dataSet2.Tables.Add("op1");
                     dTablaOp1.Columns.Add("op1_Id", typeof(int));
                     dTablaOp1.Columns.Add("tip", typeof(string));
@@ -315,8 +315,8 @@ namespace SylaLia
 
                     // Copies matching rows from ds394 into each typed table, then replaces every
                     // DBNull with "" for string columns or 0 for int columns. After this, later
-                    // code can format the values without null checks, apart from the column that
-                    // the loop at 366 fills in.
+                    // code can format the values without null checks, apart from the deducN
+                    // columns that the lista loop fills in.
                     foreach (DataTable dataTable2 in dataSet2.Tables)
                     {
                         string tableName2 = dataTable2.TableName;
@@ -330,7 +330,7 @@ namespace SylaLia
                                 {
                                     // Only columns present in both tables are copied. Extra input
                                     // columns are ignored, and missing ones stay DBNull until the
-                                    // pass at 317.
+                                    // null pass below.
                                     if (array2.Contains(dataColumn2.ColumnName))
                                     {
                                         dataRow3[dataColumn2.ColumnName] = dataRow2[dataColumn2.ColumnName];
@@ -384,7 +384,7 @@ namespace SylaLia
                         }
                     }
                     // Renames columns to the tag names the form expects. This must happen after
-                    // the copy at 298, which matches on the input names, and before the writes
+                    // the copy above, which matches on the input names, and before the writes
                     // below, which use the new names.
                     dTablaOp11.Columns["nrFactPR"].ColumnName =
                         "nrFacturi";
@@ -407,8 +407,8 @@ namespace SylaLia
                         string text4 = dataRow5["cota"].ToString().Trim();
                         dataRow5["deduc" + text4] = dataRow5["tva"];
                     }
-                    // Uses the incasari1/costuri1/... names that the date_marja section selects at
-                    // 1034.
+                    // Uses the incasari1/costuri1/... names that the date_marja section selects
+                    // below.
                     dTablaInfo.Columns["incasari_ag"].ColumnName = "incasari1";
                     dTablaInfo.Columns["costuri_ag"].ColumnName = "costuri1";
                     dTablaInfo.Columns["marja_ag"].ColumnName = "marja1";
@@ -721,7 +721,7 @@ namespace SylaLia
                     streamWriter.WriteLine("<HeaderRow xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
                     dataView2 = new DataView(dTablaOp2);
                     // The op2 rows are sorted by type so that the I1 rows come before the I2 rows
-                    // in the amef list at 1199.
+                    // in the amef list of tip2.
                     dataView2.Sort = "tip_op2 ASC";
                     DataTable table = dataView2.ToTable(false, new string[0]);
                     table.Columns["tip_op2"].ColumnName =
@@ -924,7 +924,7 @@ namespace SylaLia
                         // The number of invoices issued is the sum of the inclusive range lengths.
                         // For example, nr_i 101 and nr_f 150 count as 50. nr_i and nr_f are
                         // strings, so a value that is not numeric throws a FormatException. An
-                        // empty string, which is what null becomes at 325, also throws.
+                        // empty string, which is what null becomes in the null pass, also throws.
                         num4 += Convert.ToInt64(dataRow26["nr_f"]) - Convert.ToInt64(dataRow26["nr_i"]) + 1L;
                     }
                     streamWriter.WriteLine("<facturi2>");
@@ -1123,7 +1123,7 @@ namespace SylaLia
                         "marja2",
                         "tva2"
                     });
-                    // Nulls are written as empty tags. This cannot happen after the pass at 317.
+                    // Nulls are written as empty tags. This cannot happen after the null pass.
                     foreach (DataRow dataRow37 in dataTable18.Rows)
                     {
                         foreach (DataColumn dataColumn25 in dataTable18.Columns)
@@ -1143,7 +1143,7 @@ namespace SylaLia
                         "cota",
                         "tva"
                     };
-                    // cota and tva feed the deducN columns at 366 and are not written themselves.
+                    // cota and tva feed the deducN columns above and are not written themselves.
                     foreach (DataRow dataRow38 in dTablaLista.Rows)
                     {
                         streamWriter.WriteLine("<detaliu_lista>");
@@ -1252,8 +1252,8 @@ namespace SylaLia
                             }
                             streamWriter.WriteLine("</sub2>");
                             int num17 = 0;
-                            // The op11 rows are matched by the op1_Id set at 335. seq3 numbers the
-                            // sub3 blocks of the entry from 1.
+                            // The op11 rows are matched by the op1_Id set from the XML lines. seq3
+                            // numbers the sub3 blocks of the entry from 1.
                             foreach (DataRow dataRow42 in dTablaOp11.Rows)
                             {
                                 if (Convert.ToInt32(dataRow42["op1_Id"]) == num16)
