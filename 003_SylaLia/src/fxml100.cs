@@ -21,7 +21,6 @@ namespace SylaLia {
                 // The writer is opened after the table check, so a rejected dataset leaves an
                 // existing file at fisXDP as it was. It writes the UTF-8 declared in the header.
                 using (System.IO.StreamWriter fs100 = new System.IO.StreamWriter(fisXDP, false, System.Text.Encoding.UTF8)) {
-                    string basedir = System.IO.Directory.GetCurrentDirectory() + "\\";
                     fs100.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                     fs100.WriteLine("<?xfa generator=\"AdobeDesigner_V7.0\" APIVersion=\"2.2.4333.0\"?>");
                     fs100.WriteLine("<xdp:xdp xmlns:xdp=\"http://ns.adobe.com/xdp/\">");
@@ -188,7 +187,6 @@ namespace SylaLia {
                     // with specA "_A" becomes "D100_A.PDF". Replace is case-sensitive, so a
                     // lowercase ".xdp" is left as is and the href then points to the XDP file
                     // itself.
-                    string fisPDF = fisXDP.Replace(".XDP", specA + ".PDF");
                     fs100.WriteLine("</xfa:data>");
                     fs100.WriteLine("</xfa:datasets>");
                     fs100.WriteLine("<pdf xmlns=\"http://ns.adobe.com/xdp/pdf/\" href=\"" + fisXDP.Replace(".XDP", specA + ".PDF") + "\"/>");
