@@ -72,7 +72,7 @@ namespace SylaLia {
                     // Convert.ToInt32 throws on DBNull or text that does not parse, which aborts
                     // the whole export. Values that do parse are rounded to whole numbers, and
                     // this goes out unchanged as totalPlata_A.
-                    int totalenergie = Convert.ToInt32(ds100.Tables["declaratie100"].Rows[0]["totalplata_a"]);
+                    int totalPlata = Convert.ToInt32(ds100.Tables["declaratie100"].Rows[0]["totalplata_a"]);
                     fs100.WriteLine("<RO1 />");
                     // The taxpayer's own cif is the declaration's cui (cifs is the successor's).
                     fs100.WriteLine("<cif>" + ds100.Tables["declaratie100"].Rows[0]["cui"].ToString().Trim() + "</cif>");
@@ -82,7 +82,7 @@ namespace SylaLia {
                     fs100.WriteLine("<text_telefon>" + SecurityElement.Escape(telef) + "</text_telefon>");
                     fs100.WriteLine("<text_fax>" + SecurityElement.Escape(fax) + "</text_fax>");
                     fs100.WriteLine("<text_email>" + SecurityElement.Escape(email) + "</text_email>");
-                    fs100.WriteLine(string.Format("<totalPlata_A>{0}</totalPlata_A>", totalenergie));
+                    fs100.WriteLine(string.Format("<totalPlata_A>{0}</totalPlata_A>", totalPlata));
                     fs100.WriteLine("</subA>");
                     // totSumaC and totSumaE never change after this line, so SUMA2 and SUMA0 are
                     // always written as 0.
