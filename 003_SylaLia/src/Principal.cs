@@ -119,8 +119,7 @@ namespace SylaLia
             {
                 // Loaded only to prove the file is well-formed XML. The document itself is
                 // discarded.
-                XDocument xdoc = new XDocument();
-                xdoc = XDocument.Load(FisierXML);
+                XDocument.Load(FisierXML);
             }
             catch
             {
