@@ -222,7 +222,7 @@ namespace SylaLia
                         // Takes the last 7 characters and drops underscores, e.g. "..._2024_05"
                         // gives "202405". A name shorter than 7 characters, or with non-digits
                         // there, throws and is reported by the catch below.
-                        AnLuna = numeFisiser.Substring(numeFisiser.Length - 7).Replace("_", ""); ;
+                        AnLuna = numeFisiser.Substring(numeFisiser.Length - 7).Replace("_", "");
 
                         int CuPerioada = Convert.ToInt32(AnLuna);
 
