@@ -363,23 +363,23 @@ namespace SylaLia
                     // own line and on the file rows being in the same order as the DataTable rows.
                     // For example, the lines op1, op11, op11, op1 give op1_Id values 1 and 2, and
                     // op11 parents 1 and 1. An op11 that appears before any op1 gets parent 0.
-                    int num = 0;
-                    int num2 = 0;
+                    int nrOp1 = 0;
+                    int nrOp11 = 0;
                     foreach (string text2 in File.ReadLines(fisXML))
                     {
                         if (text2.Contains("<op1"))
                         {
                             if (text2.Contains("denP"))
                             {
-                                num++;
-                                // Rows[num - 1] throws if the file holds more op1 lines than the
+                                nrOp1++;
+                                // Rows[nrOp1 - 1] throws if the file holds more op1 lines than the
                                 // table has rows.
-                                dTablaOp1.Rows[num - 1]["op1_Id"] = num;
+                                dTablaOp1.Rows[nrOp1 - 1]["op1_Id"] = nrOp1;
                             }
                             if (text2.Contains("<op11"))
                             {
-                                num2++;
-                                dTablaOp11.Rows[num2 - 1]["op1_Id"] = num;
+                                nrOp11++;
+                                dTablaOp11.Rows[nrOp11 - 1]["op1_Id"] = nrOp1;
                             }
                         }
                     }
