@@ -1017,7 +1017,7 @@ namespace SylaLia
                     // The DBF path is the process's current directory. AdresaXML.TXT and tva45.dbf
                     // are also resolved against it, so the export depends on the working
                     // directory.
-                    string text10 = Directory.GetCurrentDirectory() + "\\";
+                    string adresaDbf = Directory.GetCurrentDirectory() + "\\";
                     DataTable dataTable13 = new DataTable();
                     dataTable13.Columns.Add("deduc24", typeof(int));
                     dataTable13.Columns.Add("deduc20", typeof(int));
@@ -1077,7 +1077,7 @@ namespace SylaLia
                     // writes none of them. The imported table itself is not used.
                     if (File.Exists("tva45.dbf"))
                     {
-                        DataTable dataTable17 = ImportDBF.Import(text10, "Select * from tva45");
+                        DataTable dataTable17 = ImportDBF.Import(adresaDbf, "Select * from tva45");
                         int num12 = Convert.ToInt32(dTablaDec.Rows[0]["sistemTVA"]);
                         if (num12 == 0)
                         {
