@@ -1078,8 +1078,8 @@ namespace SylaLia
                     if (File.Exists("tva45.dbf"))
                     {
                         DataTable dataTable17 = ImportDBF.Import(adresaDbf, "Select * from tva45");
-                        int num12 = Convert.ToInt32(dTablaDec.Rows[0]["sistemTVA"]);
-                        if (num12 == 0)
+                        int sistemTVA = Convert.ToInt32(dTablaDec.Rows[0]["sistemTVA"]);
+                        if (sistemTVA == 0)
                         {
                             streamWriter.WriteLine("<date_deduc>");
                             foreach (DataColumn dataColumn21 in dataTable13.Columns)
@@ -1088,7 +1088,7 @@ namespace SylaLia
                             }
                             streamWriter.WriteLine("</date_deduc>");
                         }
-                        if (num12 == 1)
+                        if (sistemTVA == 1)
                         {
                             streamWriter.WriteLine("<date51>");
                             foreach (DataColumn dataColumn22 in dataTable14.Columns)
