@@ -918,17 +918,17 @@ namespace SylaLia
                         streamWriter.WriteLine("</plaja1>");
                     }
                     DataRow[] array15 = dataTable12.Select("tip = 2");
-                    long num4 = 0L;
+                    long factEmise2 = 0L;
                     foreach (DataRow dataRow26 in array15)
                     {
                         // The number of invoices issued is the sum of the inclusive range lengths.
                         // For example, nr_i 101 and nr_f 150 count as 50. nr_i and nr_f are
                         // strings, so a value that is not numeric throws a FormatException. An
                         // empty string, which is what null becomes in the null pass, also throws.
-                        num4 += Convert.ToInt64(dataRow26["nr_f"]) - Convert.ToInt64(dataRow26["nr_i"]) + 1L;
+                        factEmise2 += Convert.ToInt64(dataRow26["nr_f"]) - Convert.ToInt64(dataRow26["nr_i"]) + 1L;
                     }
                     streamWriter.WriteLine("<facturi2>");
-                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", num4));
+                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", factEmise2));
                     foreach (DataRow dataRow27 in array15)
                     {
                         streamWriter.WriteLine("<plaja>");
@@ -968,13 +968,13 @@ namespace SylaLia
                     }
                     streamWriter.WriteLine("</facturi2>");
                     DataRow[] array16 = dataTable12.Select("tip = 3");
-                    long num15 = 0L;
+                    long factEmise3 = 0L;
                     foreach (DataRow dataRow29 in array16)
                     {
-                        num15 += Convert.ToInt64(dataRow29["nr_f"]) - Convert.ToInt64(dataRow29["nr_i"]) + 1L;
+                        factEmise3 += Convert.ToInt64(dataRow29["nr_f"]) - Convert.ToInt64(dataRow29["nr_i"]) + 1L;
                     }
                     streamWriter.WriteLine("<facturi3>");
-                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", num15));
+                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", factEmise3));
                     foreach (DataRow dataRow30 in array16)
                     {
                         streamWriter.WriteLine("<plaja>");
@@ -989,13 +989,13 @@ namespace SylaLia
                     }
                     streamWriter.WriteLine("</facturi3>");
                     DataRow[] array17 = dataTable12.Select("tip = 4");
-                    long num20 = 0L;
+                    long factEmise4 = 0L;
                     foreach (DataRow dataRow31 in array17)
                     {
-                        num20 += Convert.ToInt64(dataRow31["nr_f"]) - Convert.ToInt64(dataRow31["nr_i"]) + 1L;
+                        factEmise4 += Convert.ToInt64(dataRow31["nr_f"]) - Convert.ToInt64(dataRow31["nr_i"]) + 1L;
                     }
                     streamWriter.WriteLine("<facturi4>");
-                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", num20));
+                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", factEmise4));
                     foreach (DataRow dataRow32 in array17)
                     {
                         streamWriter.WriteLine("<plaja>");
