@@ -1213,15 +1213,15 @@ namespace SylaLia
                         int num13 = Convert.ToInt32(dataRow40["tip_partener"]);
                         DataTable dataTable21 = dTablaOp1.Select(string.Format("tip_partener={0}", num13)).CopyToDataTable<DataRow>();
                         streamWriter.WriteLine(string.Format("<tip_partener>{0}</tip_partener>", dataRow40["tip_partener"]));
-                        int num14 = 0;
+                        int seq2 = 0;
                         foreach (DataRow dataRow41 in dataTable21.Rows)
                         {
-                            num14++;
+                            seq2++;
                             int num16 = Convert.ToInt32(dataRow41["op1_Id"]);
                             streamWriter.WriteLine("<sub1>");
                             streamWriter.WriteLine("<sub2>");
                             streamWriter.WriteLine("<ascunde_produs>0</ascunde_produs>");
-                            streamWriter.WriteLine(string.Format("<seq2>{0}</seq2>", num14));
+                            streamWriter.WriteLine(string.Format("<seq2>{0}</seq2>", seq2));
                             string text15 = SecurityElement.Escape(dataRow41["denP"].ToString());
                             streamWriter.WriteLine("<denP>" + text15 + "</denP>");
                             streamWriter.WriteLine("<Tip>" + dataRow41["tip"].ToString().Trim() + "</Tip>");
@@ -1251,20 +1251,20 @@ namespace SylaLia
                                 streamWriter.WriteLine("<tip_document/>");
                             }
                             streamWriter.WriteLine("</sub2>");
-                            int num17 = 0;
+                            int seq3 = 0;
                             // The op11 rows are matched by the op1_Id set from the XML lines. seq3
                             // numbers the sub3 blocks of the entry from 1.
                             foreach (DataRow dataRow42 in dTablaOp11.Rows)
                             {
                                 if (Convert.ToInt32(dataRow42["op1_Id"]) == num16)
                                 {
-                                    num17++;
+                                    seq3++;
                                     streamWriter.WriteLine("<sub3>");
                                     foreach (DataColumn dataColumn28 in dTablaOp11.Columns)
                                     {
                                         streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn28.ColumnName, dataRow42[dataColumn28.ColumnName], dataColumn28.ColumnName));
                                     }
-                                    streamWriter.WriteLine(string.Format("<seq3>{0}</seq3>", num17));
+                                    streamWriter.WriteLine(string.Format("<seq3>{0}</seq3>", seq3));
                                     streamWriter.WriteLine("</sub3>");
                                 }
                             }
@@ -1272,7 +1272,7 @@ namespace SylaLia
                             streamWriter.WriteLine("<box_submit>");
                             streamWriter.WriteLine("</box_submit>");
                             // box_sortare is written once per group, after the first entry.
-                            if (num14 == 1)
+                            if (seq2 == 1)
                             {
                                 streamWriter.WriteLine("<box_sortare xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
                             }
