@@ -1217,7 +1217,7 @@ namespace SylaLia
                         foreach (DataRow dataRow41 in dataTable21.Rows)
                         {
                             seq2++;
-                            int num16 = Convert.ToInt32(dataRow41["op1_Id"]);
+                            int op1Id = Convert.ToInt32(dataRow41["op1_Id"]);
                             streamWriter.WriteLine("<sub1>");
                             streamWriter.WriteLine("<sub2>");
                             streamWriter.WriteLine("<ascunde_produs>0</ascunde_produs>");
@@ -1256,7 +1256,7 @@ namespace SylaLia
                             // numbers the sub3 blocks of the entry from 1.
                             foreach (DataRow dataRow42 in dTablaOp11.Rows)
                             {
-                                if (Convert.ToInt32(dataRow42["op1_Id"]) == num16)
+                                if (Convert.ToInt32(dataRow42["op1_Id"]) == op1Id)
                                 {
                                     seq3++;
                                     streamWriter.WriteLine("<sub3>");
