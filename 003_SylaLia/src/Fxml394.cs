@@ -1210,8 +1210,8 @@ namespace SylaLia
                     foreach (DataRow dataRow40 in dataTable20.Rows)
                     {
                         streamWriter.WriteLine("<tip1>");
-                        int num13 = Convert.ToInt32(dataRow40["tip_partener"]);
-                        DataTable dataTable21 = dTablaOp1.Select(string.Format("tip_partener={0}", num13)).CopyToDataTable<DataRow>();
+                        int tipPartener = Convert.ToInt32(dataRow40["tip_partener"]);
+                        DataTable dataTable21 = dTablaOp1.Select(string.Format("tip_partener={0}", tipPartener)).CopyToDataTable<DataRow>();
                         streamWriter.WriteLine(string.Format("<tip_partener>{0}</tip_partener>", dataRow40["tip_partener"]));
                         int seq2 = 0;
                         foreach (DataRow dataRow41 in dataTable21.Rows)
