@@ -707,11 +707,11 @@ namespace SylaLia
                         "incasari2";
                     // Only the first informatii row is used here. With no rows the tags are
                     // written empty rather than as 0, and the same happens for a null.
-                    bool flag = dataTable9.Rows.Count > 0;
+                    bool areRanduri = dataTable9.Rows.Count > 0;
                     foreach (DataColumn dataColumn16 in dataTable9.Columns)
                     {
                         string value = null;
-                        if (flag && dataTable9.Rows[0][dataColumn16] != DBNull.Value)
+                        if (areRanduri && dataTable9.Rows[0][dataColumn16] != DBNull.Value)
                         {
                             value = dataTable9.Rows[0][dataColumn16].ToString();
                         }
