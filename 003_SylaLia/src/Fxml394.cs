@@ -762,44 +762,44 @@ namespace SylaLia
                         20,
                         21
                     };
-                    foreach (int gd in array11)
+                    foreach (int cota in array11)
                     {
-                        string[] gf = new string[]
+                        string[] coloane = new string[]
                         {
-                            $"baza{gd}", $"tva{gd}",
+                            $"baza{cota}", $"tva{cota}",
                         };
-                        streamWriter.WriteLine(string.Format("<i1{0}>", gd));
-                        foreach(string gh in gf)
+                        streamWriter.WriteLine(string.Format("<i1{0}>", cota));
+                        foreach(string coloana in coloane)
                         {
-                            int gi = 0;
-                            if (dataRow12 != null && dataRow12[gh] != DBNull.Value)
+                            int valoare = 0;
+                            if (dataRow12 != null && dataRow12[coloana] != DBNull.Value)
                             {
-                                gi = Convert.ToInt32(dataRow12[gh]);
+                                valoare = Convert.ToInt32(dataRow12[coloana]);
                             }
-                            int gj = Array.IndexOf(gf, gh);
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[gj], gi, textArray12[gj]));
+                            int pozitie = Array.IndexOf(coloane, coloana);
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[pozitie], valoare, textArray12[pozitie]));
                         }
-                        streamWriter.WriteLine(string.Format("</i1{0}>", gd));
+                        streamWriter.WriteLine(string.Format("</i1{0}>", cota));
                     }
 
-                    foreach (int go in array11)
+                    foreach (int cota in array11)
                     {
-                        string[] gdd = new string[]
+                        string[] coloane = new string[]
                         {
-                            $"baza{go}", $"tva{go}",
+                            $"baza{cota}", $"tva{cota}",
                         };
-                        streamWriter.WriteLine(string.Format("<i2{0}>", go));
-                        foreach (string gf in gdd)
+                        streamWriter.WriteLine(string.Format("<i2{0}>", cota));
+                        foreach (string coloana in coloane)
                         {
-                            int gi = 0;
-                            if (dataRow13 != null && dataRow13[gf] != DBNull.Value)
+                            int valoare = 0;
+                            if (dataRow13 != null && dataRow13[coloana] != DBNull.Value)
                             {
-                                gi = Convert.ToInt32(dataRow13[gf]);
+                                valoare = Convert.ToInt32(dataRow13[coloana]);
                             }
-                            int gj = Array.IndexOf(gdd, gf);
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[gj], gi, textArray12[gj]));
+                            int pozitie = Array.IndexOf(coloane, coloana);
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[pozitie], valoare, textArray12[pozitie]));
                         }
-                        streamWriter.WriteLine(string.Format("</i2{0}>", go));
+                        streamWriter.WriteLine(string.Format("</i2{0}>", cota));
                     }
 
                     streamWriter.WriteLine("</incas>");
