@@ -753,7 +753,7 @@ namespace SylaLia
                     };
                     // These are the rates written for receipts and AMEF rows. There is no 24 here,
                     // so any baza24/tva24 are left out of these sections.
-                    int[] array11 = new int[]
+                    int[] cote = new int[]
                     {
                         5,
                         9,
@@ -762,7 +762,7 @@ namespace SylaLia
                         20,
                         21
                     };
-                    foreach (int cota in array11)
+                    foreach (int cota in cote)
                     {
                         string[] coloane = new string[]
                         {
@@ -782,7 +782,7 @@ namespace SylaLia
                         streamWriter.WriteLine(string.Format("</i1{0}>", cota));
                     }
 
-                    foreach (int cota in array11)
+                    foreach (int cota in cote)
                     {
                         string[] coloane = new string[]
                         {
@@ -1311,7 +1311,7 @@ namespace SylaLia
                                 }
                             }
                         }
-                        foreach (int num18 in array11)
+                        foreach (int num18 in cote)
                         {
                             streamWriter.WriteLine("<detaliu_amef>");
                             streamWriter.WriteLine(string.Format("<cota>{0}</cota>", num18));
