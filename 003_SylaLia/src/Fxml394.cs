@@ -1311,21 +1311,21 @@ namespace SylaLia
                                 }
                             }
                         }
-                        foreach (int num18 in cote)
+                        foreach (int cota in cote)
                         {
                             streamWriter.WriteLine("<detaliu_amef>");
-                            streamWriter.WriteLine(string.Format("<cota>{0}</cota>", num18));
-                            string[] array23 = new string[]
+                            streamWriter.WriteLine(string.Format("<cota>{0}</cota>", cota));
+                            string[] coloane = new string[]
                             {
-                                string.Format("baza{0}", num18),
-                                string.Format("tva{0}", num18)
+                                string.Format("baza{0}", cota),
+                                string.Format("tva{0}", cota)
                             };
                             foreach (DataColumn dataColumn30 in   table.Columns)
                             {
-                                if (array23.Contains(dataColumn30.ColumnName))
+                                if (coloane.Contains(dataColumn30.ColumnName))
                                 {
-                                    int num19 = Array.IndexOf(array23, dataColumn30.ColumnName);
-                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[num19], dataRow43[dataColumn30.ColumnName], textArray12[num19]));
+                                    int pozitie = Array.IndexOf(coloane, dataColumn30.ColumnName);
+                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[pozitie], dataRow43[dataColumn30.ColumnName], textArray12[pozitie]));
                                 }
                             }
                             streamWriter.WriteLine("</detaliu_amef>");
