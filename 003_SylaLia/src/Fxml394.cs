@@ -746,7 +746,7 @@ namespace SylaLia
                     // writes 0 for every rate.
                     DataRow dataRow12 =  table.Select("tip='I1'").FirstOrDefault<DataRow>();
                     DataRow dataRow13 =  table.Select("tip='I2'").FirstOrDefault<DataRow>();
-                    string[] textArray12 = new string[]
+                    string[] taguri = new string[]
                     {
                         "baza",
                         "tva"
@@ -777,7 +777,7 @@ namespace SylaLia
                                 valoare = Convert.ToInt32(dataRow12[coloana]);
                             }
                             int pozitie = Array.IndexOf(coloane, coloana);
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[pozitie], valoare, textArray12[pozitie]));
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", taguri[pozitie], valoare, taguri[pozitie]));
                         }
                         streamWriter.WriteLine(string.Format("</i1{0}>", cota));
                     }
@@ -797,7 +797,7 @@ namespace SylaLia
                                 valoare = Convert.ToInt32(dataRow13[coloana]);
                             }
                             int pozitie = Array.IndexOf(coloane, coloana);
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[pozitie], valoare, textArray12[pozitie]));
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", taguri[pozitie], valoare, taguri[pozitie]));
                         }
                         streamWriter.WriteLine(string.Format("</i2{0}>", cota));
                     }
@@ -1325,7 +1325,7 @@ namespace SylaLia
                                 if (coloane.Contains(dataColumn30.ColumnName))
                                 {
                                     int pozitie = Array.IndexOf(coloane, dataColumn30.ColumnName);
-                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[pozitie], dataRow43[dataColumn30.ColumnName], textArray12[pozitie]));
+                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", taguri[pozitie], dataRow43[dataColumn30.ColumnName], taguri[pozitie]));
                                 }
                             }
                             streamWriter.WriteLine("</detaliu_amef>");
