@@ -744,8 +744,8 @@ namespace SylaLia
                         "tva11";
                     // Only the first I1 row and the first I2 row feed the totals. A missing type
                     // writes 0 for every rate.
-                    DataRow dataRow12 =  table.Select("tip='I1'").FirstOrDefault<DataRow>();
-                    DataRow dataRow13 =  table.Select("tip='I2'").FirstOrDefault<DataRow>();
+                    DataRow randI1 =  table.Select("tip='I1'").FirstOrDefault<DataRow>();
+                    DataRow randI2 =  table.Select("tip='I2'").FirstOrDefault<DataRow>();
                     string[] taguri = new string[]
                     {
                         "baza",
@@ -772,9 +772,9 @@ namespace SylaLia
                         foreach(string coloana in coloane)
                         {
                             int valoare = 0;
-                            if (dataRow12 != null && dataRow12[coloana] != DBNull.Value)
+                            if (randI1 != null && randI1[coloana] != DBNull.Value)
                             {
-                                valoare = Convert.ToInt32(dataRow12[coloana]);
+                                valoare = Convert.ToInt32(randI1[coloana]);
                             }
                             int pozitie = Array.IndexOf(coloane, coloana);
                             streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", taguri[pozitie], valoare, taguri[pozitie]));
@@ -792,9 +792,9 @@ namespace SylaLia
                         foreach (string coloana in coloane)
                         {
                             int valoare = 0;
-                            if (dataRow13 != null && dataRow13[coloana] != DBNull.Value)
+                            if (randI2 != null && randI2[coloana] != DBNull.Value)
                             {
-                                valoare = Convert.ToInt32(dataRow13[coloana]);
+                                valoare = Convert.ToInt32(randI2[coloana]);
                             }
                             int pozitie = Array.IndexOf(coloane, coloana);
                             streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", taguri[pozitie], valoare, taguri[pozitie]));
