@@ -25,8 +25,7 @@ namespace SylaLia
             if (ole_connection.State == ConnectionState.Open)
             {
                 OleDbDataAdapter ole_adapter = new OleDbDataAdapter();
-                string cmd = cmdsql;
-                OleDbCommand ole_cmd = new OleDbCommand(cmd, ole_connection);
+                OleDbCommand ole_cmd = new OleDbCommand(cmdsql, ole_connection);
                 ole_adapter.SelectCommand = ole_cmd;
 
                 try
@@ -87,7 +86,7 @@ namespace SylaLia
                         ole_cmd.ExecuteNonQuery();
 
                         ole_cmd.CommandText = cmdsql;
-                        int res = ole_cmd.ExecuteNonQuery();
+                        ole_cmd.ExecuteNonQuery();
                     }
                 }
                 catch (Exception ExEroare)
