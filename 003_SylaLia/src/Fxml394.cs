@@ -1077,7 +1077,7 @@ namespace SylaLia
                     // writes none of them. The imported table itself is not used.
                     if (File.Exists("tva45.dbf"))
                     {
-                        DataTable dataTable17 = ImportDBF.Import(adresaDbf, "Select * from tva45");
+                        ImportDBF.Import(adresaDbf, "Select * from tva45");
                         int sistemTVA = Convert.ToInt32(dTablaDec.Rows[0]["sistemTVA"]);
                         if (sistemTVA == 0)
                         {
