@@ -744,8 +744,8 @@ namespace SylaLia
                         "tva11";
                     // Only the first I1 row and the first I2 row feed the totals. A missing type
                     // writes 0 for every rate.
-                    DataRow randI1 =  table.Select("tip='I1'").FirstOrDefault<DataRow>();
-                    DataRow randI2 =  table.Select("tip='I2'").FirstOrDefault<DataRow>();
+                    DataRow randI1 = table.Select("tip='I1'").FirstOrDefault();
+                    DataRow randI2 = table.Select("tip='I2'").FirstOrDefault();
                     string[] taguri = new string[]
                     {
                         "baza",
@@ -1211,7 +1211,7 @@ namespace SylaLia
                     {
                         streamWriter.WriteLine("<tip1>");
                         int tipPartener = Convert.ToInt32(dataRow40["tip_partener"]);
-                        DataTable dataTable21 = dTablaOp1.Select(string.Format("tip_partener={0}", tipPartener)).CopyToDataTable<DataRow>();
+                        DataTable dataTable21 = dTablaOp1.Select(string.Format("tip_partener={0}", tipPartener)).CopyToDataTable();
                         streamWriter.WriteLine(string.Format("<tip_partener>{0}</tip_partener>", dataRow40["tip_partener"]));
                         int seq2 = 0;
                         foreach (DataRow dataRow41 in dataTable21.Rows)
