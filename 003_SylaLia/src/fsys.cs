@@ -40,10 +40,10 @@ namespace SylaLia {
         private static bool TestSetari() {
             string CurrentCulture = Thread.CurrentThread.CurrentCulture.ToString();
             string ListSeparator = CultureInfo.CurrentCulture.TextInfo.ListSeparator;
-            string ShortDatePattern = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.ToString();
-            string ShortTimePattern = CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern.ToString();
-            string NumberDecimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString();
-            string NumberGroupSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator.ToString();
+            string ShortDatePattern = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+            string ShortTimePattern = CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
+            string NumberDecimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            string NumberGroupSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator;
             // The error list is rebuilt on each call, so it holds only the failures of the last
             // check.
             eroriSetariRegionale = new StringBuilder();
