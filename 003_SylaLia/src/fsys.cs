@@ -18,16 +18,16 @@ namespace SylaLia {
         public static bool SetariRegionale() {
             if (!TestSetari()) {
 
-                string LocaleNameC = "HKEY_CURRENT_USER\\Control Panel\\International";
-                Registry.SetValue(LocaleNameC, "LocaleName", "ro-RO");
-                Registry.SetValue(LocaleNameC, "sCountry", "Romania");
-                Registry.SetValue(LocaleNameC, "sShortDate", "dd.MM.yyyy");
-                Registry.SetValue(LocaleNameC, "sShortTime", "HH:mm");
+                string cheieInternational = "HKEY_CURRENT_USER\\Control Panel\\International";
+                Registry.SetValue(cheieInternational, "LocaleName", "ro-RO");
+                Registry.SetValue(cheieInternational, "sCountry", "Romania");
+                Registry.SetValue(cheieInternational, "sShortDate", "dd.MM.yyyy");
+                Registry.SetValue(cheieInternational, "sShortTime", "HH:mm");
                 // The dot as decimal and comma as group separator differ from stock ro-RO, and
                 // TestSetari requires exactly these.
-                Registry.SetValue(LocaleNameC, "sDecimal", ".");
-                Registry.SetValue(LocaleNameC, "sThousand", ",");
-                Registry.SetValue(LocaleNameC, "sList", ",");
+                Registry.SetValue(cheieInternational, "sDecimal", ".");
+                Registry.SetValue(cheieInternational, "sThousand", ",");
+                Registry.SetValue(cheieInternational, "sList", ",");
                 // On disk before the restart, which starts a new process at once.
                 Registry.CurrentUser.OpenSubKey("Control Panel\\International").Flush();
             }
