@@ -383,10 +383,10 @@ namespace SylaLia
 
                 // Built from the lowercased export path plus Penum, e.g.
                 // "c:\decl\d100_2024_05_Soft_A.pdf".
-                string UrlSpre = fisExport.ToLower().Replace(".xdp", Penum + ".pdf");
+                string fisPdf = fisExport.ToLower().Replace(".xdp", Penum + ".pdf");
 
                 // Both flags start false. The dialog sets either one to signal a failed download.
-                DescNet wb = new DescNet(urlDescarca, UrlSpre) { PassNuiNet = false, PassDEsuat = false };
+                DescNet wb = new DescNet(urlDescarca, fisPdf) { PassNuiNet = false, PassDEsuat = false };
                 wb.ShowDialog();
 
                 if (wb.PassNuiNet || wb.PassDEsuat)
