@@ -26,7 +26,7 @@ namespace SylaLia
             // an empty file behind.
             using (StreamWriter w = new StreamWriter(fisXMLExport, false, Encoding.GetEncoding("utf-8")))
             {
-                bool m;
+                bool reusit;
                 // The employer table must exist: the header and section A total read
                 // angajator.Rows[0], and that indexing throws when the table has no rows.
                 if (!ds112.Tables.Contains("angajator"))
@@ -1772,16 +1772,16 @@ namespace SylaLia
                     w.WriteLine("</xdp:xdp> ");
 
 
-                    m = true;
+                    reusit = true;
                 }
                 catch (Exception ex)
                 {
                     // Errors are reported with the full exception text. The partial file written
                     // so far stays on disk.
                     MessageBox.Show (ex.ToString ());
-                    m = false;
+                    reusit = false;
                 }
-                return m;
+                return reusit;
             }
         }
 
