@@ -1035,41 +1035,41 @@ namespace SylaLia
                     // AdresaXML.TXT lines are "key;value". The rate suffix left after removing the
                     // prefix chooses the deducN column. An unknown suffix, or a line with no ';',
                     // throws. Values are parsed as int. Matching ignores case.
-                    foreach (string text11 in File.ReadLines("AdresaXML.TXT"))
+                    foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
-                        if (text11.ToLower().Contains("tvadedai"))
+                        if (linie.ToLower().Contains("tvadedai"))
                         {   
-                            string[] textArray13 = text11.Split(new char[] { ';' });
-                            dataRow33["deduc" + textArray13[0].ToLower().Replace("tvadedai", "")] = textArray13[1];
+                            string[] parti = linie.Split(new char[] { ';' });
+                            dataRow33["deduc" + parti[0].ToLower().Replace("tvadedai", "")] = parti[1];
                         }
                     }
                     DataRow dataRow34 = dataTable14.Rows.Add(new object[0]);
-                    foreach (string text12 in File.ReadLines("AdresaXML.TXT"))
+                    foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
-                        if (text12.ToLower().Contains("tvacol"))
+                        if (linie.ToLower().Contains("tvacol"))
                         {
-                            string[] textArray14 = text12.Split(new char[] { ';' });
-                            dataRow34["deduc" + textArray14[0].ToLower().Replace("tvacol", "")] = textArray14[1];
+                            string[] parti = linie.Split(new char[] { ';' });
+                            dataRow34["deduc" + parti[0].ToLower().Replace("tvacol", "")] = parti[1];
                         }
                     }
                     DataRow dataRow35 = dataTable15.Rows.Add(new object[0]);
-                    foreach (string text13 in File.ReadLines("AdresaXML.TXT"))
+                    foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
                         // This excludes any line containing "ai" anywhere, not only the tvadedai
                         // keys. A tvaded line whose remaining text contains "ai" would be skipped.
-                        if (text13.ToLower().Contains("tvaded") && !text13.ToLower().Contains("ai"))
+                        if (linie.ToLower().Contains("tvaded") && !linie.ToLower().Contains("ai"))
                         {
-                            string[] textArray15 = text13.Split(new char[] { ';' });
-                            dataRow35["deduc" + textArray15[0].ToLower().Replace("tvaded", "")] = textArray15[1];
+                            string[] parti = linie.Split(new char[] { ';' });
+                            dataRow35["deduc" + parti[0].ToLower().Replace("tvaded", "")] = parti[1];
                         }
                     }
                     DataRow dataRow36 = dataTable16.Rows.Add(new object[0]);
-                    foreach (string text14 in File.ReadLines("AdresaXML.TXT"))
+                    foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
-                        if (text14.ToLower().Contains("tvadedai"))
+                        if (linie.ToLower().Contains("tvadedai"))
                         {
-                            string[] textArray16 = text14.Split(new char[] { ';' });
-                            dataRow36["deduc" + textArray16[0].ToLower().Replace("tvadedai", "")] = textArray16[1];
+                            string[] parti = linie.Split(new char[] { ';' });
+                            dataRow36["deduc" + parti[0].ToLower().Replace("tvadedai", "")] = parti[1];
                         }
                     }
                     // The deduction blocks are written only when tva45.dbf exists. sistemTVA 0
