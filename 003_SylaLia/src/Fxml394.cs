@@ -365,18 +365,18 @@ namespace SylaLia
                     // op11 parents 1 and 1. An op11 that appears before any op1 gets parent 0.
                     int nrOp1 = 0;
                     int nrOp11 = 0;
-                    foreach (string text2 in File.ReadLines(fisXML))
+                    foreach (string linie in File.ReadLines(fisXML))
                     {
-                        if (text2.Contains("<op1"))
+                        if (linie.Contains("<op1"))
                         {
-                            if (text2.Contains("denP"))
+                            if (linie.Contains("denP"))
                             {
                                 nrOp1++;
                                 // Rows[nrOp1 - 1] throws if the file holds more op1 lines than the
                                 // table has rows.
                                 dTablaOp1.Rows[nrOp1 - 1]["op1_Id"] = nrOp1;
                             }
-                            if (text2.Contains("<op11"))
+                            if (linie.Contains("<op11"))
                             {
                                 nrOp11++;
                                 dTablaOp11.Rows[nrOp11 - 1]["op1_Id"] = nrOp1;
