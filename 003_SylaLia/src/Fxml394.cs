@@ -39,8 +39,8 @@ namespace SylaLia
                 try
                 {
                     // These typed tables fix which columns are exported and their types. Input
-                    // columns with other names are dropped at 309. Values that cannot convert to
-                    // the column type throw, and the catch at 1264 reports them.
+                    // columns with other names are dropped by the copy below. Values that cannot
+                    // convert to the column type throw, and the catch at the end reports them.
                     DataSet dataSet2 = new DataSet();
 
                     DataTable dTablaDec = dataSet2.Tables.Add("declaratie394");
@@ -266,7 +266,7 @@ namespace SylaLia
                     dTFactP.Columns.Add("baza5", typeof(int));
                     dTFactP.Columns.Add("tva5", typeof(int));
 
-                    // op1_Id has no source in the XML and is assigned by line position at 335.
+                    // op1_Id has no source in the XML and is assigned by line position below.
                     DataTable dTablaOp1 = dataSet2.Tables.Add("op1");
                     dTablaOp1.Columns.Add("op1_Id", typeof(int));
                     dTablaOp1.Columns.Add("tip", typeof(string));
@@ -315,8 +315,8 @@ namespace SylaLia
 
                     // Copies matching rows from ds394 into each typed table, then replaces every
                     // DBNull with "" for string columns or 0 for int columns. After this, later
-                    // code can format the values without null checks, apart from the column that
-                    // the loop at 366 fills in.
+                    // code can format the values without null checks, apart from the deducN
+                    // columns that the lista loop fills in.
                     foreach (DataTable dataTable2 in dataSet2.Tables)
                     {
                         string tableName2 = dataTable2.TableName;
@@ -330,7 +330,7 @@ namespace SylaLia
                                 {
                                     // Only columns present in both tables are copied. Extra input
                                     // columns are ignored, and missing ones stay DBNull until the
-                                    // pass at 317.
+                                    // null pass below.
                                     if (array2.Contains(dataColumn2.ColumnName))
                                     {
                                         dataRow3[dataColumn2.ColumnName] = dataRow2[dataColumn2.ColumnName];
@@ -363,28 +363,28 @@ namespace SylaLia
                     // own line and on the file rows being in the same order as the DataTable rows.
                     // For example, the lines op1, op11, op11, op1 give op1_Id values 1 and 2, and
                     // op11 parents 1 and 1. An op11 that appears before any op1 gets parent 0.
-                    int num = 0;
-                    int num2 = 0;
-                    foreach (string text2 in File.ReadLines(fisXML))
+                    int nrOp1 = 0;
+                    int nrOp11 = 0;
+                    foreach (string linie in File.ReadLines(fisXML))
                     {
-                        if (text2.Contains("<op1"))
+                        if (linie.Contains("<op1"))
                         {
-                            if (text2.Contains("denP"))
+                            if (linie.Contains("denP"))
                             {
-                                num++;
-                                // Rows[num - 1] throws if the file holds more op1 lines than the
+                                nrOp1++;
+                                // Rows[nrOp1 - 1] throws if the file holds more op1 lines than the
                                 // table has rows.
-                                dTablaOp1.Rows[num - 1]["op1_Id"] = num;
+                                dTablaOp1.Rows[nrOp1 - 1]["op1_Id"] = nrOp1;
                             }
-                            if (text2.Contains("<op11"))
+                            if (linie.Contains("<op11"))
                             {
-                                num2++;
-                                dTablaOp11.Rows[num2 - 1]["op1_Id"] = num;
+                                nrOp11++;
+                                dTablaOp11.Rows[nrOp11 - 1]["op1_Id"] = nrOp1;
                             }
                         }
                     }
                     // Renames columns to the tag names the form expects. This must happen after
-                    // the copy at 298, which matches on the input names, and before the writes
+                    // the copy above, which matches on the input names, and before the writes
                     // below, which use the new names.
                     dTablaOp11.Columns["nrFactPR"].ColumnName =
                         "nrFacturi";
@@ -407,8 +407,8 @@ namespace SylaLia
                         string text4 = dataRow5["cota"].ToString().Trim();
                         dataRow5["deduc" + text4] = dataRow5["tva"];
                     }
-                    // Uses the incasari1/costuri1/... names that the date_marja section selects at
-                    // 1034.
+                    // Uses the incasari1/costuri1/... names that the date_marja section selects
+                    // below.
                     dTablaInfo.Columns["incasari_ag"].ColumnName = "incasari1";
                     dTablaInfo.Columns["costuri_ag"].ColumnName = "costuri1";
                     dTablaInfo.Columns["marja_ag"].ColumnName = "marja1";
@@ -707,11 +707,11 @@ namespace SylaLia
                         "incasari2";
                     // Only the first informatii row is used here. With no rows the tags are
                     // written empty rather than as 0, and the same happens for a null.
-                    bool flag = dataTable9.Rows.Count > 0;
+                    bool areRanduri = dataTable9.Rows.Count > 0;
                     foreach (DataColumn dataColumn16 in dataTable9.Columns)
                     {
                         string value = null;
-                        if (flag && dataTable9.Rows[0][dataColumn16] != DBNull.Value)
+                        if (areRanduri && dataTable9.Rows[0][dataColumn16] != DBNull.Value)
                         {
                             value = dataTable9.Rows[0][dataColumn16].ToString();
                         }
@@ -721,7 +721,7 @@ namespace SylaLia
                     streamWriter.WriteLine("<HeaderRow xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
                     dataView2 = new DataView(dTablaOp2);
                     // The op2 rows are sorted by type so that the I1 rows come before the I2 rows
-                    // in the amef list at 1199.
+                    // in the amef list of tip2.
                     dataView2.Sort = "tip_op2 ASC";
                     DataTable table = dataView2.ToTable(false, new string[0]);
                     table.Columns["tip_op2"].ColumnName =
@@ -744,16 +744,16 @@ namespace SylaLia
                         "tva11";
                     // Only the first I1 row and the first I2 row feed the totals. A missing type
                     // writes 0 for every rate.
-                    DataRow dataRow12 =  table.Select("tip='I1'").FirstOrDefault<DataRow>();
-                    DataRow dataRow13 =  table.Select("tip='I2'").FirstOrDefault<DataRow>();
-                    string[] textArray12 = new string[]
+                    DataRow randI1 = table.Select("tip='I1'").FirstOrDefault();
+                    DataRow randI2 = table.Select("tip='I2'").FirstOrDefault();
+                    string[] taguri = new string[]
                     {
                         "baza",
                         "tva"
                     };
                     // These are the rates written for receipts and AMEF rows. There is no 24 here,
                     // so any baza24/tva24 are left out of these sections.
-                    int[] array11 = new int[]
+                    int[] cote = new int[]
                     {
                         5,
                         9,
@@ -762,44 +762,44 @@ namespace SylaLia
                         20,
                         21
                     };
-                    foreach (int gd in array11)
+                    foreach (int cota in cote)
                     {
-                        string[] gf = new string[]
+                        string[] coloane = new string[]
                         {
-                            $"baza{gd}", $"tva{gd}",
+                            $"baza{cota}", $"tva{cota}",
                         };
-                        streamWriter.WriteLine(string.Format("<i1{0}>", gd));
-                        foreach(string gh in gf)
+                        streamWriter.WriteLine(string.Format("<i1{0}>", cota));
+                        foreach(string coloana in coloane)
                         {
-                            int gi = 0;
-                            if (dataRow12 != null && dataRow12[gh] != DBNull.Value)
+                            int valoare = 0;
+                            if (randI1 != null && randI1[coloana] != DBNull.Value)
                             {
-                                gi = Convert.ToInt32(dataRow12[gh]);
+                                valoare = Convert.ToInt32(randI1[coloana]);
                             }
-                            int gj = Array.IndexOf(gf, gh);
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[gj], gi, textArray12[gj]));
+                            int pozitie = Array.IndexOf(coloane, coloana);
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", taguri[pozitie], valoare, taguri[pozitie]));
                         }
-                        streamWriter.WriteLine(string.Format("</i1{0}>", gd));
+                        streamWriter.WriteLine(string.Format("</i1{0}>", cota));
                     }
 
-                    foreach (int go in array11)
+                    foreach (int cota in cote)
                     {
-                        string[] gdd = new string[]
+                        string[] coloane = new string[]
                         {
-                            $"baza{go}", $"tva{go}",
+                            $"baza{cota}", $"tva{cota}",
                         };
-                        streamWriter.WriteLine(string.Format("<i2{0}>", go));
-                        foreach (string gf in gdd)
+                        streamWriter.WriteLine(string.Format("<i2{0}>", cota));
+                        foreach (string coloana in coloane)
                         {
-                            int gi = 0;
-                            if (dataRow13 != null && dataRow13[gf] != DBNull.Value)
+                            int valoare = 0;
+                            if (randI2 != null && randI2[coloana] != DBNull.Value)
                             {
-                                gi = Convert.ToInt32(dataRow13[gf]);
+                                valoare = Convert.ToInt32(randI2[coloana]);
                             }
-                            int gj = Array.IndexOf(gdd, gf);
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[gj], gi, textArray12[gj]));
+                            int pozitie = Array.IndexOf(coloane, coloana);
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", taguri[pozitie], valoare, taguri[pozitie]));
                         }
-                        streamWriter.WriteLine(string.Format("</i2{0}>", go));
+                        streamWriter.WriteLine(string.Format("</i2{0}>", cota));
                     }
 
                     streamWriter.WriteLine("</incas>");
@@ -918,17 +918,17 @@ namespace SylaLia
                         streamWriter.WriteLine("</plaja1>");
                     }
                     DataRow[] array15 = dataTable12.Select("tip = 2");
-                    long num4 = 0L;
+                    long factEmise2 = 0L;
                     foreach (DataRow dataRow26 in array15)
                     {
                         // The number of invoices issued is the sum of the inclusive range lengths.
                         // For example, nr_i 101 and nr_f 150 count as 50. nr_i and nr_f are
                         // strings, so a value that is not numeric throws a FormatException. An
-                        // empty string, which is what null becomes at 325, also throws.
-                        num4 += Convert.ToInt64(dataRow26["nr_f"]) - Convert.ToInt64(dataRow26["nr_i"]) + 1L;
+                        // empty string, which is what null becomes in the null pass, also throws.
+                        factEmise2 += Convert.ToInt64(dataRow26["nr_f"]) - Convert.ToInt64(dataRow26["nr_i"]) + 1L;
                     }
                     streamWriter.WriteLine("<facturi2>");
-                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", num4));
+                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", factEmise2));
                     foreach (DataRow dataRow27 in array15)
                     {
                         streamWriter.WriteLine("<plaja>");
@@ -968,13 +968,13 @@ namespace SylaLia
                     }
                     streamWriter.WriteLine("</facturi2>");
                     DataRow[] array16 = dataTable12.Select("tip = 3");
-                    long num15 = 0L;
+                    long factEmise3 = 0L;
                     foreach (DataRow dataRow29 in array16)
                     {
-                        num15 += Convert.ToInt64(dataRow29["nr_f"]) - Convert.ToInt64(dataRow29["nr_i"]) + 1L;
+                        factEmise3 += Convert.ToInt64(dataRow29["nr_f"]) - Convert.ToInt64(dataRow29["nr_i"]) + 1L;
                     }
                     streamWriter.WriteLine("<facturi3>");
-                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", num15));
+                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", factEmise3));
                     foreach (DataRow dataRow30 in array16)
                     {
                         streamWriter.WriteLine("<plaja>");
@@ -989,13 +989,13 @@ namespace SylaLia
                     }
                     streamWriter.WriteLine("</facturi3>");
                     DataRow[] array17 = dataTable12.Select("tip = 4");
-                    long num20 = 0L;
+                    long factEmise4 = 0L;
                     foreach (DataRow dataRow31 in array17)
                     {
-                        num20 += Convert.ToInt64(dataRow31["nr_f"]) - Convert.ToInt64(dataRow31["nr_i"]) + 1L;
+                        factEmise4 += Convert.ToInt64(dataRow31["nr_f"]) - Convert.ToInt64(dataRow31["nr_i"]) + 1L;
                     }
                     streamWriter.WriteLine("<facturi4>");
-                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", num20));
+                    streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", factEmise4));
                     foreach (DataRow dataRow32 in array17)
                     {
                         streamWriter.WriteLine("<plaja>");
@@ -1017,7 +1017,7 @@ namespace SylaLia
                     // The DBF path is the process's current directory. AdresaXML.TXT and tva45.dbf
                     // are also resolved against it, so the export depends on the working
                     // directory.
-                    string text10 = Directory.GetCurrentDirectory() + "\\";
+                    string adresaDbf = Directory.GetCurrentDirectory() + "\\";
                     DataTable dataTable13 = new DataTable();
                     dataTable13.Columns.Add("deduc24", typeof(int));
                     dataTable13.Columns.Add("deduc20", typeof(int));
@@ -1035,41 +1035,41 @@ namespace SylaLia
                     // AdresaXML.TXT lines are "key;value". The rate suffix left after removing the
                     // prefix chooses the deducN column. An unknown suffix, or a line with no ';',
                     // throws. Values are parsed as int. Matching ignores case.
-                    foreach (string text11 in File.ReadLines("AdresaXML.TXT"))
+                    foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
-                        if (text11.ToLower().Contains("tvadedai"))
+                        if (linie.ToLower().Contains("tvadedai"))
                         {   
-                            string[] textArray13 = text11.Split(new char[] { ';' });
-                            dataRow33["deduc" + textArray13[0].ToLower().Replace("tvadedai", "")] = textArray13[1];
+                            string[] parti = linie.Split(new char[] { ';' });
+                            dataRow33["deduc" + parti[0].ToLower().Replace("tvadedai", "")] = parti[1];
                         }
                     }
                     DataRow dataRow34 = dataTable14.Rows.Add(new object[0]);
-                    foreach (string text12 in File.ReadLines("AdresaXML.TXT"))
+                    foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
-                        if (text12.ToLower().Contains("tvacol"))
+                        if (linie.ToLower().Contains("tvacol"))
                         {
-                            string[] textArray14 = text12.Split(new char[] { ';' });
-                            dataRow34["deduc" + textArray14[0].ToLower().Replace("tvacol", "")] = textArray14[1];
+                            string[] parti = linie.Split(new char[] { ';' });
+                            dataRow34["deduc" + parti[0].ToLower().Replace("tvacol", "")] = parti[1];
                         }
                     }
                     DataRow dataRow35 = dataTable15.Rows.Add(new object[0]);
-                    foreach (string text13 in File.ReadLines("AdresaXML.TXT"))
+                    foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
                         // This excludes any line containing "ai" anywhere, not only the tvadedai
                         // keys. A tvaded line whose remaining text contains "ai" would be skipped.
-                        if (text13.ToLower().Contains("tvaded") && !text13.ToLower().Contains("ai"))
+                        if (linie.ToLower().Contains("tvaded") && !linie.ToLower().Contains("ai"))
                         {
-                            string[] textArray15 = text13.Split(new char[] { ';' });
-                            dataRow35["deduc" + textArray15[0].ToLower().Replace("tvaded", "")] = textArray15[1];
+                            string[] parti = linie.Split(new char[] { ';' });
+                            dataRow35["deduc" + parti[0].ToLower().Replace("tvaded", "")] = parti[1];
                         }
                     }
                     DataRow dataRow36 = dataTable16.Rows.Add(new object[0]);
-                    foreach (string text14 in File.ReadLines("AdresaXML.TXT"))
+                    foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
-                        if (text14.ToLower().Contains("tvadedai"))
+                        if (linie.ToLower().Contains("tvadedai"))
                         {
-                            string[] textArray16 = text14.Split(new char[] { ';' });
-                            dataRow36["deduc" + textArray16[0].ToLower().Replace("tvadedai", "")] = textArray16[1];
+                            string[] parti = linie.Split(new char[] { ';' });
+                            dataRow36["deduc" + parti[0].ToLower().Replace("tvadedai", "")] = parti[1];
                         }
                     }
                     // The deduction blocks are written only when tva45.dbf exists. sistemTVA 0
@@ -1077,9 +1077,9 @@ namespace SylaLia
                     // writes none of them. The imported table itself is not used.
                     if (File.Exists("tva45.dbf"))
                     {
-                        DataTable dataTable17 = ImportDBF.Import(text10, "Select * from tva45");
-                        int num12 = Convert.ToInt32(dTablaDec.Rows[0]["sistemTVA"]);
-                        if (num12 == 0)
+                        ImportDBF.Import(adresaDbf, "Select * from tva45");
+                        int sistemTVA = Convert.ToInt32(dTablaDec.Rows[0]["sistemTVA"]);
+                        if (sistemTVA == 0)
                         {
                             streamWriter.WriteLine("<date_deduc>");
                             foreach (DataColumn dataColumn21 in dataTable13.Columns)
@@ -1088,7 +1088,7 @@ namespace SylaLia
                             }
                             streamWriter.WriteLine("</date_deduc>");
                         }
-                        if (num12 == 1)
+                        if (sistemTVA == 1)
                         {
                             streamWriter.WriteLine("<date51>");
                             foreach (DataColumn dataColumn22 in dataTable14.Columns)
@@ -1123,7 +1123,7 @@ namespace SylaLia
                         "marja2",
                         "tva2"
                     });
-                    // Nulls are written as empty tags. This cannot happen after the pass at 317.
+                    // Nulls are written as empty tags. This cannot happen after the null pass.
                     foreach (DataRow dataRow37 in dataTable18.Rows)
                     {
                         foreach (DataColumn dataColumn25 in dataTable18.Columns)
@@ -1143,7 +1143,7 @@ namespace SylaLia
                         "cota",
                         "tva"
                     };
-                    // cota and tva feed the deducN columns at 366 and are not written themselves.
+                    // cota and tva feed the deducN columns above and are not written themselves.
                     foreach (DataRow dataRow38 in dTablaLista.Rows)
                     {
                         streamWriter.WriteLine("<detaliu_lista>");
@@ -1210,18 +1210,18 @@ namespace SylaLia
                     foreach (DataRow dataRow40 in dataTable20.Rows)
                     {
                         streamWriter.WriteLine("<tip1>");
-                        int num13 = Convert.ToInt32(dataRow40["tip_partener"]);
-                        DataTable dataTable21 = dTablaOp1.Select(string.Format("tip_partener={0}", num13)).CopyToDataTable<DataRow>();
+                        int tipPartener = Convert.ToInt32(dataRow40["tip_partener"]);
+                        DataTable dataTable21 = dTablaOp1.Select(string.Format("tip_partener={0}", tipPartener)).CopyToDataTable();
                         streamWriter.WriteLine(string.Format("<tip_partener>{0}</tip_partener>", dataRow40["tip_partener"]));
-                        int num14 = 0;
+                        int seq2 = 0;
                         foreach (DataRow dataRow41 in dataTable21.Rows)
                         {
-                            num14++;
-                            int num16 = Convert.ToInt32(dataRow41["op1_Id"]);
+                            seq2++;
+                            int op1Id = Convert.ToInt32(dataRow41["op1_Id"]);
                             streamWriter.WriteLine("<sub1>");
                             streamWriter.WriteLine("<sub2>");
                             streamWriter.WriteLine("<ascunde_produs>0</ascunde_produs>");
-                            streamWriter.WriteLine(string.Format("<seq2>{0}</seq2>", num14));
+                            streamWriter.WriteLine(string.Format("<seq2>{0}</seq2>", seq2));
                             string text15 = SecurityElement.Escape(dataRow41["denP"].ToString());
                             streamWriter.WriteLine("<denP>" + text15 + "</denP>");
                             streamWriter.WriteLine("<Tip>" + dataRow41["tip"].ToString().Trim() + "</Tip>");
@@ -1251,20 +1251,20 @@ namespace SylaLia
                                 streamWriter.WriteLine("<tip_document/>");
                             }
                             streamWriter.WriteLine("</sub2>");
-                            int num17 = 0;
-                            // The op11 rows are matched by the op1_Id set at 335. seq3 numbers the
-                            // sub3 blocks of the entry from 1.
+                            int seq3 = 0;
+                            // The op11 rows are matched by the op1_Id set from the XML lines. seq3
+                            // numbers the sub3 blocks of the entry from 1.
                             foreach (DataRow dataRow42 in dTablaOp11.Rows)
                             {
-                                if (Convert.ToInt32(dataRow42["op1_Id"]) == num16)
+                                if (Convert.ToInt32(dataRow42["op1_Id"]) == op1Id)
                                 {
-                                    num17++;
+                                    seq3++;
                                     streamWriter.WriteLine("<sub3>");
                                     foreach (DataColumn dataColumn28 in dTablaOp11.Columns)
                                     {
                                         streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn28.ColumnName, dataRow42[dataColumn28.ColumnName], dataColumn28.ColumnName));
                                     }
-                                    streamWriter.WriteLine(string.Format("<seq3>{0}</seq3>", num17));
+                                    streamWriter.WriteLine(string.Format("<seq3>{0}</seq3>", seq3));
                                     streamWriter.WriteLine("</sub3>");
                                 }
                             }
@@ -1272,7 +1272,7 @@ namespace SylaLia
                             streamWriter.WriteLine("<box_submit>");
                             streamWriter.WriteLine("</box_submit>");
                             // box_sortare is written once per group, after the first entry.
-                            if (num14 == 1)
+                            if (seq2 == 1)
                             {
                                 streamWriter.WriteLine("<box_sortare xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
                             }
@@ -1311,21 +1311,21 @@ namespace SylaLia
                                 }
                             }
                         }
-                        foreach (int num18 in array11)
+                        foreach (int cota in cote)
                         {
                             streamWriter.WriteLine("<detaliu_amef>");
-                            streamWriter.WriteLine(string.Format("<cota>{0}</cota>", num18));
-                            string[] array23 = new string[]
+                            streamWriter.WriteLine(string.Format("<cota>{0}</cota>", cota));
+                            string[] coloane = new string[]
                             {
-                                string.Format("baza{0}", num18),
-                                string.Format("tva{0}", num18)
+                                string.Format("baza{0}", cota),
+                                string.Format("tva{0}", cota)
                             };
                             foreach (DataColumn dataColumn30 in   table.Columns)
                             {
-                                if (array23.Contains(dataColumn30.ColumnName))
+                                if (coloane.Contains(dataColumn30.ColumnName))
                                 {
-                                    int num19 = Array.IndexOf(array23, dataColumn30.ColumnName);
-                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", textArray12[num19], dataRow43[dataColumn30.ColumnName], textArray12[num19]));
+                                    int pozitie = Array.IndexOf(coloane, dataColumn30.ColumnName);
+                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", taguri[pozitie], dataRow43[dataColumn30.ColumnName], taguri[pozitie]));
                                 }
                             }
                             streamWriter.WriteLine("</detaliu_amef>");

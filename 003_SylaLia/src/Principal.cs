@@ -119,8 +119,7 @@ namespace SylaLia
             {
                 // Loaded only to prove the file is well-formed XML. The document itself is
                 // discarded.
-                XDocument xdoc = new XDocument();
-                xdoc = XDocument.Load(FisierXML);
+                XDocument.Load(FisierXML);
             }
             catch
             {
@@ -223,7 +222,7 @@ namespace SylaLia
                         // Takes the last 7 characters and drops underscores, e.g. "..._2024_05"
                         // gives "202405". A name shorter than 7 characters, or with non-digits
                         // there, throws and is reported by the catch below.
-                        AnLuna = numeFisiser.Substring(numeFisiser.Length - 7).Replace("_", ""); ;
+                        AnLuna = numeFisiser.Substring(numeFisiser.Length - 7).Replace("_", "");
 
                         int CuPerioada = Convert.ToInt32(AnLuna);
 
@@ -384,10 +383,10 @@ namespace SylaLia
 
                 // Built from the lowercased export path plus Penum, e.g.
                 // "c:\decl\d100_2024_05_Soft_A.pdf".
-                string UrlSpre = fisExport.ToLower().Replace(".xdp", Penum + ".pdf");
+                string fisPdf = fisExport.ToLower().Replace(".xdp", Penum + ".pdf");
 
                 // Both flags start false. The dialog sets either one to signal a failed download.
-                DescNet wb = new DescNet(urlDescarca, UrlSpre) { PassNuiNet = false, PassDEsuat = false };
+                DescNet wb = new DescNet(urlDescarca, fisPdf) { PassNuiNet = false, PassDEsuat = false };
                 wb.ShowDialog();
 
                 if (wb.PassNuiNet || wb.PassDEsuat)

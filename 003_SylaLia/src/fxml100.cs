@@ -21,7 +21,6 @@ namespace SylaLia {
                 // The writer is opened after the table check, so a rejected dataset leaves an
                 // existing file at fisXDP as it was. It writes the UTF-8 declared in the header.
                 using (System.IO.StreamWriter fs100 = new System.IO.StreamWriter(fisXDP, false, System.Text.Encoding.UTF8)) {
-                    string basedir = System.IO.Directory.GetCurrentDirectory() + "\\";
                     fs100.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                     fs100.WriteLine("<?xfa generator=\"AdobeDesigner_V7.0\" APIVersion=\"2.2.4333.0\"?>");
                     fs100.WriteLine("<xdp:xdp xmlns:xdp=\"http://ns.adobe.com/xdp/\">");
@@ -73,7 +72,7 @@ namespace SylaLia {
                     // Convert.ToInt32 throws on DBNull or text that does not parse, which aborts
                     // the whole export. Values that do parse are rounded to whole numbers, and
                     // this goes out unchanged as totalPlata_A.
-                    int totalenergie = Convert.ToInt32(ds100.Tables["declaratie100"].Rows[0]["totalplata_a"]);
+                    int totalPlata = Convert.ToInt32(ds100.Tables["declaratie100"].Rows[0]["totalplata_a"]);
                     fs100.WriteLine("<RO1 />");
                     // The taxpayer's own cif is the declaration's cui (cifs is the successor's).
                     fs100.WriteLine("<cif>" + ds100.Tables["declaratie100"].Rows[0]["cui"].ToString().Trim() + "</cif>");
@@ -83,7 +82,7 @@ namespace SylaLia {
                     fs100.WriteLine("<text_telefon>" + SecurityElement.Escape(telef) + "</text_telefon>");
                     fs100.WriteLine("<text_fax>" + SecurityElement.Escape(fax) + "</text_fax>");
                     fs100.WriteLine("<text_email>" + SecurityElement.Escape(email) + "</text_email>");
-                    fs100.WriteLine(string.Format("<totalPlata_A>{0}</totalPlata_A>", totalenergie));
+                    fs100.WriteLine(string.Format("<totalPlata_A>{0}</totalPlata_A>", totalPlata));
                     fs100.WriteLine("</subA>");
                     // totSumaC and totSumaE never change after this line, so SUMA2 and SUMA0 are
                     // always written as 0.
@@ -188,7 +187,6 @@ namespace SylaLia {
                     // with specA "_A" becomes "D100_A.PDF". Replace is case-sensitive, so a
                     // lowercase ".xdp" is left as is and the href then points to the XDP file
                     // itself.
-                    string fisPDF = fisXDP.Replace(".XDP", specA + ".PDF");
                     fs100.WriteLine("</xfa:data>");
                     fs100.WriteLine("</xfa:datasets>");
                     fs100.WriteLine("<pdf xmlns=\"http://ns.adobe.com/xdp/pdf/\" href=\"" + fisXDP.Replace(".XDP", specA + ".PDF") + "\"/>");
