@@ -41,9 +41,9 @@ namespace SylaLia
                     // These typed tables fix which columns are exported and their types. Input
                     // columns with other names are dropped by the copy below. Values that cannot
                     // convert to the column type throw, and the catch at the end reports them.
-                    DataSet dataSet2 = new DataSet();
+                    DataSet dsTipizat = new DataSet();
 
-                    DataTable dTablaDec = dataSet2.Tables.Add("declaratie394");
+                    DataTable dTablaDec = dsTipizat.Tables.Add("declaratie394");
                     dTablaDec.Columns.Add("declaratie394_Id", typeof(int));
                     dTablaDec.Columns.Add("luna", typeof(int));
                     dTablaDec.Columns.Add("an", typeof(int));
@@ -74,7 +74,7 @@ namespace SylaLia
                     dTablaDec.Columns.Add("optiune", typeof(int));
                     dTablaDec.Columns.Add("schimb_optiune", typeof(int));
 
-                    DataTable dTablaRez1 = dataSet2.Tables.Add("rezumat1");
+                    DataTable dTablaRez1 = dsTipizat.Tables.Add("rezumat1");
                     dTablaRez1.Columns.Add("tip_partener", typeof(int));
                     dTablaRez1.Columns.Add("cota", typeof(int));
                     dTablaRez1.Columns.Add("facturiL", typeof(int));
@@ -100,7 +100,7 @@ namespace SylaLia
                     dTablaRez1.Columns.Add("bazaN", typeof(int));
 
                     // The detaliu table is filled but never written to the output.
-                    DataTable dTablaDet = dataSet2.Tables.Add("detaliu");
+                    DataTable dTablaDet = dsTipizat.Tables.Add("detaliu");
                     dTablaDet.Columns.Add("bun", typeof(int));
                     dTablaDet.Columns.Add("nrLivV", typeof(int));
                     dTablaDet.Columns.Add("bazaLivV", typeof(int));
@@ -110,7 +110,7 @@ namespace SylaLia
                     dTablaDet.Columns.Add("nrN", typeof(int));
                     dTablaDet.Columns.Add("valN", typeof(int));
 
-                    DataTable dTablaRez2 = dataSet2.Tables.Add("rezumat2");
+                    DataTable dTablaRez2 = dsTipizat.Tables.Add("rezumat2");
                     dTablaRez2.Columns.Add("cota", typeof(int));
                     dTablaRez2.Columns.Add("bazaFSLcod", typeof(int));
                     dTablaRez2.Columns.Add("TVAFSLcod", typeof(int));
@@ -138,7 +138,7 @@ namespace SylaLia
                     dTablaRez2.Columns.Add("bazaL_PF", typeof(int));
                     dTablaRez2.Columns.Add("tvaL_PF", typeof(int));
 
-                    DataTable dTablaPlaja = dataSet2.Tables.Add("serieFacturi");
+                    DataTable dTablaPlaja = dsTipizat.Tables.Add("serieFacturi");
                     dTablaPlaja.Columns.Add("tip", typeof(int));
                     dTablaPlaja.Columns.Add("serieI", typeof(string));
                     dTablaPlaja.Columns.Add("nrI", typeof(string));
@@ -146,7 +146,7 @@ namespace SylaLia
                     dTablaPlaja.Columns.Add("den", typeof(string));
                     dTablaPlaja.Columns.Add("cui", typeof(string));
 
-                    DataTable dTablaInfo = dataSet2.Tables.Add("informatii");
+                    DataTable dTablaInfo = dsTipizat.Tables.Add("informatii");
                     dTablaInfo.Columns.Add("nrCui1", typeof(int));
                     dTablaInfo.Columns.Add("nrCui2", typeof(int));
                     dTablaInfo.Columns.Add("nrCui3", typeof(int));
@@ -233,7 +233,7 @@ namespace SylaLia
                     dTablaInfo.Columns.Add("livINecorp", typeof(int));
                     dTablaInfo.Columns.Add("efectuat", typeof(int));
 
-                    DataTable dTablaLista = dataSet2.Tables.Add("lista");
+                    DataTable dTablaLista = dsTipizat.Tables.Add("lista");
                     dTablaLista.Columns.Add("operat", typeof(int));
                     dTablaLista.Columns.Add("valoare", typeof(int));
                     dTablaLista.Columns.Add("caen", typeof(int));
@@ -247,7 +247,7 @@ namespace SylaLia
                     dTablaLista.Columns.Add("deduc11", typeof(int));
                     dTablaLista.Columns.Add("deduc19", typeof(int));
 
-                    DataTable dTFactP = dataSet2.Tables.Add("facturi");
+                    DataTable dTFactP = dsTipizat.Tables.Add("facturi");
                     dTFactP.Columns.Add("tip_factura", typeof(int));
                     dTFactP.Columns.Add("serie", typeof(string));
                     dTFactP.Columns.Add("nr", typeof(string));
@@ -267,7 +267,7 @@ namespace SylaLia
                     dTFactP.Columns.Add("tva5", typeof(int));
 
                     // op1_Id has no source in the XML and is assigned by line position below.
-                    DataTable dTablaOp1 = dataSet2.Tables.Add("op1");
+                    DataTable dTablaOp1 = dsTipizat.Tables.Add("op1");
                     dTablaOp1.Columns.Add("op1_Id", typeof(int));
                     dTablaOp1.Columns.Add("tip", typeof(string));
                     dTablaOp1.Columns.Add("tip_partener", typeof(int));
@@ -287,14 +287,14 @@ namespace SylaLia
                     dTablaOp1.Columns.Add("baza", typeof(int));
                     dTablaOp1.Columns.Add("tva", typeof(int));
 
-                    DataTable dTablaOp11 = dataSet2.Tables.Add("op11");
+                    DataTable dTablaOp11 = dsTipizat.Tables.Add("op11");
                     dTablaOp11.Columns.Add("codPR", typeof(string));
                     dTablaOp11.Columns.Add("nrFactPR", typeof(int));
                     dTablaOp11.Columns.Add("bazaPR", typeof(int));
                     dTablaOp11.Columns.Add("tvaPR", typeof(int));
                     dTablaOp11.Columns.Add("op1_Id", typeof(int));
 
-                    DataTable dTablaOp2 = dataSet2.Tables.Add("op2");
+                    DataTable dTablaOp2 = dsTipizat.Tables.Add("op2");
                     dTablaOp2.Columns.Add("tip_op2", typeof(string));
                     dTablaOp2.Columns.Add("luna", typeof(int));
                     dTablaOp2.Columns.Add("nrAMEF", typeof(int));
@@ -317,7 +317,7 @@ namespace SylaLia
                     // DBNull with "" for string columns or 0 for int columns. After this, later
                     // code can format the values without null checks, apart from the deducN
                     // columns that the lista loop fills in.
-                    foreach (DataTable dataTable2 in dataSet2.Tables)
+                    foreach (DataTable dataTable2 in dsTipizat.Tables)
                     {
                         string tableName2 = dataTable2.TableName;
                         string[] array2 = dataTable2.Columns.Cast<DataColumn>().Select((DataColumn dcol) => dcol.ColumnName).ToArray();
@@ -420,7 +420,7 @@ namespace SylaLia
 
                     dTFactP.Columns["tip_factura"].ColumnName = "tip_fact";
                     // Accepts the edited rows so that later DataView copies see them as unchanged.
-                    dataSet2.AcceptChanges();
+                    dsTipizat.AcceptChanges();
                     // Everything from here on is written as raw text, so the order of the
                     // WriteLine calls defines the structure of the document. Opening and closing
                     // tags must stay paired.
