@@ -317,41 +317,41 @@ namespace SylaLia
                     // DBNull with "" for string columns or 0 for int columns. After this, later
                     // code can format the values without null checks, apart from the deducN
                     // columns that the lista loop fills in.
-                    foreach (DataTable dataTable2 in dsTipizat.Tables)
+                    foreach (DataTable tabela in dsTipizat.Tables)
                     {
-                        string tableName2 = dataTable2.TableName;
-                        string[] array2 = dataTable2.Columns.Cast<DataColumn>().Select((DataColumn dcol) => dcol.ColumnName).ToArray();
-                        if (ds394.Tables.Contains(tableName2))
+                        string numeTabela = tabela.TableName;
+                        string[] coloaneTipizate = tabela.Columns.Cast<DataColumn>().Select((DataColumn dcol) => dcol.ColumnName).ToArray();
+                        if (ds394.Tables.Contains(numeTabela))
                         {
-                            foreach (DataRow dataRow2 in ds394.Tables[tableName2].Rows)
+                            foreach (DataRow randSursa in ds394.Tables[numeTabela].Rows)
                             {
-                                DataRow dataRow3 = dataTable2.NewRow();
-                                foreach (DataColumn dataColumn2 in ds394.Tables[tableName2].Columns)
+                                DataRow randNou = tabela.NewRow();
+                                foreach (DataColumn coloanaSursa in ds394.Tables[numeTabela].Columns)
                                 {
                                     // Only columns present in both tables are copied. Extra input
                                     // columns are ignored, and missing ones stay DBNull until the
                                     // null pass below.
-                                    if (array2.Contains(dataColumn2.ColumnName))
+                                    if (coloaneTipizate.Contains(coloanaSursa.ColumnName))
                                     {
-                                        dataRow3[dataColumn2.ColumnName] = dataRow2[dataColumn2.ColumnName];
+                                        randNou[coloanaSursa.ColumnName] = randSursa[coloanaSursa.ColumnName];
                                     }
                                 }
-                                dataTable2.Rows.Add(dataRow3);
+                                tabela.Rows.Add(randNou);
                             }
                         }
-                        foreach (DataRow dataRow4 in dataTable2.Rows)
+                        foreach (DataRow rand in tabela.Rows)
                         {
-                            foreach (DataColumn dataColumn3 in dataTable2.Columns)
+                            foreach (DataColumn coloana in tabela.Columns)
                             {
-                                if (dataRow4[dataColumn3.ColumnName] == DBNull.Value)
+                                if (rand[coloana.ColumnName] == DBNull.Value)
                                 {
-                                    if (dataColumn3.DataType == typeof(string))
+                                    if (coloana.DataType == typeof(string))
                                     {
-                                        dataRow4[dataColumn3.ColumnName] = "";
+                                        rand[coloana.ColumnName] = "";
                                     }
-                                    if (dataColumn3.DataType == typeof(int) || dataColumn3.DataType == typeof(decimal))
+                                    if (coloana.DataType == typeof(int) || coloana.DataType == typeof(decimal))
                                     {
-                                        dataRow4[dataColumn3.ColumnName] = 0;
+                                        rand[coloana.ColumnName] = 0;
                                     }
                                 }
                             }
