@@ -402,10 +402,10 @@ namespace SylaLia
                     // Puts each row's tva into the deducN column for its rate. For example, cota 9
                     // sets deduc9 = tva. A cota with no matching deducN column, such as 0, throws
                     // here. This runs after the null pass, so the other deduc columns stay 0.
-                    foreach (DataRow dataRow5 in dTablaLista.Rows)
+                    foreach (DataRow rand in dTablaLista.Rows)
                     {
-                        string text4 = dataRow5["cota"].ToString().Trim();
-                        dataRow5["deduc" + text4] = dataRow5["tva"];
+                        string cota = rand["cota"].ToString().Trim();
+                        rand["deduc" + cota] = rand["tva"];
                     }
                     // Uses the incasari1/costuri1/... names that the date_marja section selects
                     // below.
