@@ -436,7 +436,7 @@ namespace SylaLia
                     streamWriter.WriteLine("<sub_per>");
                     // Every section built from dTablaDec writes one block per row. The input is
                     // expected to hold exactly one declaration row.
-                    DataTable dataTable3 = new DataView(dTablaDec).ToTable("Selected", false, new string[]
+                    DataTable tabPerioada = new DataView(dTablaDec).ToTable("Selected", false, new string[]
                     {
                         "luna",
                         "an",
@@ -445,26 +445,26 @@ namespace SylaLia
                         "op_efectuate",
                         "prsAfiliat"
                     });
-                    dataTable3.Columns["luna"].ColumnName =
+                    tabPerioada.Columns["luna"].ColumnName =
                         "luna_r";
-                    dataTable3.Columns["an"].ColumnName =
+                    tabPerioada.Columns["an"].ColumnName =
                         "an_r";
-                    dataTable3.Columns["tip_D394"].ColumnName =
+                    tabPerioada.Columns["tip_D394"].ColumnName =
                         "TIP_D394";
-                    dataTable3.Columns["sistemTVA"].ColumnName =
+                    tabPerioada.Columns["sistemTVA"].ColumnName =
                         "sistem";
-                    dataTable3.Columns["op_efectuate"].ColumnName =
+                    tabPerioada.Columns["op_efectuate"].ColumnName =
                         "operatiuni";
-                    foreach (DataRow dataRow6 in dataTable3.Rows)
+                    foreach (DataRow rand in tabPerioada.Rows)
                     {
-                        foreach (DataColumn dataColumn4 in dataTable3.Columns)
+                        foreach (DataColumn coloana in tabPerioada.Columns)
                         {
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn4.ColumnName, dataRow6[dataColumn4.ColumnName], dataColumn4.ColumnName));
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, rand[coloana.ColumnName], coloana.ColumnName));
                         }
                     }
                     streamWriter.WriteLine("</sub_per>");
                     streamWriter.WriteLine("<sub_dateDeIdentificare>");
-                    DataTable dataTable4 = new DataView(dTablaDec).ToTable("Selected", false, new string[]
+                    DataTable tabIdentificare = new DataView(dTablaDec).ToTable("Selected", false, new string[]
                     {
                         "cui",
                         "den",
@@ -474,21 +474,21 @@ namespace SylaLia
                         "mail",
                         "caen"
                     });
-                    dataTable4.Columns["cui"].ColumnName = "cif";
-                    foreach (DataRow dataRow7 in dataTable4.Rows)
+                    tabIdentificare.Columns["cui"].ColumnName = "cif";
+                    foreach (DataRow rand in tabIdentificare.Rows)
                     {
-                        foreach (DataColumn dataColumn5 in dataTable4.Columns)
+                        foreach (DataColumn coloana in tabIdentificare.Columns)
                         {
                             // Text values are escaped for XML, here and in the representative,
                             // intocmit and op1 blocks.
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn5.ColumnName, SecurityElement.Escape(dataRow7[dataColumn5.ColumnName].ToString()), dataColumn5.ColumnName));
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, SecurityElement.Escape(rand[coloana.ColumnName].ToString()), coloana.ColumnName));
                         }
                     }
                     streamWriter.WriteLine("</sub_dateDeIdentificare>");
                     streamWriter.WriteLine("</body1>");
                     streamWriter.WriteLine("<body11>");
                     streamWriter.WriteLine("<sub_dateDeIdentificare>");
-                    DataTable dataTable5 = new DataView(dTablaDec).ToTable("Selected", false, new string[]
+                    DataTable tabReprezentant = new DataView(dTablaDec).ToTable("Selected", false, new string[]
                     {
                         "cifR",
                         "denR",
@@ -497,39 +497,39 @@ namespace SylaLia
                         "faxR",
                         "mailR"
                     });
-                    foreach (DataRow dataRow8 in dataTable5.Rows)
+                    foreach (DataRow rand in tabReprezentant.Rows)
                     {
-                        foreach (DataColumn dataColumn6 in dataTable5.Columns)
+                        foreach (DataColumn coloana in tabReprezentant.Columns)
                         {
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn6.ColumnName, SecurityElement.Escape(dataRow8[dataColumn6.ColumnName].ToString()), dataColumn6.ColumnName));
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, SecurityElement.Escape(rand[coloana.ColumnName].ToString()), coloana.ColumnName));
                         }
                     }
                     streamWriter.WriteLine("</sub_dateDeIdentificare>");
                     streamWriter.WriteLine("</body11>");
                     streamWriter.WriteLine("<body10>");
-                    DataTable dataTable6 = new DataView(dTablaDec).ToTable("Selected", false, new string[]
+                    DataTable tabTotalPlata = new DataView(dTablaDec).ToTable("Selected", false, new string[]
                     {
                         "totalPlata_A"
                     });
-                    foreach (DataRow dataRow9 in dataTable6.Rows)
+                    foreach (DataRow rand in tabTotalPlata.Rows)
                     {
-                        foreach (DataColumn dataColumn7 in dataTable6.Columns)
+                        foreach (DataColumn coloana in tabTotalPlata.Columns)
                         {
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn7.ColumnName, dataRow9[dataColumn7.ColumnName], dataColumn7.ColumnName));
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, rand[coloana.ColumnName], coloana.ColumnName));
                         }
                     }
                     streamWriter.WriteLine("</body10>");
                     streamWriter.WriteLine("<bodyC>");
-                    DataTable dataTable7 = new DataView(dTablaInfo).ToTable("Selected", false, new string[]
+                    DataTable tabNrCui = new DataView(dTablaInfo).ToTable("Selected", false, new string[]
                     {
                         "nrCui1"
                     });
-                    dataTable7.Columns["nrCui1"].ColumnName = "nrCUI";
-                    foreach (DataRow dataRow10 in dataTable7.Rows)
+                    tabNrCui.Columns["nrCui1"].ColumnName = "nrCUI";
+                    foreach (DataRow rand in tabNrCui.Rows)
                     {
-                        foreach (DataColumn dataColumn8 in dataTable7.Columns)
+                        foreach (DataColumn coloana in tabNrCui.Columns)
                         {
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn8.ColumnName, dataRow10[dataColumn8.ColumnName], dataColumn8.ColumnName));
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, rand[coloana.ColumnName], coloana.ColumnName));
                         }
                     }
                     // Section C lists only rows of rezumat1 with tip_partener 1. For each row, the
