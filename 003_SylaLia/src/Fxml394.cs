@@ -538,19 +538,19 @@ namespace SylaLia
                     streamWriter.WriteLine("<HeaderRow xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
                     DataView dataView2 = new DataView(dTablaRez1);
                     dataView2.RowFilter = "tip_partener=1";
-                    DataTable dataTable8 = dataView2.ToTable();
+                    DataTable tabRez1 = dataView2.ToTable();
                     streamWriter.WriteLine("<Crepet>");
-                    foreach (DataRow dataRow11 in dataTable8.Rows)
+                    foreach (DataRow rand in tabRez1.Rows)
                     {
-                        streamWriter.WriteLine(string.Format("<cota>{0}</cota>", dataRow11["cota"]));
+                        streamWriter.WriteLine(string.Format("<cota>{0}</cota>", rand["cota"]));
                         streamWriter.WriteLine("<tabel>");
-                        string[] array3 = new string[]
+                        string[] taguriTabel = new string[]
                         {
                             "facturi",
                             "baza",
                             "tva"
                         };
-                        string[] array4 = new string[]
+                        string[] coloaneL = new string[]
                         {
                             "facturiL",
                             "bazaL",
@@ -559,126 +559,126 @@ namespace SylaLia
                         streamWriter.WriteLine("<L>");
                         // Tags are written in the table's column order, not the order of the
                         // array, so the order of the rezumat1 columns controls the tag order.
-                        foreach (DataColumn dataColumn9 in dataTable8.Columns)
+                        foreach (DataColumn coloana in tabRez1.Columns)
                         {
-                            string columnName2 = dataColumn9.ColumnName;
-                            if (array4.Contains(columnName2))
+                            string numeColoana = coloana.ColumnName;
+                            if (coloaneL.Contains(numeColoana))
                             {
-                                int num5 = Array.IndexOf(array4, columnName2);
+                                int pozitie = Array.IndexOf(coloaneL, numeColoana);
                                 streamWriter.WriteLine(
-                                    string.Format("<{0}>{1}</{2}>", array3[num5], dataRow11[columnName2],
-                                        array3[num5]));
+                                    string.Format("<{0}>{1}</{2}>", taguriTabel[pozitie], rand[numeColoana],
+                                        taguriTabel[pozitie]));
                             }
                         }
                         streamWriter.WriteLine("</L>");
-                        string[] array5 = new string[]
+                        string[] coloaneLS = new string[]
                         {
                             "facturiLS",
                             "bazaLS"
                         };
                         streamWriter.WriteLine("<LS>");
-                        foreach (DataColumn dataColumn10 in dataTable8.Columns)
+                        foreach (DataColumn coloana in tabRez1.Columns)
                         {
-                            string columnName3 = dataColumn10.ColumnName;
-                            if (array5.Contains(columnName3))
+                            string numeColoana = coloana.ColumnName;
+                            if (coloaneLS.Contains(numeColoana))
                             {
-                                int num6 = Array.IndexOf(array5, columnName3);
+                                int pozitie = Array.IndexOf(coloaneLS, numeColoana);
                                 streamWriter.WriteLine(
-                                    string.Format("<{0}>{1}</{2}>", array3[num6],
-                                        dataRow11[columnName3], array3[num6]));
+                                    string.Format("<{0}>{1}</{2}>", taguriTabel[pozitie],
+                                        rand[numeColoana], taguriTabel[pozitie]));
                             }
                         }
                         streamWriter.WriteLine("</LS>");
-                        string[] array6 = new string[]
+                        string[] coloaneA = new string[]
                         {
                             "facturiA",
                             "bazaA",
                             "tvaA"
                         };
                         streamWriter.WriteLine("<A>");
-                        foreach (DataColumn dataColumn11 in dataTable8.Columns)
+                        foreach (DataColumn coloana in tabRez1.Columns)
                         {
-                            string columnName4 = dataColumn11.ColumnName;
-                            if (array6.Contains(columnName4))
+                            string numeColoana = coloana.ColumnName;
+                            if (coloaneA.Contains(numeColoana))
                             {
-                                int num7 = Array.IndexOf(array6, columnName4);
+                                int pozitie = Array.IndexOf(coloaneA, numeColoana);
                                 streamWriter.WriteLine(
-                                    string.Format("<{0}>{1}</{2}>", array3[num7], dataRow11[columnName4],
-                                        array3[num7]));
+                                    string.Format("<{0}>{1}</{2}>", taguriTabel[pozitie], rand[numeColoana],
+                                        taguriTabel[pozitie]));
                             }
                         }
                         streamWriter.WriteLine("</A>");
-                        string[] array7 = new string[]
+                        string[] coloaneAI = new string[]
                         {
                             "facturiAI",
                             "bazaAI",
                             "tvaAI"
                         };
                         streamWriter.WriteLine("<AI>");
-                        foreach (DataColumn dataColumn12 in dataTable8.Columns)
+                        foreach (DataColumn coloana in tabRez1.Columns)
                         {
-                            string columnName5 = dataColumn12.ColumnName;
-                            if (array7.Contains(columnName5))
+                            string numeColoana = coloana.ColumnName;
+                            if (coloaneAI.Contains(numeColoana))
                             {
-                                int num8 = Array.IndexOf(array7, columnName5);
+                                int pozitie = Array.IndexOf(coloaneAI, numeColoana);
                                 streamWriter.WriteLine(
-                                    string.Format("<{0}>{1}</{2}>", array3[num8], dataRow11[columnName5],
-                                        array3[num8]));
+                                    string.Format("<{0}>{1}</{2}>", taguriTabel[pozitie], rand[numeColoana],
+                                        taguriTabel[pozitie]));
                             }
                         }
                         streamWriter.WriteLine("</AI>");
-                        string[] array8 = new string[]
+                        string[] coloaneAS = new string[]
                         {
                             "facturiAS",
                             "bazaAS"
                         };
                         streamWriter.WriteLine("<AS>");
-                        foreach (DataColumn dataColumn13 in dataTable8.Columns)
+                        foreach (DataColumn coloana in tabRez1.Columns)
                         {
-                            string columnName6 = dataColumn13.ColumnName;
-                            if (array8.Contains(columnName6))
+                            string numeColoana = coloana.ColumnName;
+                            if (coloaneAS.Contains(numeColoana))
                             {
-                                int num9 = Array.IndexOf(array8, columnName6);
+                                int pozitie = Array.IndexOf(coloaneAS, numeColoana);
                                 streamWriter.WriteLine(
-                                    string.Format("<{0}>{1}</{2}>", array3[num9], dataRow11[columnName6],
-                                        array3[num9]));
+                                    string.Format("<{0}>{1}</{2}>", taguriTabel[pozitie], rand[numeColoana],
+                                        taguriTabel[pozitie]));
                             }
                         }
                         streamWriter.WriteLine("</AS>");
-                        string[] array9 = new string[]
+                        string[] coloaneV = new string[]
                         {
                             "facturiV",
                             "bazaV"
                         };
                         streamWriter.WriteLine("<V>");
-                        foreach (DataColumn dataColumn14 in dataTable8.Columns)
+                        foreach (DataColumn coloana in tabRez1.Columns)
                         {
-                            string columnName7 = dataColumn14.ColumnName;
-                            if (array9.Contains(columnName7))
+                            string numeColoana = coloana.ColumnName;
+                            if (coloaneV.Contains(numeColoana))
                             {
-                                int num10 = Array.IndexOf(array9, columnName7);
+                                int pozitie = Array.IndexOf(coloaneV, numeColoana);
                                 streamWriter.WriteLine(
-                                    string.Format("<{0}>{1}</{2}>", array3[num10], dataRow11[columnName7],
-                                        array3[num10]));
+                                    string.Format("<{0}>{1}</{2}>", taguriTabel[pozitie], rand[numeColoana],
+                                        taguriTabel[pozitie]));
                             }
                         }
                         streamWriter.WriteLine("</V>");
-                        string[] array10 = new string[]
+                        string[] coloaneC = new string[]
                         {
                             "facturiC",
                             "bazaC",
                             "tvaC"
                         };
                         streamWriter.WriteLine("<C>");
-                        foreach (DataColumn dataColumn15 in dataTable8.Columns)
+                        foreach (DataColumn coloana in tabRez1.Columns)
                         {
-                            string columnName8 = dataColumn15.ColumnName;
-                            if (array10.Contains(columnName8))
+                            string numeColoana = coloana.ColumnName;
+                            if (coloaneC.Contains(numeColoana))
                             {
-                                int num11 = Array.IndexOf(array10, columnName8);
+                                int pozitie = Array.IndexOf(coloaneC, numeColoana);
                                 streamWriter.WriteLine(
-                                    string.Format("<{0}>{1}</{2}>", array3[num11], dataRow11[columnName8],
-                                        array3[num11]));
+                                    string.Format("<{0}>{1}</{2}>", taguriTabel[pozitie], rand[numeColoana],
+                                        taguriTabel[pozitie]));
                             }
                         }
                         streamWriter.WriteLine("</C>");
