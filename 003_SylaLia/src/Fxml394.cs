@@ -693,29 +693,29 @@ namespace SylaLia
                     streamWriter.WriteLine("<bodyF>");
                     streamWriter.WriteLine("</bodyF>");
                     streamWriter.WriteLine("<bodyG>");
-                    DataTable dataTable9 = new DataView(dTablaInfo).ToTable("Selected", false, new string[]
+                    DataTable tabBonuri = new DataView(dTablaInfo).ToTable("Selected", false, new string[]
                     {
                         "nr_BF_i1",
                         "incasari_i1",
                         "incasari_i2"
                     });
-                    dataTable9.Columns["nr_BF_i1"].ColumnName =
+                    tabBonuri.Columns["nr_BF_i1"].ColumnName =
                         "totalbonuri";
-                    dataTable9.Columns["incasari_i1"].ColumnName =
+                    tabBonuri.Columns["incasari_i1"].ColumnName =
                         "incasari1";
-                    dataTable9.Columns["incasari_i2"].ColumnName =
+                    tabBonuri.Columns["incasari_i2"].ColumnName =
                         "incasari2";
                     // Only the first informatii row is used here. With no rows the tags are
                     // written empty rather than as 0, and the same happens for a null.
-                    bool areRanduri = dataTable9.Rows.Count > 0;
-                    foreach (DataColumn dataColumn16 in dataTable9.Columns)
+                    bool areRanduri = tabBonuri.Rows.Count > 0;
+                    foreach (DataColumn coloana in tabBonuri.Columns)
                     {
                         string value = null;
-                        if (areRanduri && dataTable9.Rows[0][dataColumn16] != DBNull.Value)
+                        if (areRanduri && tabBonuri.Rows[0][coloana] != DBNull.Value)
                         {
-                            value = dataTable9.Rows[0][dataColumn16].ToString();
+                            value = tabBonuri.Rows[0][coloana].ToString();
                         }
-                        streamWriter.WriteLine("<" + dataColumn16.ColumnName + ">" + value + "</" + dataColumn16.ColumnName + ">");
+                        streamWriter.WriteLine("<" + coloana.ColumnName + ">" + value + "</" + coloana.ColumnName + ">");
                     }
                     streamWriter.WriteLine("<incas>");
                     streamWriter.WriteLine("<HeaderRow xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
