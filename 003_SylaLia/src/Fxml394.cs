@@ -811,14 +811,14 @@ namespace SylaLia
                     // The I1 section is built from rezumat2 sorted by rate, highest first. It
                     // writes five groups of rows, L, LI, A, AI and AB, each followed by the rate.
                     // For example, rates 19 and 9 give L19, L9, LI19, LI9 and so on.
-                    DataTable dataTable10 = new DataTable();
-                    dataTable10.Columns.Add("tip", typeof(string));
-                    dataTable10.Columns.Add("baza", typeof(int));
-                    dataTable10.Columns.Add("tva", typeof(int));
-                    dataTable10.Columns.Add("ordine", typeof(int));
+                    DataTable tabI1 = new DataTable();
+                    tabI1.Columns.Add("tip", typeof(string));
+                    tabI1.Columns.Add("baza", typeof(int));
+                    tabI1.Columns.Add("tva", typeof(int));
+                    tabI1.Columns.Add("ordine", typeof(int));
                     dataView2 = new DataView(dTablaRez2);
                     dataView2.Sort = "cota desc";
-                   DataTable dataTable11 = dataView2.ToTable(false, new string[]
+                   DataTable tabRez2 = dataView2.ToTable(false, new string[]
                     {
                         "cota",
                         "bazaFSLcod",
@@ -832,52 +832,52 @@ namespace SylaLia
                         "bazaBFAI",
                         "TVABFAI"
                     });
-                    foreach (DataRow dataRow14 in dataTable11.Rows)
+                    foreach (DataRow rand in tabRez2.Rows)
                     {
-                        string text5 = dataRow14["cota"].ToString();
-                        DataRow dataRow15 = dataTable10.Rows.Add(new object[0]);
-                        dataRow15["tip"] = "L" + text5;
-                        dataRow15["baza"] = dataRow14["bazaFSLcod"];
-                        dataRow15["tva"] = dataRow14["TVAFSLcod"];
+                        string cota = rand["cota"].ToString();
+                        DataRow randNou = tabI1.Rows.Add(new object[0]);
+                        randNou["tip"] = "L" + cota;
+                        randNou["baza"] = rand["bazaFSLcod"];
+                        randNou["tva"] = rand["TVAFSLcod"];
                     }
-                    foreach (DataRow dataRow16 in dataTable11.Rows)
+                    foreach (DataRow rand in tabRez2.Rows)
                     {
-                        string text6 = dataRow16["cota"].ToString();
-                        DataRow dataRow17 = dataTable10.Rows.Add(new object[0]);
-                        dataRow17["tip"] = "LI" + text6;
-                        dataRow17["baza"] = dataRow16["bazaFSL"];
-                        dataRow17["tva"] = dataRow16["TVAFSL"];
+                        string cota = rand["cota"].ToString();
+                        DataRow randNou = tabI1.Rows.Add(new object[0]);
+                        randNou["tip"] = "LI" + cota;
+                        randNou["baza"] = rand["bazaFSL"];
+                        randNou["tva"] = rand["TVAFSL"];
                     }
-                    foreach (DataRow dataRow18 in dataTable11.Rows)
+                    foreach (DataRow rand in tabRez2.Rows)
                     {
-                        string text7 = dataRow18["cota"].ToString();
-                        DataRow dataRow19 = dataTable10.Rows.Add(new object[0]);
-                        dataRow19["tip"] = "A" + text7;
-                        dataRow19["baza"] = dataRow18["bazaFSA"];
-                        dataRow19["tva"] = dataRow18["TVAFSA"];
+                        string cota = rand["cota"].ToString();
+                        DataRow randNou = tabI1.Rows.Add(new object[0]);
+                        randNou["tip"] = "A" + cota;
+                        randNou["baza"] = rand["bazaFSA"];
+                        randNou["tva"] = rand["TVAFSA"];
                     }
-                    foreach (DataRow dataRow20 in dataTable11.Rows)
+                    foreach (DataRow rand in tabRez2.Rows)
                     {
-                        string text8 = dataRow20["cota"].ToString();
-                        DataRow dataRow21 = dataTable10.Rows.Add(new object[0]);
-                        dataRow21["tip"] = "AI" + text8;
-                        dataRow21["baza"] = dataRow20["bazaFSAI"];
-                        dataRow21["tva"] = dataRow20["TVAFSAI"];
+                        string cota = rand["cota"].ToString();
+                        DataRow randNou = tabI1.Rows.Add(new object[0]);
+                        randNou["tip"] = "AI" + cota;
+                        randNou["baza"] = rand["bazaFSAI"];
+                        randNou["tva"] = rand["TVAFSAI"];
                     }
-                    foreach (DataRow dataRow22 in dataTable11.Rows)
+                    foreach (DataRow rand in tabRez2.Rows)
                     {
-                        string text9 = dataRow22["cota"].ToString();
-                        DataRow dataRow23 = dataTable10.Rows.Add(new object[0]);
-                        dataRow23["tip"] = "AB" + text9;
-                        dataRow23["baza"] = dataRow22["bazaBFAI"];
-                        dataRow23["tva"] = dataRow22["TVABFAI"];
+                        string cota = rand["cota"].ToString();
+                        DataRow randNou = tabI1.Rows.Add(new object[0]);
+                        randNou["tip"] = "AB" + cota;
+                        randNou["baza"] = rand["bazaBFAI"];
+                        randNou["tva"] = rand["TVABFAI"];
                     }
-                    foreach (DataRow dataRow24 in dataTable10.Rows)
+                    foreach (DataRow rand in tabI1.Rows)
                     {
-                        streamWriter.WriteLine(string.Format("<{0}>", dataRow24["tip"]));
-                        streamWriter.WriteLine(string.Format("<baza>{0}</baza>", dataRow24["baza"]));
-                        streamWriter.WriteLine(string.Format("<tva>{0}</tva>", dataRow24["tva"]));
-                        streamWriter.WriteLine(string.Format("</{0}>", dataRow24["tip"]));
+                        streamWriter.WriteLine(string.Format("<{0}>", rand["tip"]));
+                        streamWriter.WriteLine(string.Format("<baza>{0}</baza>", rand["baza"]));
+                        streamWriter.WriteLine(string.Format("<tva>{0}</tva>", rand["tva"]));
+                        streamWriter.WriteLine(string.Format("</{0}>", rand["tip"]));
                     }
                     streamWriter.WriteLine("</I1>");
                     streamWriter.WriteLine("<i2>");
