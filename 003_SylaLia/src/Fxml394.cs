@@ -882,7 +882,7 @@ namespace SylaLia
                     streamWriter.WriteLine("</I1>");
                     streamWriter.WriteLine("<i2>");
                     dataView2 = new DataView(dTablaPlaja);
-                    DataTable dataTable12 = dataView2.ToTable("Selected", false, new string[]
+                    DataTable tabSerii = dataView2.ToTable("Selected", false, new string[]
                     {
                         "tip",
                         "serieI",
@@ -891,119 +891,119 @@ namespace SylaLia
                         "den",
                         "cui"
                     });
-                    dataTable12.Columns["serieI"].ColumnName = "serie_i";
-                    dataTable12.Columns["nrI"].ColumnName =
+                    tabSerii.Columns["serieI"].ColumnName = "serie_i";
+                    tabSerii.Columns["nrI"].ColumnName =
                         "nr_i";
-                    dataTable12.Columns["nrF"].ColumnName =
+                    tabSerii.Columns["nrF"].ColumnName =
                         "nr_f";
                     // Types 1 to 4 in serieFacturi pick the target block: plaja1, facturi2,
                     // facturi3 and facturi4. The tip, den and cui fields are not written.
-                    DataRow[] array13 = dataTable12.Select("tip = 1");
-                    string[] array14 = new string[]
+                    DataRow[] seriiTip1 = tabSerii.Select("tip = 1");
+                    string[] coloaneOmiseSerii = new string[]
                     {
                         "tip",
                         "den",
                         "cui"
                     };
-                    foreach (DataRow dataRow25 in array13)
+                    foreach (DataRow rand in seriiTip1)
                     {
                         streamWriter.WriteLine("<plaja1>");
-                        foreach (DataColumn dataColumn17 in dataTable12.Columns)
+                        foreach (DataColumn coloana in tabSerii.Columns)
                         {
-                            if (!array14.Contains(dataColumn17.ColumnName))
+                            if (!coloaneOmiseSerii.Contains(coloana.ColumnName))
                             {
-                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn17.ColumnName, dataRow25[dataColumn17.ColumnName], dataColumn17.ColumnName));
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, rand[coloana.ColumnName], coloana.ColumnName));
                             }
                         }
                         streamWriter.WriteLine("</plaja1>");
                     }
-                    DataRow[] array15 = dataTable12.Select("tip = 2");
+                    DataRow[] seriiTip2 = tabSerii.Select("tip = 2");
                     long factEmise2 = 0L;
-                    foreach (DataRow dataRow26 in array15)
+                    foreach (DataRow rand in seriiTip2)
                     {
                         // The number of invoices issued is the sum of the inclusive range lengths.
                         // For example, nr_i 101 and nr_f 150 count as 50. nr_i and nr_f are
                         // strings, so a value that is not numeric throws a FormatException. An
                         // empty string, which is what null becomes in the null pass, also throws.
-                        factEmise2 += Convert.ToInt64(dataRow26["nr_f"]) - Convert.ToInt64(dataRow26["nr_i"]) + 1L;
+                        factEmise2 += Convert.ToInt64(rand["nr_f"]) - Convert.ToInt64(rand["nr_i"]) + 1L;
                     }
                     streamWriter.WriteLine("<facturi2>");
                     streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", factEmise2));
-                    foreach (DataRow dataRow27 in array15)
+                    foreach (DataRow rand in seriiTip2)
                     {
                         streamWriter.WriteLine("<plaja>");
-                        foreach (DataColumn dataColumn18 in dataTable12.Columns)
+                        foreach (DataColumn coloana in tabSerii.Columns)
                         {
-                            if (!array14.Contains(dataColumn18.ColumnName))
+                            if (!coloaneOmiseSerii.Contains(coloana.ColumnName))
                             {
-                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn18.ColumnName, dataRow27[dataColumn18.ColumnName], dataColumn18.ColumnName));
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, rand[coloana.ColumnName], coloana.ColumnName));
                             }
                         }
                         streamWriter.WriteLine("</plaja>");
                     }
                     // Every invoice detail row is written inside facturi2, whatever its tip_fact.
-                    foreach (DataRow dataRow28 in dTFactP.Rows)
+                    foreach (DataRow rand in dTFactP.Rows)
                     {
                         streamWriter.WriteLine("<detaliu_fact>");
-                        streamWriter.WriteLine(string.Format("<tip_fact>{0}</tip_fact>", dataRow28["tip_fact"]));
-                        streamWriter.WriteLine(string.Format("<serie>{0}</serie>", dataRow28["serie"]));
-                        streamWriter.WriteLine(string.Format("<nr>{0}</nr>", dataRow28["nr"]));
+                        streamWriter.WriteLine(string.Format("<tip_fact>{0}</tip_fact>", rand["tip_fact"]));
+                        streamWriter.WriteLine(string.Format("<serie>{0}</serie>", rand["serie"]));
+                        streamWriter.WriteLine(string.Format("<nr>{0}</nr>", rand["nr"]));
                         streamWriter.WriteLine("<autofacturare>");
-                        streamWriter.WriteLine(string.Format("<baza24>{0}</baza24>", dataRow28["baza24"]));
-                        streamWriter.WriteLine(string.Format("<tva24>{0}</tva24>", dataRow28["tva24"]));
-                        streamWriter.WriteLine(string.Format("<baza20>{0}</baza20>", dataRow28["baza20"]));
-                        streamWriter.WriteLine(string.Format("<tva20>{0}</tva20>", dataRow28["tva20"]));
-                        streamWriter.WriteLine(string.Format("<baza9>{0}</baza9>", dataRow28["baza9"]));
-                        streamWriter.WriteLine(string.Format("<tva9>{0}</tva9>", dataRow28["tva9"]));
-                        streamWriter.WriteLine(string.Format("<baza5>{0}</baza5>", dataRow28["baza5"]));
-                        streamWriter.WriteLine(string.Format("<tva5>{0}</tva5>", dataRow28["tva5"]));
-                        streamWriter.WriteLine(string.Format("<baza19>{0}</baza19>", dataRow28["baza19"]));
-                        streamWriter.WriteLine(string.Format("<tva19>{0}</tva19>", dataRow28["tva19"]));
-                        streamWriter.WriteLine(string.Format("<baza21>{0}</baza21>", dataRow28["baza21"]));
-                        streamWriter.WriteLine(string.Format("<tva21>{0}</tva21>", dataRow28["tva21"]));
-                        streamWriter.WriteLine(string.Format("<baza11>{0}</baza11>", dataRow28["baza11"]));
-                        streamWriter.WriteLine(string.Format("<tva11>{0}</tva11>", dataRow28["tva11"]));
+                        streamWriter.WriteLine(string.Format("<baza24>{0}</baza24>", rand["baza24"]));
+                        streamWriter.WriteLine(string.Format("<tva24>{0}</tva24>", rand["tva24"]));
+                        streamWriter.WriteLine(string.Format("<baza20>{0}</baza20>", rand["baza20"]));
+                        streamWriter.WriteLine(string.Format("<tva20>{0}</tva20>", rand["tva20"]));
+                        streamWriter.WriteLine(string.Format("<baza9>{0}</baza9>", rand["baza9"]));
+                        streamWriter.WriteLine(string.Format("<tva9>{0}</tva9>", rand["tva9"]));
+                        streamWriter.WriteLine(string.Format("<baza5>{0}</baza5>", rand["baza5"]));
+                        streamWriter.WriteLine(string.Format("<tva5>{0}</tva5>", rand["tva5"]));
+                        streamWriter.WriteLine(string.Format("<baza19>{0}</baza19>", rand["baza19"]));
+                        streamWriter.WriteLine(string.Format("<tva19>{0}</tva19>", rand["tva19"]));
+                        streamWriter.WriteLine(string.Format("<baza21>{0}</baza21>", rand["baza21"]));
+                        streamWriter.WriteLine(string.Format("<tva21>{0}</tva21>", rand["tva21"]));
+                        streamWriter.WriteLine(string.Format("<baza11>{0}</baza11>", rand["baza11"]));
+                        streamWriter.WriteLine(string.Format("<tva11>{0}</tva11>", rand["tva11"]));
                         streamWriter.WriteLine("</autofacturare>");
                         streamWriter.WriteLine("</detaliu_fact>");
                     }
                     streamWriter.WriteLine("</facturi2>");
-                    DataRow[] array16 = dataTable12.Select("tip = 3");
+                    DataRow[] seriiTip3 = tabSerii.Select("tip = 3");
                     long factEmise3 = 0L;
-                    foreach (DataRow dataRow29 in array16)
+                    foreach (DataRow rand in seriiTip3)
                     {
-                        factEmise3 += Convert.ToInt64(dataRow29["nr_f"]) - Convert.ToInt64(dataRow29["nr_i"]) + 1L;
+                        factEmise3 += Convert.ToInt64(rand["nr_f"]) - Convert.ToInt64(rand["nr_i"]) + 1L;
                     }
                     streamWriter.WriteLine("<facturi3>");
                     streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", factEmise3));
-                    foreach (DataRow dataRow30 in array16)
+                    foreach (DataRow rand in seriiTip3)
                     {
                         streamWriter.WriteLine("<plaja>");
-                        foreach (DataColumn dataColumn19 in dataTable12.Columns)
+                        foreach (DataColumn coloana in tabSerii.Columns)
                         {
-                            if (!array14.Contains(dataColumn19.ColumnName))
+                            if (!coloaneOmiseSerii.Contains(coloana.ColumnName))
                             {
-                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn19.ColumnName, dataRow30[dataColumn19.ColumnName], dataColumn19.ColumnName));
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, rand[coloana.ColumnName], coloana.ColumnName));
                             }
                         }
                         streamWriter.WriteLine("</plaja>");
                     }
                     streamWriter.WriteLine("</facturi3>");
-                    DataRow[] array17 = dataTable12.Select("tip = 4");
+                    DataRow[] seriiTip4 = tabSerii.Select("tip = 4");
                     long factEmise4 = 0L;
-                    foreach (DataRow dataRow31 in array17)
+                    foreach (DataRow rand in seriiTip4)
                     {
-                        factEmise4 += Convert.ToInt64(dataRow31["nr_f"]) - Convert.ToInt64(dataRow31["nr_i"]) + 1L;
+                        factEmise4 += Convert.ToInt64(rand["nr_f"]) - Convert.ToInt64(rand["nr_i"]) + 1L;
                     }
                     streamWriter.WriteLine("<facturi4>");
                     streamWriter.WriteLine(string.Format("<fact_emise>{0}</fact_emise>", factEmise4));
-                    foreach (DataRow dataRow32 in array17)
+                    foreach (DataRow rand in seriiTip4)
                     {
                         streamWriter.WriteLine("<plaja>");
-                        foreach (DataColumn dataColumn20 in dataTable12.Columns)
+                        foreach (DataColumn coloana in tabSerii.Columns)
                         {
-                            if (!array14.Contains(dataColumn20.ColumnName))
+                            if (!coloaneOmiseSerii.Contains(coloana.ColumnName))
                             {
-                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn20.ColumnName, dataRow32[dataColumn20.ColumnName], dataColumn20.ColumnName));
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, rand[coloana.ColumnName], coloana.ColumnName));
                             }
                         }
                         streamWriter.WriteLine("</plaja>");
