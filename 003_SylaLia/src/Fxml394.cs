@@ -1018,20 +1018,20 @@ namespace SylaLia
                     // are also resolved against it, so the export depends on the working
                     // directory.
                     string adresaDbf = Directory.GetCurrentDirectory() + "\\";
-                    DataTable dataTable13 = new DataTable();
-                    dataTable13.Columns.Add("deduc24", typeof(int));
-                    dataTable13.Columns.Add("deduc20", typeof(int));
-                    dataTable13.Columns.Add("deduc19", typeof(int));
-                    dataTable13.Columns.Add("deduc9", typeof(int));
-                    dataTable13.Columns.Add("deduc5", typeof(int));
-                    dataTable13.Columns.Add("deduc21", typeof(int));
-                    dataTable13.Columns.Add("deduc11", typeof(int));
-                    DataTable dataTable14 = dataTable13.Clone();
-                    DataTable dataTable15 = dataTable13.Clone();
-                    DataTable dataTable16 = dataTable13.Clone();
-                    // Table 13 and table 16 are both filled from the tvadedai lines, so date_deduc
+                    DataTable tabDeduc = new DataTable();
+                    tabDeduc.Columns.Add("deduc24", typeof(int));
+                    tabDeduc.Columns.Add("deduc20", typeof(int));
+                    tabDeduc.Columns.Add("deduc19", typeof(int));
+                    tabDeduc.Columns.Add("deduc9", typeof(int));
+                    tabDeduc.Columns.Add("deduc5", typeof(int));
+                    tabDeduc.Columns.Add("deduc21", typeof(int));
+                    tabDeduc.Columns.Add("deduc11", typeof(int));
+                    DataTable tabDate51 = tabDeduc.Clone();
+                    DataTable tabDate52 = tabDeduc.Clone();
+                    DataTable tabDate53 = tabDeduc.Clone();
+                    // tabDeduc and tabDate53 are both filled from the tvadedai lines, so date_deduc
                     // and date53 carry the same figures.
-                    DataRow dataRow33 = dataTable13.Rows.Add(new object[0]);
+                    DataRow randDeduc = tabDeduc.Rows.Add(new object[0]);
                     // AdresaXML.TXT lines are "key;value". The rate suffix left after removing the
                     // prefix chooses the deducN column. An unknown suffix, or a line with no ';',
                     // throws. Values are parsed as int. Matching ignores case.
@@ -1040,19 +1040,19 @@ namespace SylaLia
                         if (linie.ToLower().Contains("tvadedai"))
                         {   
                             string[] parti = linie.Split(new char[] { ';' });
-                            dataRow33["deduc" + parti[0].ToLower().Replace("tvadedai", "")] = parti[1];
+                            randDeduc["deduc" + parti[0].ToLower().Replace("tvadedai", "")] = parti[1];
                         }
                     }
-                    DataRow dataRow34 = dataTable14.Rows.Add(new object[0]);
+                    DataRow randDate51 = tabDate51.Rows.Add(new object[0]);
                     foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
                         if (linie.ToLower().Contains("tvacol"))
                         {
                             string[] parti = linie.Split(new char[] { ';' });
-                            dataRow34["deduc" + parti[0].ToLower().Replace("tvacol", "")] = parti[1];
+                            randDate51["deduc" + parti[0].ToLower().Replace("tvacol", "")] = parti[1];
                         }
                     }
-                    DataRow dataRow35 = dataTable15.Rows.Add(new object[0]);
+                    DataRow randDate52 = tabDate52.Rows.Add(new object[0]);
                     foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
                         // This excludes any line containing "ai" anywhere, not only the tvadedai
@@ -1060,16 +1060,16 @@ namespace SylaLia
                         if (linie.ToLower().Contains("tvaded") && !linie.ToLower().Contains("ai"))
                         {
                             string[] parti = linie.Split(new char[] { ';' });
-                            dataRow35["deduc" + parti[0].ToLower().Replace("tvaded", "")] = parti[1];
+                            randDate52["deduc" + parti[0].ToLower().Replace("tvaded", "")] = parti[1];
                         }
                     }
-                    DataRow dataRow36 = dataTable16.Rows.Add(new object[0]);
+                    DataRow randDate53 = tabDate53.Rows.Add(new object[0]);
                     foreach (string linie in File.ReadLines("AdresaXML.TXT"))
                     {
                         if (linie.ToLower().Contains("tvadedai"))
                         {
                             string[] parti = linie.Split(new char[] { ';' });
-                            dataRow36["deduc" + parti[0].ToLower().Replace("tvadedai", "")] = parti[1];
+                            randDate53["deduc" + parti[0].ToLower().Replace("tvadedai", "")] = parti[1];
                         }
                     }
                     // The deduction blocks are written only when tva45.dbf exists. sistemTVA 0
@@ -1082,30 +1082,30 @@ namespace SylaLia
                         if (sistemTVA == 0)
                         {
                             streamWriter.WriteLine("<date_deduc>");
-                            foreach (DataColumn dataColumn21 in dataTable13.Columns)
+                            foreach (DataColumn coloana in tabDeduc.Columns)
                             {
-                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn21.ColumnName, dataTable13.Rows[0][dataColumn21], dataColumn21.ColumnName));
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, tabDeduc.Rows[0][coloana], coloana.ColumnName));
                             }
                             streamWriter.WriteLine("</date_deduc>");
                         }
                         if (sistemTVA == 1)
                         {
                             streamWriter.WriteLine("<date51>");
-                            foreach (DataColumn dataColumn22 in dataTable14.Columns)
+                            foreach (DataColumn coloana in tabDate51.Columns)
                             {
-                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn22.ColumnName, dataTable14.Rows[0][dataColumn22], dataColumn22.ColumnName));
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, tabDate51.Rows[0][coloana], coloana.ColumnName));
                             }
                             streamWriter.WriteLine("</date51>");
                             streamWriter.WriteLine("<date52>");
-                            foreach (DataColumn dataColumn23 in dataTable15.Columns)
+                            foreach (DataColumn coloana in tabDate52.Columns)
                             {
-                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn23.ColumnName, dataTable15.Rows[0][dataColumn23], dataColumn23.ColumnName));
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, tabDate52.Rows[0][coloana], coloana.ColumnName));
                             }
                             streamWriter.WriteLine("</date52>");
                             streamWriter.WriteLine("<date53>");
-                            foreach (DataColumn dataColumn24 in dataTable16.Columns)
+                            foreach (DataColumn coloana in tabDate53.Columns)
                             {
-                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn24.ColumnName, dataTable16.Rows[0][dataColumn24], dataColumn24.ColumnName));
+                                streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, tabDate53.Rows[0][coloana], coloana.ColumnName));
                             }
                             streamWriter.WriteLine("</date53>");
                         }
