@@ -1112,7 +1112,7 @@ namespace SylaLia
                     }
                     streamWriter.WriteLine("<date_marja>");
                     dataView2 = new DataView(dTablaInfo);
-                    DataTable dataTable18 = dataView2.ToTable(false, new string[]
+                    DataTable tabMarja = dataView2.ToTable(false, new string[]
                     {
                         "incasari1",
                         "costuri1",
@@ -1124,41 +1124,41 @@ namespace SylaLia
                         "tva2"
                     });
                     // Nulls are written as empty tags. This cannot happen after the null pass.
-                    foreach (DataRow dataRow37 in dataTable18.Rows)
+                    foreach (DataRow rand in tabMarja.Rows)
                     {
-                        foreach (DataColumn dataColumn25 in dataTable18.Columns)
+                        foreach (DataColumn coloana in tabMarja.Columns)
                         {
                             string value2 = "";
-                            if (dataRow37[dataColumn25] != DBNull.Value)
+                            if (rand[coloana] != DBNull.Value)
                             {
-                                value2 = dataRow37[dataColumn25.ColumnName].ToString();
+                                value2 = rand[coloana.ColumnName].ToString();
                             }
-                            streamWriter.WriteLine("<" + dataColumn25.ColumnName + ">" + value2 + "</" + dataColumn25.ColumnName + ">");
+                            streamWriter.WriteLine("<" + coloana.ColumnName + ">" + value2 + "</" + coloana.ColumnName + ">");
                         }
                     }
                     streamWriter.WriteLine("</date_marja>");
                     streamWriter.WriteLine("<lista>");
-                    string[] array19 = new string[]
+                    string[] coloaneOmiseLista = new string[]
                     {
                         "cota",
                         "tva"
                     };
                     // cota and tva feed the deducN columns above and are not written themselves.
-                    foreach (DataRow dataRow38 in dTablaLista.Rows)
+                    foreach (DataRow rand in dTablaLista.Rows)
                     {
                         streamWriter.WriteLine("<detaliu_lista>");
-                        foreach (DataColumn dataColumn26 in dTablaLista.Columns)
+                        foreach (DataColumn coloana in dTablaLista.Columns)
                         {
-                            if (array19.Contains(dataColumn26.ColumnName))
+                            if (coloaneOmiseLista.Contains(coloana.ColumnName))
                             {
                                 continue;
                             }
                             string value3 = "";
-                            if (dataRow38[dataColumn26] != DBNull.Value)
+                            if (rand[coloana] != DBNull.Value)
                             {
-                                value3 = dataRow38[dataColumn26.ColumnName].ToString();
+                                value3 = rand[coloana.ColumnName].ToString();
                             }
-                            streamWriter.WriteLine("<" + dataColumn26.ColumnName + ">" + value3 + "</" + dataColumn26.ColumnName + ">");
+                            streamWriter.WriteLine("<" + coloana.ColumnName + ">" + value3 + "</" + coloana.ColumnName + ">");
                         }
                         streamWriter.WriteLine("</detaliu_lista>");
                     }
