@@ -1165,7 +1165,7 @@ namespace SylaLia
                     streamWriter.WriteLine("</lista>");
                     streamWriter.WriteLine("</date_deduc_TVAi>");
                     streamWriter.WriteLine("<intocmit>");
-                    DataTable dataTable19 = new DataView(dTablaDec).ToTable("Selected", false, new string[]
+                    DataTable tabIntocmit = new DataView(dTablaDec).ToTable("Selected", false, new string[]
                     {
                         "denR",
                         "functie_reprez",
@@ -1177,22 +1177,22 @@ namespace SylaLia
                         "optiune",
                         "schimb_optiune"
                     });
-                    dataTable19.Columns["cif_intocmit"].ColumnName =
+                    tabIntocmit.Columns["cif_intocmit"].ColumnName =
                         "cui_intocmit";
-                    dataTable19.Columns["functie_intocmit"].ColumnName =
+                    tabIntocmit.Columns["functie_intocmit"].ColumnName =
                         "functie";
-                    dataTable19.Columns["schimb_optiune"].ColumnName =
+                    tabIntocmit.Columns["schimb_optiune"].ColumnName =
                         "schim_opt";
-                    dataTable19.Columns["denR"].ColumnName = "reprezentant";
-                    dataTable19.Columns["functie_reprez"].ColumnName =
+                    tabIntocmit.Columns["denR"].ColumnName = "reprezentant";
+                    tabIntocmit.Columns["functie_reprez"].ColumnName =
                         "tip_reprez";
-                    dataTable19.Columns["calitate_intocmit"].ColumnName =
+                    tabIntocmit.Columns["calitate_intocmit"].ColumnName =
                         "calitate";
-                    foreach (DataRow dataRow39 in dataTable19.Rows)
+                    foreach (DataRow rand in tabIntocmit.Rows)
                     {
-                        foreach (DataColumn dataColumn27 in dataTable19.Columns)
+                        foreach (DataColumn coloana in tabIntocmit.Columns)
                         {
-                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn27.ColumnName, SecurityElement.Escape(dataRow39[dataColumn27.ColumnName].ToString()), dataColumn27.ColumnName));
+                            streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, SecurityElement.Escape(rand[coloana.ColumnName].ToString()), coloana.ColumnName));
                         }
                     }
                     streamWriter.WriteLine("</intocmit>");
