@@ -1203,48 +1203,48 @@ namespace SylaLia
                     // tip1 block per group. seq2 restarts at 1 in every group.
                     dataView2 = new DataView(dTablaOp1);
                     dataView2.Sort = "tip_partener ASC";
-                   DataTable dataTable20 = dataView2.ToTable(true, new string[]
+                   DataTable tabTipuri = dataView2.ToTable(true, new string[]
                     {
                         "tip_partener"
                     });
-                    foreach (DataRow dataRow40 in dataTable20.Rows)
+                    foreach (DataRow randTip in tabTipuri.Rows)
                     {
                         streamWriter.WriteLine("<tip1>");
-                        int tipPartener = Convert.ToInt32(dataRow40["tip_partener"]);
-                        DataTable dataTable21 = dTablaOp1.Select(string.Format("tip_partener={0}", tipPartener)).CopyToDataTable();
-                        streamWriter.WriteLine(string.Format("<tip_partener>{0}</tip_partener>", dataRow40["tip_partener"]));
+                        int tipPartener = Convert.ToInt32(randTip["tip_partener"]);
+                        DataTable tabOp1Tip = dTablaOp1.Select(string.Format("tip_partener={0}", tipPartener)).CopyToDataTable();
+                        streamWriter.WriteLine(string.Format("<tip_partener>{0}</tip_partener>", randTip["tip_partener"]));
                         int seq2 = 0;
-                        foreach (DataRow dataRow41 in dataTable21.Rows)
+                        foreach (DataRow randOp1 in tabOp1Tip.Rows)
                         {
                             seq2++;
-                            int op1Id = Convert.ToInt32(dataRow41["op1_Id"]);
+                            int op1Id = Convert.ToInt32(randOp1["op1_Id"]);
                             streamWriter.WriteLine("<sub1>");
                             streamWriter.WriteLine("<sub2>");
                             streamWriter.WriteLine("<ascunde_produs>0</ascunde_produs>");
                             streamWriter.WriteLine(string.Format("<seq2>{0}</seq2>", seq2));
-                            string text15 = SecurityElement.Escape(dataRow41["denP"].ToString());
-                            streamWriter.WriteLine("<denP>" + text15 + "</denP>");
-                            streamWriter.WriteLine("<Tip>" + dataRow41["tip"].ToString().Trim() + "</Tip>");
-                            streamWriter.WriteLine(string.Format("<cota>{0}</cota>", dataRow41["cota"]));
-                            streamWriter.WriteLine(string.Format("<cuiP>{0}</cuiP>", dataRow41["cuiP"]));
+                            string denP = SecurityElement.Escape(randOp1["denP"].ToString());
+                            streamWriter.WriteLine("<denP>" + denP + "</denP>");
+                            streamWriter.WriteLine("<Tip>" + randOp1["tip"].ToString().Trim() + "</Tip>");
+                            streamWriter.WriteLine(string.Format("<cota>{0}</cota>", randOp1["cota"]));
+                            streamWriter.WriteLine(string.Format("<cuiP>{0}</cuiP>", randOp1["cuiP"]));
                             streamWriter.WriteLine("<adresa>");
-                            streamWriter.WriteLine(string.Format("<tara>{0}</tara>", SecurityElement.Escape(dataRow41["taraP"].ToString())));
-                            streamWriter.WriteLine(string.Format("<localitate>{0}</localitate>", SecurityElement.Escape(dataRow41["locP"].ToString())));
-                            streamWriter.WriteLine(string.Format("<judet>{0}</judet>", SecurityElement.Escape(dataRow41["judP"].ToString())));
-                            streamWriter.WriteLine(string.Format("<strada>{0}</strada>", SecurityElement.Escape(dataRow41["strP"].ToString())));
-                            streamWriter.WriteLine(string.Format("<nr>{0}</nr>", SecurityElement.Escape(dataRow41["nrP"].ToString())));
-                            streamWriter.WriteLine(string.Format("<bloc>{0}</bloc>", SecurityElement.Escape(dataRow41["blP"].ToString())));
-                            streamWriter.WriteLine(string.Format("<apart>{0}</apart>", SecurityElement.Escape(dataRow41["apP"].ToString())));
-                            streamWriter.WriteLine(string.Format("<alte_detalii>{0}</alte_detalii>", SecurityElement.Escape(dataRow41["detP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<tara>{0}</tara>", SecurityElement.Escape(randOp1["taraP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<localitate>{0}</localitate>", SecurityElement.Escape(randOp1["locP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<judet>{0}</judet>", SecurityElement.Escape(randOp1["judP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<strada>{0}</strada>", SecurityElement.Escape(randOp1["strP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<nr>{0}</nr>", SecurityElement.Escape(randOp1["nrP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<bloc>{0}</bloc>", SecurityElement.Escape(randOp1["blP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<apart>{0}</apart>", SecurityElement.Escape(randOp1["apP"].ToString())));
+                            streamWriter.WriteLine(string.Format("<alte_detalii>{0}</alte_detalii>", SecurityElement.Escape(randOp1["detP"].ToString())));
                             streamWriter.WriteLine("</adresa>");
-                            streamWriter.WriteLine(string.Format("<nrfact>{0}</nrfact>", dataRow41["nrFact"]));
-                            streamWriter.WriteLine(string.Format("<baza>{0}</baza>", dataRow41["baza"]));
-                            streamWriter.WriteLine(string.Format("<tva>{0}</tva>", dataRow41["tva"]));
+                            streamWriter.WriteLine(string.Format("<nrfact>{0}</nrfact>", randOp1["nrFact"]));
+                            streamWriter.WriteLine(string.Format("<baza>{0}</baza>", randOp1["baza"]));
+                            streamWriter.WriteLine(string.Format("<tva>{0}</tva>", randOp1["tva"]));
                             // Only rows of type "N" carry a tip_document value. All other rows get
                             // an empty element.
-                            if (dataRow41["tip"].ToString().Trim() == "N")
+                            if (randOp1["tip"].ToString().Trim() == "N")
                             {
-                                streamWriter.WriteLine(string.Format("<tip_document>{0}</tip_document>", dataRow41["tip_document"]));
+                                streamWriter.WriteLine(string.Format("<tip_document>{0}</tip_document>", randOp1["tip_document"]));
                             }
                             else
                             {
@@ -1254,15 +1254,15 @@ namespace SylaLia
                             int seq3 = 0;
                             // The op11 rows are matched by the op1_Id set from the XML lines. seq3
                             // numbers the sub3 blocks of the entry from 1.
-                            foreach (DataRow dataRow42 in dTablaOp11.Rows)
+                            foreach (DataRow randOp11 in dTablaOp11.Rows)
                             {
-                                if (Convert.ToInt32(dataRow42["op1_Id"]) == op1Id)
+                                if (Convert.ToInt32(randOp11["op1_Id"]) == op1Id)
                                 {
                                     seq3++;
                                     streamWriter.WriteLine("<sub3>");
-                                    foreach (DataColumn dataColumn28 in dTablaOp11.Columns)
+                                    foreach (DataColumn coloana in dTablaOp11.Columns)
                                     {
-                                        streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn28.ColumnName, dataRow42[dataColumn28.ColumnName], dataColumn28.ColumnName));
+                                        streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, randOp11[coloana.ColumnName], coloana.ColumnName));
                                     }
                                     streamWriter.WriteLine(string.Format("<seq3>{0}</seq3>", seq3));
                                     streamWriter.WriteLine("</sub3>");
