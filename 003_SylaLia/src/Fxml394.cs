@@ -1283,10 +1283,10 @@ namespace SylaLia
                     streamWriter.WriteLine("<header>");
                     streamWriter.WriteLine("<judet/>");
                     streamWriter.WriteLine("</header>");
-                    foreach (DataRow dataRow43 in table.Rows)
+                    foreach (DataRow randAmef in table.Rows)
                     {
                         streamWriter.WriteLine("<amef>");
-                        string[] array22 = new string[]
+                        string[] coloaneAmef = new string[]
                         {
                             "tip",
                             "luna",
@@ -1294,20 +1294,20 @@ namespace SylaLia
                             "nrbonuri",
                             "incasari"
                         };
-                        foreach (DataColumn dataColumn29 in table.Columns)
+                        foreach (DataColumn coloana in table.Columns)
                         {
-                            if (array22.Contains(dataColumn29.ColumnName))
+                            if (coloaneAmef.Contains(coloana.ColumnName))
                             {
                                 // This test checks the array, not the column, so it is always
                                 // true. The "I" is stripped from every listed column, which turns
                                 // a tip of I1 into 1.
-                                if (array22.Contains("tip"))
+                                if (coloaneAmef.Contains("tip"))
                                 {
-                                    streamWriter.WriteLine("<" + dataColumn29.ColumnName + ">" + dataRow43[dataColumn29.ColumnName].ToString().Replace("I", "") + "</" + dataColumn29.ColumnName + ">");
+                                    streamWriter.WriteLine("<" + coloana.ColumnName + ">" + randAmef[coloana.ColumnName].ToString().Replace("I", "") + "</" + coloana.ColumnName + ">");
                                 }
                                 else
                                 {
-                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", dataColumn29.ColumnName, dataRow43[dataColumn29.ColumnName], dataColumn29.ColumnName));
+                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", coloana.ColumnName, randAmef[coloana.ColumnName], coloana.ColumnName));
                                 }
                             }
                         }
@@ -1320,12 +1320,12 @@ namespace SylaLia
                                 string.Format("baza{0}", cota),
                                 string.Format("tva{0}", cota)
                             };
-                            foreach (DataColumn dataColumn30 in   table.Columns)
+                            foreach (DataColumn coloana in   table.Columns)
                             {
-                                if (coloane.Contains(dataColumn30.ColumnName))
+                                if (coloane.Contains(coloana.ColumnName))
                                 {
-                                    int pozitie = Array.IndexOf(coloane, dataColumn30.ColumnName);
-                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", taguri[pozitie], dataRow43[dataColumn30.ColumnName], taguri[pozitie]));
+                                    int pozitie = Array.IndexOf(coloane, coloana.ColumnName);
+                                    streamWriter.WriteLine(string.Format("<{0}>{1}</{2}>", taguri[pozitie], randAmef[coloana.ColumnName], taguri[pozitie]));
                                 }
                             }
                             streamWriter.WriteLine("</detaliu_amef>");
