@@ -1348,19 +1348,19 @@ namespace SylaLia
                             int tichete1 = 0;
                             int tichete2 = 0;
                             int tichete3 = 0;
-                            foreach (DataRow dataRow2 in drs3)
+                            foreach (DataRow rowE3 in drs3)
                             {
                                 // A missing E3_8 counts as 0.
-                                sum8 += (dataRow2["E3_8"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_8"]) : 0;
+                                sum8 += (rowE3["E3_8"] != System.DBNull.Value) ? Convert.ToInt32(rowE3["E3_8"]) : 0;
                                 // tichete1 sums the rows; it is added into tichete and tichete3
                                 // once, after the loop. With E3_10 of 5 and 7 on two rows,
                                 // tichete1 and tichete3 are 12.
-                                tichete1 += (dataRow2["E3_10"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_10"]) : 0;
-                                tichete1 += (dataRow2["E3_73"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_73"]) : 0;
-                                tichete1 += (dataRow2["E3_75"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_75"]) : 0;
+                                tichete1 += (rowE3["E3_10"] != System.DBNull.Value) ? Convert.ToInt32(rowE3["E3_10"]) : 0;
+                                tichete1 += (rowE3["E3_73"] != System.DBNull.Value) ? Convert.ToInt32(rowE3["E3_73"]) : 0;
+                                tichete1 += (rowE3["E3_75"] != System.DBNull.Value) ? Convert.ToInt32(rowE3["E3_75"]) : 0;
                                 
-                                tichete += (dataRow2["E3_58"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_58"]) : 0;
-                                tichete += (dataRow2["E3_44"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_44"]) : 0;
+                                tichete += (rowE3["E3_58"] != System.DBNull.Value) ? Convert.ToInt32(rowE3["E3_58"]) : 0;
+                                tichete += (rowE3["E3_44"] != System.DBNull.Value) ? Convert.ToInt32(rowE3["E3_44"]) : 0;
                             }
                             tichete += tichete1;
                             tichete3 += tichete1;
@@ -1422,18 +1422,18 @@ namespace SylaLia
                             int[] tichete2a = new int[sloturi];
                             int[] tichete3a = new int[sloturi];
                             int j = 0;
-                            foreach (DataRow dataRow2 in drs3)
+                            foreach (DataRow rowE3 in drs3)
                             {
                                 // E3 rows whose E3_2 is in the listed codes are left at 0. j still
                                 // advances for them, so slots stay aligned with the position of
                                 // the E3 row.
-                                if (fsir.inlist(dataRow2["E3_2"].ToString().Trim(), "31,32,33,35,37,38,39")== false)
+                                if (fsir.inlist(rowE3["E3_2"].ToString().Trim(), "31,32,33,35,37,38,39")== false)
                                 {
                                     // As in section A, a missing E3_8 counts as 0.
-                                    sum8a[j] = (dataRow2["E3_8"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_8"]) : 0;
-                                    tichete1a[j] += (dataRow2["E3_10"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_10"]) : 0;
-                                    tichete1a[j] += (dataRow2["E3_43"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_43"]) : 0;
-                                    tichete1a[j] += (dataRow2["E3_44"] != System.DBNull.Value) ? Convert.ToInt32(dataRow2["E3_44"]) : 0;
+                                    sum8a[j] = (rowE3["E3_8"] != System.DBNull.Value) ? Convert.ToInt32(rowE3["E3_8"]) : 0;
+                                    tichete1a[j] += (rowE3["E3_10"] != System.DBNull.Value) ? Convert.ToInt32(rowE3["E3_10"]) : 0;
+                                    tichete1a[j] += (rowE3["E3_43"] != System.DBNull.Value) ? Convert.ToInt32(rowE3["E3_43"]) : 0;
+                                    tichete1a[j] += (rowE3["E3_44"] != System.DBNull.Value) ? Convert.ToInt32(rowE3["E3_44"]) : 0;
                                     tichetea[j] += tichete1a[j];
                                     tichete3a[j] += tichete1a[j];
                                 }
