@@ -872,7 +872,7 @@ namespace SylaLia
                     string[] excludeDeclarant = new string[] { "nume_declar", "prenume_declar", "functie_declar", "Nr_inreg", "Data_inreg" };
                     string[] excl = new string[] { "rgCom", "adrSoc", "telSoc", "faxSoc", "mailSoc", "casaAng", "datCAM", "caenC", "cifAf1_a", "cifAf2_a", "pond1_a", "cifAf01", "cifAf02", "pond01", "cifAf1", "cifAf2", "pond1", "bifa_constr", "caenC_constr", "bifa_agr", "caenC_agr" };
                     string[] exclude = excludeId.Concat(excludeTotal).Concat(excludeDeclarant).Concat(excl).ToArray();
-                    foreach (DataRow dataRow1 in declaratieUnica.Rows)
+                    foreach (DataRow dataRow in declaratieUnica.Rows)
                     {
                         foreach (DataColumn dataColumn in declaratieUnica.Columns)
                         {
@@ -880,7 +880,7 @@ namespace SylaLia
                             // declarant columns are written later, in sbfrmFooter.
                             if (exclude.Contains(dataColumn.ColumnName)) continue;
                             
-                            w.WriteLine($"<{dataColumn.ColumnName}>{dataRow1[dataColumn.ColumnName]}</{dataColumn.ColumnName}>"); 
+                            w.WriteLine($"<{dataColumn.ColumnName}>{dataRow[dataColumn.ColumnName]}</{dataColumn.ColumnName}>"); 
                         }
                     }
                     foreach (DataRow dataRow in angajator.Rows)
@@ -1365,21 +1365,21 @@ namespace SylaLia
                             tichete += tichete1;
                             tichete3 += tichete1;
                             w.WriteLine("<sbfrmSectiuneaA>");
-                            foreach (DataRow dataRow1 in drsA)
+                            foreach (DataRow rowA in drsA)
                             { 
                                 // The computed figures overwrite the imported ones before the
                                 // columns are written, so the XML shows the computed values.
                                 // tichete2 stays 0.
-                                dataRow1["VB_A"] = sum8;
-                                dataRow1["tichete_A"] = tichete;
-                                dataRow1["tichete1_A"] = tichete1;
-                                dataRow1["tichete2_A"] = tichete2;
-                                dataRow1["tichete3_A"] = tichete3;
+                                rowA["VB_A"] = sum8;
+                                rowA["tichete_A"] = tichete;
+                                rowA["tichete1_A"] = tichete1;
+                                rowA["tichete2_A"] = tichete2;
+                                rowA["tichete3_A"] = tichete3;
                                 foreach (DataColumn dataColumn in asiguratA.Columns)
                                 {
                                     if (!exclude.Contains(dataColumn.ColumnName))
                                     {
-                                        w.WriteLine($"<{dataColumn.ColumnName}>{dataRow1[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
+                                        w.WriteLine($"<{dataColumn.ColumnName}>{rowA[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
                                     }
                                 }
                                 
@@ -1443,13 +1443,13 @@ namespace SylaLia
                             // B1 rows take the E3 figures by position: the first B1 row of the
                             // employee gets slot 0, the second slot 1, and so on. A B1 row with no
                             // matching E3 row gets 0.
-                            foreach (DataRow dataRow1 in drsB)
+                            foreach (DataRow rowB1 in drsB)
                             {
-                                dataRow1["VB_B"] = sum8a[ib];
-                                dataRow1["tichete_B"] = tichetea[ib];
-                                dataRow1["tichete1_B"] = tichete1a[ib];
-                                dataRow1["tichete2_B"] = tichete2a[ib];
-                                dataRow1["tichete3_B"] = tichete3a[ib];
+                                rowB1["VB_B"] = sum8a[ib];
+                                rowB1["tichete_B"] = tichetea[ib];
+                                rowB1["tichete1_B"] = tichete1a[ib];
+                                rowB1["tichete2_B"] = tichete2a[ib];
+                                rowB1["tichete3_B"] = tichete3a[ib];
                                 ib++;
                                 w.WriteLine("<sbfrmSectiuneaB1rep>");
                                 w.WriteLine("<sbfrmSectiuneaB1>");
@@ -1459,7 +1459,7 @@ namespace SylaLia
                                 {
                                     if (!exclude.Contains(dataColumn.ColumnName))
                                     {
-                                        w.WriteLine($"<{dataColumn.ColumnName}>{dataRow1[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
+                                        w.WriteLine($"<{dataColumn.ColumnName}>{rowB1[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
                                     }
                                 }
                                 w.WriteLine("<adaug  xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
@@ -1468,7 +1468,7 @@ namespace SylaLia
                             }
                             w.WriteLine("<SbfrmSectiuneaB2>");
                             DataRow[] drs1 = asiguratB2.Select("asigurat_Id=" + asig);
-                            foreach (DataRow dataRow1 in drs1)
+                            foreach (DataRow rowB2 in drs1)
                             {
                                 // The four i/f columns are kept out of the main B2 list and
                                 // written only inside facilitati, which exists only for periods
@@ -1478,7 +1478,7 @@ namespace SylaLia
                                 {
                                     if (!exclude.Concat(xcl).Contains(dataColumn.ColumnName))
                                     {
-                                        w.WriteLine($"<{dataColumn.ColumnName}>{dataRow1[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
+                                        w.WriteLine($"<{dataColumn.ColumnName}>{rowB2[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
                                     }
                                 }
                                 if (VALTIMP < 200601)
@@ -1487,7 +1487,7 @@ namespace SylaLia
                                     foreach (string ds in xcl)
                                     {
                                         if (asiguratB2.Columns.Contains(ds))
-                                            w.WriteLine($"<{ds}>{dataRow1[ds]}</{ds}>");
+                                            w.WriteLine($"<{ds}>{rowB2[ds]}</{ds}>");
                                     }
                                     w.WriteLine("</facilitati>");
                                 }
@@ -1522,7 +1522,7 @@ namespace SylaLia
                                 drs2[0]["B3_CMS"] = sumaD20;
                             }
                             
-                            foreach (DataRow dataRow1 in drs2)
+                            foreach (DataRow rowB3 in drs2)
                             {
                                 foreach (DataColumn dataColumn in asiguratB3.Columns)
                                 {
@@ -1531,9 +1531,9 @@ namespace SylaLia
                                     {
                                         // A DBNull value gives itm null, so the element is written
                                         // empty: <B3_1></B3_1>.
-                                        if (!(dataRow1[dataColumn.ColumnName] == System.DBNull.Value))
+                                        if (!(rowB3[dataColumn.ColumnName] == System.DBNull.Value))
                                         {
-                                            itm = dataRow1[dataColumn.ColumnName].ToString();
+                                            itm = rowB3[dataColumn.ColumnName].ToString();
                                             if (dataColumn.DataType == typeof(DateTime))
                                             {
                                                 itm = Convert.ToDateTime(itm).ToShortDateString();
@@ -1624,14 +1624,14 @@ namespace SylaLia
                         if (rbC > 0)
                         {
                             w.WriteLine("<sbfrmSectiuneaC>");
-                            foreach (DataRow dataRow1 in drsC)
+                            foreach (DataRow rowC in drsC)
                             {
                                 w.WriteLine("<SectiuneaC>");
                                 foreach (DataColumn dataColumn in asiguratC.Columns)
                                 {
                                     if (!exclude.Contains(dataColumn.ColumnName))
                                     {
-                                        w.WriteLine($"<{dataColumn.ColumnName}>{dataRow1[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
+                                        w.WriteLine($"<{dataColumn.ColumnName}>{rowC[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
                                     }
                                 }
                                 w.WriteLine("</SectiuneaC>");
@@ -1648,7 +1648,7 @@ namespace SylaLia
                             DataRow[] drsD = asiguratD.Select("asigurat_Id=" + asig);
 
                             int ix = 0;
-                            foreach (DataRow dataRow1 in drsD)
+                            foreach (DataRow rowD in drsD)
                             {
                                 ix++;
                                 w.WriteLine("<sbfrmSectiuneaDrep>");
@@ -1659,9 +1659,9 @@ namespace SylaLia
                                     string itm = null;
                                     if (!exclude.Contains(dataColumn.ColumnName))
                                     {
-                                        if (!(dataRow1[dataColumn] == System.DBNull.Value))
+                                        if (!(rowD[dataColumn] == System.DBNull.Value))
                                         {
-                                            itm = dataRow1[dataColumn.ColumnName].ToString();
+                                            itm = rowD[dataColumn.ColumnName].ToString();
                                             if (dataColumn.DataType == typeof(DateTime))
                                             {
                                                 itm = Convert.ToDateTime(itm).ToShortDateString();
