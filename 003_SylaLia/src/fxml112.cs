@@ -1583,31 +1583,31 @@ namespace SylaLia
                                                 {
                                                     w.WriteLine("<facilitati>");
                                                     string[] bt = new string[] { "B4_5i", "B4_6i", "B4_7i", "B4_8i", "B4_14i" };
-                                                    foreach (DataColumn dataColumn2 in asiguratB41.Columns)
+                                                    foreach (DataColumn columnB41 in asiguratB41.Columns)
                                                     {
                                                         string itm2 = "0";
-                                                        if (!exclude.Contains(dataColumn2.ColumnName))
+                                                        if (!exclude.Contains(columnB41.ColumnName))
                                                         {
                                                             if (drs4 != null)
                                                             {
-                                                                if (!(drs4[dataColumn2.ColumnName] == System.DBNull.Value))
+                                                                if (!(drs4[columnB41.ColumnName] == System.DBNull.Value))
                                                                 {
-                                                                    itm2 = drs4[dataColumn2.ColumnName].ToString();
+                                                                    itm2 = drs4[columnB41.ColumnName].ToString();
                                                                 }
                                                             }
                                                             else
                                                             {
-                                                                if (bt.Contains(dataColumn2.ColumnName))
+                                                                if (bt.Contains(columnB41.ColumnName))
                                                                 {
                                                                     // When no B41 row exists, the listed i columns fall
                                                                     // back to the matching B4 column with every "i"
                                                                     // removed: B4_5i reads B4_5 and B4_14i reads B4_14.
                                                                     // This works only while "i" appears in these names
                                                                     // only as the suffix.
-                                                                    itm2 = drs5[dataColumn2.ColumnName.Replace("i", "")].ToString();
+                                                                    itm2 = drs5[columnB41.ColumnName.Replace("i", "")].ToString();
                                                                 }
                                                             }
-                                                            w.WriteLine("<" + dataColumn2.ColumnName + ">" + itm2 + "</" + dataColumn2.ColumnName + ">");
+                                                            w.WriteLine("<" + columnB41.ColumnName + ">" + itm2 + "</" + columnB41.ColumnName + ">");
                                                         }
                                                     }
                                                     w.WriteLine("</facilitati>");
