@@ -1390,13 +1390,13 @@ namespace SylaLia
                                     {
                                         w.WriteLine("<facilitati>");
                                         DataRow[] drs1 = asiguratA1.Select("asigurat_Id=" + asig);
-                                        foreach (DataRow dataRow1f in drs1)
+                                        foreach (DataRow rowA1 in drs1)
                                         {
                                             foreach (DataColumn dataColumn in asiguratA1.Columns)
                                             {
                                                 if (!exclude.Contains(dataColumn.ColumnName))
                                                 {
-                                                    w.WriteLine($"<{dataColumn.ColumnName}>{dataRow1f[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
+                                                    w.WriteLine($"<{dataColumn.ColumnName}>{rowA1[dataColumn.ColumnName]}</{dataColumn.ColumnName}>");
                                                 }
                                             }
                                         }
