@@ -1128,12 +1128,12 @@ namespace SylaLia
                     {
                         foreach (DataColumn coloana in tabMarja.Columns)
                         {
-                            string value2 = "";
+                            string valoare = "";
                             if (rand[coloana] != DBNull.Value)
                             {
-                                value2 = rand[coloana.ColumnName].ToString();
+                                valoare = rand[coloana.ColumnName].ToString();
                             }
-                            streamWriter.WriteLine("<" + coloana.ColumnName + ">" + value2 + "</" + coloana.ColumnName + ">");
+                            streamWriter.WriteLine("<" + coloana.ColumnName + ">" + valoare + "</" + coloana.ColumnName + ">");
                         }
                     }
                     streamWriter.WriteLine("</date_marja>");
@@ -1153,12 +1153,12 @@ namespace SylaLia
                             {
                                 continue;
                             }
-                            string value3 = "";
+                            string valoare = "";
                             if (rand[coloana] != DBNull.Value)
                             {
-                                value3 = rand[coloana.ColumnName].ToString();
+                                valoare = rand[coloana.ColumnName].ToString();
                             }
-                            streamWriter.WriteLine("<" + coloana.ColumnName + ">" + value3 + "</" + coloana.ColumnName + ">");
+                            streamWriter.WriteLine("<" + coloana.ColumnName + ">" + valoare + "</" + coloana.ColumnName + ">");
                         }
                         streamWriter.WriteLine("</detaliu_lista>");
                     }
