@@ -536,9 +536,9 @@ namespace SylaLia
                     // L/LS/A/AI/AS/V/C groups map their source columns onto the shared tags
                     // facturi, baza and tva. Groups with two columns have no tva tag.
                     streamWriter.WriteLine("<HeaderRow xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
-                    DataView dataView2 = new DataView(dTablaRez1);
-                    dataView2.RowFilter = "tip_partener=1";
-                    DataTable tabRez1 = dataView2.ToTable();
+                    DataView vedere = new DataView(dTablaRez1);
+                    vedere.RowFilter = "tip_partener=1";
+                    DataTable tabRez1 = vedere.ToTable();
                     streamWriter.WriteLine("<Crepet>");
                     foreach (DataRow rand in tabRez1.Rows)
                     {
@@ -719,11 +719,11 @@ namespace SylaLia
                     }
                     streamWriter.WriteLine("<incas>");
                     streamWriter.WriteLine("<HeaderRow xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\" xfa:dataNode=\"dataGroup\"/>");
-                    dataView2 = new DataView(dTablaOp2);
+                    vedere = new DataView(dTablaOp2);
                     // The op2 rows are sorted by type so that the I1 rows come before the I2 rows
                     // in the amef list of tip2.
-                    dataView2.Sort = "tip_op2 ASC";
-                    DataTable table = dataView2.ToTable(false, new string[0]);
+                    vedere.Sort = "tip_op2 ASC";
+                    DataTable table = vedere.ToTable(false, new string[0]);
                     table.Columns["tip_op2"].ColumnName =
                         "tip";
                     table.Columns["nrBF"].ColumnName =
@@ -816,9 +816,9 @@ namespace SylaLia
                     tabI1.Columns.Add("baza", typeof(int));
                     tabI1.Columns.Add("tva", typeof(int));
                     tabI1.Columns.Add("ordine", typeof(int));
-                    dataView2 = new DataView(dTablaRez2);
-                    dataView2.Sort = "cota desc";
-                   DataTable tabRez2 = dataView2.ToTable(false, new string[]
+                    vedere = new DataView(dTablaRez2);
+                    vedere.Sort = "cota desc";
+                   DataTable tabRez2 = vedere.ToTable(false, new string[]
                     {
                         "cota",
                         "bazaFSLcod",
@@ -881,8 +881,8 @@ namespace SylaLia
                     }
                     streamWriter.WriteLine("</I1>");
                     streamWriter.WriteLine("<i2>");
-                    dataView2 = new DataView(dTablaPlaja);
-                    DataTable tabSerii = dataView2.ToTable("Selected", false, new string[]
+                    vedere = new DataView(dTablaPlaja);
+                    DataTable tabSerii = vedere.ToTable("Selected", false, new string[]
                     {
                         "tip",
                         "serieI",
@@ -1111,8 +1111,8 @@ namespace SylaLia
                         }
                     }
                     streamWriter.WriteLine("<date_marja>");
-                    dataView2 = new DataView(dTablaInfo);
-                    DataTable tabMarja = dataView2.ToTable(false, new string[]
+                    vedere = new DataView(dTablaInfo);
+                    DataTable tabMarja = vedere.ToTable(false, new string[]
                     {
                         "incasari1",
                         "costuri1",
@@ -1201,9 +1201,9 @@ namespace SylaLia
                     streamWriter.WriteLine("</body12>");
                     // Op1 rows are grouped by distinct tip_partener, in ascending order, with one
                     // tip1 block per group. seq2 restarts at 1 in every group.
-                    dataView2 = new DataView(dTablaOp1);
-                    dataView2.Sort = "tip_partener ASC";
-                   DataTable tabTipuri = dataView2.ToTable(true, new string[]
+                    vedere = new DataView(dTablaOp1);
+                    vedere.Sort = "tip_partener ASC";
+                   DataTable tabTipuri = vedere.ToTable(true, new string[]
                     {
                         "tip_partener"
                     });
